@@ -1,0 +1,10 @@
+namespace Entity
+{
+    /// <summary>
+    /// Holds only a count of categories.
+    /// </summary>
+    public class MyCateTotal
+    {
+        public int Count { get; set; }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+
+namespace Entity
+{
+    public class MyExpend
+    {
+        public ulong Id { get; set; }
+
+        public MyExpendProject Project { get; set; }
+
+        public decimal Price { get; set; }
+
+        public decimal Count { get; set; }
+
+        /// <summary>
+        /// Stored rather than computed, so set it again whenever Price or Count changes, e.g. 2.5 ×
+        /// 4 = 10.
+        /// </summary>
+        public decimal Amount { get; set; }
+
+        public string Remark { get; set; }
+
+        public ExpendRefType? RefType { get; set; }
+
+        public string RefId { get; set; }
+
+        public MyStore Store { get; set; }
+
+        public DateTime CreateTime { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Entity
+{
+    /// <summary>
+    /// Holds only a count of goods.
+    /// </summary>
+    public class MyGoodsTotal
+    {
+        public int Count { get; set; }
+    }
+}

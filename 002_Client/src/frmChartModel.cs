@@ -1,0 +1,279 @@
+/*
+ * Shows a per-model sales table for the current store over a chosen period, and opens a sales
+ * detail chart when a row is double-clicked. The constructor wires the month combo and the query
+ * button, then InitQuery fills the period list, works out TimeStart and TimeEnd from the selected
+ * index and loads the grid. Later picks go through btnQuery_Click, which recomputes the range and
+ * calls LoadModels directly. The chosen combo text and index are also written into
+ * Module.Main.CurrentMonth and IndexMonth, which other chart forms read.
+ */
+namespace Client
+{
+	using BarcodeLib;
+	using Common;
+	using DataAgent;
+	using Entity;
+	using System;
+	using System.ComponentModel;
+	using System.Data;
+	using System.Runtime.CompilerServices;
+	using System.Windows.Forms;
+	using ILog = log4net.ILog;
+
+	public partial class frmChartModel : Form
+	{
+		private IContainer components;
+		private Panel panelTop;
+		private Label lblTitle;
+		private ImageList imageList;
+		private Button btnQuery;
+		private DataGridViewSummary dgvModels;
+		private Label lblPeriod;
+		private DataGridViewTextBoxColumn colModelCode;
+		private DataGridViewTextBoxColumn colModelName;
+		private DataGridViewTextBoxColumn colVolume;
+		private DataGridViewTextBoxColumn colPrice;
+		private DataGridViewTextBoxColumn colAmount;
+		private DataGridViewTextBoxColumn colProfit;
+		private DataGridViewTextBoxColumn colTurnover;
+		private ComboBox cboMonth;
+		private Label lblMonth;
+
+		/// <summary>
+		/// Start of the period InitQuery chose; it is handed to frmChartSales on double-click and
+		/// shown in the title.
+		/// </summary>
+		public DateTime TimeStart { get; set; }
+
+		public DateTime TimeEnd { get; set; }
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public frmChartModel()
+		{
+			this.InitializeComponent();
+			this.cboMonth.SelectionChangeCommitted += new EventHandler(this.cboMonth_SelectionChangeCommitted);
+			this.btnQuery.Click += new EventHandler(this.btnQuery_Click);
+			this.Text = this.lblTitle.Text = Module.Main.CurrentStore.Display + " - " + this.Text;
+			this.dgvModels.CellDoubleClick += new DataGridViewCellEventHandler(this.dgvModels_CellDoubleClick);
+			// RefreshQuery runs before FillMonths, so the month combo is still empty at this
+			// point; the first full load comes from InitQuery on the next line.
+			this.RefreshQuery(this.cboMonth, null);
+			this.InitQuery(this.btnQuery, null);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void dgvModels_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+		{
+			// A negative RowIndex is the header row, so double-clicks on the header are ignored.
+			if (e.RowIndex >= 0)
+			{
+				MyModel tag = this.dgvModels.Rows[e.RowIndex].Tag as MyModel;
+				if (tag != null)
+				{
+					// Only rows tagged with a MyModel open the detail form, which is given this
+					// form's TimeStart and TimeEnd and shown modally over this form.
+					new frmChartSales { 
+						TimeStart = this.TimeStart,
+						TimeEnd = this.TimeEnd
+					}.ShowDialog(this);
+				}
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void LoadModels(DateTime start, DateTime end)
+		{
+			base.Cursor = Cursors.WaitCursor;
+			this.dgvModels.Rows.Clear();
+			// The wave query filter carries only the store ID; the goods ID and child flag are
+			// explicitly null.
+			ulong? goodsID = null;
+			bool? isChild = null;
+			MyGoodsFilter filter = new MyGoodsFilter {
+				StoreID = Module.Main.CurrentStore.ID
+			};
+			filter.ID = goodsID;
+			filter.IsChild = isChild;
+			DataTable table = Module.Main.GetWaveView(start, end, filter);
+			// Row columns are read by position: 1 is a nullable child flag, 5 the model code, 4
+			// the volume, 2 the price, 3 the turnover, and 0 a figure that is multiplied by the
+			// price and subtracted from turnover.
+			foreach (DataRow row in table.Rows)
+			{
+				bool? nullable;
+				if (row[1] == DBNull.Value)
+				{
+					nullable = null;
+				}
+				else
+				{
+					nullable = new bool?((bool) row[1]);
+				}
+				MyGoodsFilter myGoodsFilter = new MyGoodsFilter();
+				myGoodsFilter.IsChild = nullable;
+				myGoodsFilter.Code = row[5] as string;
+				// The model code and name shown in the first two columns come from CacheManager,
+				// keyed on the row's code and child flag, not from the table.
+				MyModel model = this.CacheManager<MyModel>(myGoodsFilter);
+				DataGridViewRow gridRow = new DataGridViewRow();
+				DataGridViewTextBoxCell cell = new DataGridViewTextBoxCell();
+				cell.Value = model.ModelCode;
+				gridRow.Cells.Add(cell);
+				DataGridViewTextBoxCell cell2 = new DataGridViewTextBoxCell();
+				cell2.Value = model.ModelName;
+				gridRow.Cells.Add(cell2);
+				DataGridViewTextBoxCell cell3 = new DataGridViewTextBoxCell();
+				double num = Module.ToDouble(row[4]);
+				cell3.Value = num.ToString("N0");
+				gridRow.Cells.Add(cell3);
+				DataGridViewTextBoxCell cell4 = new DataGridViewTextBoxCell();
+				cell4.Value = row[2];
+				gridRow.Cells.Add(cell4);
+				DataGridViewTextBoxCell cell5 = new DataGridViewTextBoxCell();
+				// Amount is volume times price, with CurrentPoint decimals: volume 10 and price 25
+				// with CurrentPoint 2 give "250.00".
+				cell5.Value = (num * Module.ToDouble(row[2])).ToString("F" + Module.Main.CurrentPoint.ToString());
+				gridRow.Cells.Add(cell5);
+				DataGridViewTextBoxCell cell6 = new DataGridViewTextBoxCell();
+				// Profit is turnover minus column 0 times price: turnover 300, column 0 of 8 and
+				// price 25 give 300 - 200 = 100.
+				cell6.Value = (Module.ToDouble(row[3]) - (Module.ToDouble(row[0]) * Module.ToDouble(row[2]))).ToString("F" + Module.Main.CurrentPoint.ToString());
+				gridRow.Cells.Add(cell6);
+				DataGridViewTextBoxCell cell7 = new DataGridViewTextBoxCell();
+				cell7.Value = Module.ToDouble(row[3]).ToString("F" + Module.Main.CurrentPoint.ToString());
+				gridRow.Cells.Add(cell7);
+				// The tag is what the double-click handler checks to know that the row holds a
+				// model.
+				gridRow.Tag = model;
+				this.dgvModels.Rows.Add(gridRow);
+			}
+			base.Cursor = Cursors.Default;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void btnQuery_Click(object sender, EventArgs e)
+		{
+			Module.Main.CurrentMonth = this.cboMonth.Text;
+			Module.Main.IndexMonth = this.cboMonth.SelectedIndex;
+			this.dgvModels.Rows.Clear();
+			// The whole header text is replaced, so the turnover column reads as the selected
+			// period name followed by the turnover label.
+			this.colTurnover.HeaderText = this.colTurnover.HeaderText.Replace(this.colTurnover.HeaderText, Module.Main.CurrentMonth + "营业额");
+			// Index meanings follow FillMonths. Index 0 is last month and 1 to 12 are months.
+			// Index 13 runs from the first of the current month to now, 14 covers the last seven
+			// days and 15 the last thirty days.
+			if (Module.Main.IndexMonth == 0)
+			{
+				this.LoadModels(Module.Main.lastmonth, Module.Main.lastmonth.AddMonths(1));
+			}
+			else if (Module.Main.IndexMonth == 13)
+			{
+				// Subtracting Day - 1 days lands on the first of the month and keeps the time of
+				// day: on day 17 it steps back 16 days.
+				this.LoadModels(Module.Main.ServerTime.AddDays(0).AddDays((double) -Module.Main.ServerTime.Day + 1.0), Module.Main.ServerTime);
+			}
+			else if (Module.Main.IndexMonth == 14)
+			{
+				this.LoadModels(Module.Main.ServerTime.AddDays(-7.0), Module.Main.ServerTime);
+			}
+			else if (Module.Main.IndexMonth == 15)
+			{
+				this.LoadModels(Module.Main.ServerTime.AddDays(-30.0), Module.Main.ServerTime);
+			}
+			else
+			{
+				this.LoadModels(this.Month(2013, Module.Main.IndexMonth), this.Month(2013, Module.Main.IndexMonth + 1));
+			}
+			// TimeStart and TimeEnd are assigned only in InitQuery, so after this handler runs the
+			// title still shows that period.
+			this.Text = "商品波段图" + this.TimeStart.ToString("  -  yyyy-MM-dd") + " ~ " + this.TimeEnd.ToString("yyyy-MM-dd");
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void InitQuery(object sender, EventArgs e)
+		{
+			this.FillMonths();
+			Module.Main.CurrentMonth = this.cboMonth.Text;
+			Module.Main.IndexMonth = this.cboMonth.SelectedIndex;
+			this.colTurnover.HeaderText = this.colTurnover.HeaderText.Replace(this.colTurnover.HeaderText, Module.Main.CurrentMonth + "营业额");
+			if (Module.Main.IndexMonth == 0)
+			{
+				this.TimeStart = Module.Main.lastmonth;
+				this.TimeEnd = Module.Main.lastmonth.AddMonths(1);
+			}
+			else if (Module.Main.IndexMonth == 13)
+			{
+				this.TimeStart = Module.Main.ServerTime.AddDays(0).AddDays((double) -Module.Main.ServerTime.Day + 1.0);
+				this.TimeEnd = Module.Main.ServerTime;
+			}
+			else if (Module.Main.IndexMonth == 14)
+			{
+				this.TimeStart = Module.Main.ServerTime.AddDays(-7.0);
+				this.TimeEnd = Module.Main.ServerTime;
+			}
+			else if (Module.Main.IndexMonth == 15)
+			{
+				this.TimeStart = Module.Main.ServerTime.AddDays(-30.0);
+				this.TimeEnd = Module.Main.ServerTime;
+			}
+			else
+			{
+				// Month is given a fixed year literal and the combo index; the end uses the next
+				// index, so index 3 covers Month(year, 3) up to Month(year, 4).
+				this.TimeStart = this.Month(0x7dd, Module.Main.IndexMonth);
+				this.TimeEnd = this.Month(0x7dd, Module.Main.IndexMonth + 1);
+			}
+			this.LoadModels(this.TimeStart, this.TimeEnd);
+			this.Text = "商品波段图" + this.TimeStart.ToString("  -  yyyy-MM-dd") + " ~ " + this.TimeEnd.ToString("yyyy-MM-dd");
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (this.components != null))
+			{
+				this.components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void FillMonths()
+		{
+			// Items are inserted rather than replaced, and only InitQuery calls this.
+			for (int i = 0; i < 13; i++)
+			{
+				// time is one month before lastmonth, so i = 1 passes time.Month and i = 12 passes
+				// time.Month + 11; when time is in February that is 2 through 13.
+				DateTime time = Module.Main.lastmonth.AddMonths(-1);
+				if (i == 0)
+				{
+					this.cboMonth.Items.Insert(0, "上月");
+				}
+				else
+				{
+					this.cboMonth.Items.Insert(i, this.Month(time.Year, (time.Month + i) - 1));
+				}
+			}
+			// Indices 13 to 15 must keep this order because the query branches compare against
+			// these exact numbers.
+			this.cboMonth.Items.Insert(13, "今日");
+			this.cboMonth.Items.Insert(14, "一周");
+			this.cboMonth.Items.Insert(15, "一月");
+			// Index 1, the first calendar month entry, becomes the default period.
+			this.cboMonth.SelectedIndex = 1;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void RefreshQuery(object sender, EventArgs e)
+		{
+			// PerformClick runs btnQuery_Click, so committing a new month reloads the grid.
+			this.btnQuery.PerformClick();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void cboMonth_SelectionChangeCommitted(object sender, EventArgs e)
+		{
+			this.btnQuery.PerformClick();
+		}
+	}
+}

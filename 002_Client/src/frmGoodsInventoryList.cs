@@ -1,0 +1,61 @@
+/*
+ * Declares a form built for one MyGoods, one MyWarehouse and an inventory amount, hosting an
+ * ucGoodsInventoryList control, five labels, a round label and a confirm button, and exposing a
+ * Selected event of type SelectedHandle.
+ */
+using System;
+using System.Windows.Forms;
+using Entity;
+
+namespace Client
+{
+    public partial class frmGoodsInventoryList : Form
+    {
+        #region Declaration
+
+        public event SelectedHandle Selected;
+        private MyGoods Goods { get; set; }
+        private MyWarehouse Warehouse { get; set; }
+        private decimal Inventory { get; set; }
+
+        private System.ComponentModel.IContainer components;
+        private ucGoodsInventoryList ucGoodsInventoryList1;
+        private Panel panel1;
+        private Label label1;
+        private Label label2;
+        private Label label3;
+        private Label label4;
+        private Label label5;
+        private Button bSure;
+        private Common.RoundLabel roundLabel1;
+        #endregion
+
+        /// <summary>
+        /// Takes the goods, the warehouse and the inventory amount that match the Goods, Warehouse
+        /// and Inventory properties.
+        /// </summary>
+        public frmGoodsInventoryList(MyGoods goods,MyWarehouse warehouse,decimal inventory)
+        {
+        }
+        
+
+        #region OnLoad
+
+        private void frmInventoryList_Load(object sender, EventArgs e)
+        {
+        }
+
+        private void eLoad(MyGoods p0,MyWarehouse p1, MyInventoryFlowItem p2)
+        {
+        }
+
+        private void bSure_Click(object sender, EventArgs e)
+        {
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+        }
+        #endregion
+    }
+}

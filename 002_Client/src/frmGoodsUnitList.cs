@@ -1,0 +1,125 @@
+/*
+ * Shows the units of measure for one goods item. The constructor takes the goods id, and the Load
+ * handler fetches that item's units through Common.CommonHelper.GetUnitsByGoodsId. BindUnits then
+ * turns the units into a DataTable for the grid. OK closes the window only when some grid cell is
+ * selected, while Cancel always closes it.
+ */
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace Client
+{
+    public partial class frmGoodsUnitList : Form
+    {
+        public SelectedHandler OnSelected;
+        /// <summary>
+        /// This stays zero until the constructor stores the caller's id, and the Load handler
+        /// passes it to the unit lookup.
+        /// </summary>
+        private ulong goodsId = 0uL;
+        private IContainer components = null;
+        private Common.DataGridViewSummary dgvUnits;
+        private DataGridViewTextBoxColumn colUnit;
+        private DataGridViewTextBoxColumn colGross;
+        private DataGridViewTextBoxColumn colRate;
+        private Button btnOk;
+        private Button btnCancel;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public frmGoodsUnitList(ulong goodsId)
+        {
+            this.goodsId = goodsId;
+            this.InitializeComponent();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void frmGoodsUnitList_Load(object sender, EventArgs e)
+        {
+            // The grid is detached from any earlier table before the fresh list is bound.
+            // BindUnits leaves it detached when the list is null or empty.
+            this.dgvUnits.DataSource = null;
+            this.BindUnits(Common.CommonHelper.GetUnitsByGoodsId(this.goodsId));
+        }
+
+        /// <summary>
+        /// Rebuilds the grid from the list. Each unit becomes one row with Id, UnitId, Unit (taken
+        /// from Unit1), Gross and Rate, and the first row is then selected. A null or empty list
+        /// clears the grid instead. Because the method is public, it can be called again to rebind
+        /// after the form is shown.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void BindUnits(System.Collections.Generic.List<Entity.MyGoodsUnit> list)
+        {
+            if (list == null || list.Count == 0)
+            {
+                this.dgvUnits.DataSource = null;
+                return;
+            }
+            DataTable dataTable = new DataTable();
+            dataTable.TableName = "myprice";
+            dataTable.Columns.Add("Id", typeof(ulong));
+            dataTable.Columns.Add("UnitId", typeof(ulong));
+            dataTable.Columns.Add("Unit", typeof(string));
+            dataTable.Columns.Add("Gross", typeof(decimal));
+            dataTable.Columns.Add("Rate", typeof(decimal));
+            foreach (Entity.MyGoodsUnit current in list)
+            {
+                DataRow dataRow = dataTable.NewRow();
+                dataRow["Id"] = current.Id;
+                dataRow["UnitId"] = current.UnitId;
+                dataRow["Unit"] = current.Unit1;
+                dataRow["Gross"] = current.Gross;
+                dataRow["Rate"] = current.Rate;
+                dataTable.Rows.Add(dataRow);
+            }
+            this.dgvUnits.DataSource = dataTable;
+            if (this.dgvUnits.Rows.Count > 0)
+            {
+                this.dgvUnits.Rows[0].Selected = true;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+            DataGridViewSelectedCellCollection selectedCells = this.dgvUnits.SelectedCells;
+            // With nothing selected, the click is ignored and the window stays open.
+            if (selectedCells == null || selectedCells.Count == 0)
+            {
+                return;
+            }
+            base.Close();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            base.Close();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void Dispose(bool disposing)
+        {
+            // Managed components are released only on an explicit Dispose call, not on the
+            // finalizer path.
+            if (disposing && this.components != null)
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void InitializeComponent()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void dgvUnits_DoubleClick(object sender, EventArgs e)
+        {
+        }
+    }
+}

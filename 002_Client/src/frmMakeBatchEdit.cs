@@ -1,0 +1,83 @@
+/*
+ * Sets one sales note on every product whose id is handed to the constructor. Save loads each
+ * product, replaces its SalesMemo with the text box value, writes it back, and then closes the
+ * dialog with DialogResult.OK.
+ */
+using Common;
+using Entity;
+using log4net;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Client
+{
+	// Token: 0x0200021F RID: 543
+	public class frmMakeBatchEdit : Form
+	{
+		private static ILog logger = LogManager.GetLogger(typeof(frmMakeBatchEdit));
+
+		private List<ulong> productIds;
+
+		private IContainer components;
+
+		private Button btnSave;
+
+		private TextBox txtSalesMemo;
+
+		private Label label1;
+
+		private ImageList imageList1;
+
+		private Label label2;
+
+		// Token: 0x060015AF RID: 5551 RVA: 0x003A9BF4 File Offset: 0x003A7DF4
+		public frmMakeBatchEdit(List<ulong> list)
+		{
+			this.InitializeComponent();
+			// The caller's list is stored as given and is read only when Save is pressed.
+			this.productIds = list;
+		}
+
+		private void frmMakeBatchEdit_Load(object sender, EventArgs e)
+		{
+		}
+
+		// Token: 0x060015B0 RID: 5552 RVA: 0x003A9C54 File Offset: 0x003A7E54
+		private void btnSave_Click(object sender, EventArgs e)
+		{
+			// Only zero-length text is refused, so spaces alone pass. An empty id list still
+			// reports success and returns OK.
+			if (this.txtSalesMemo.Text.Length > 0)
+			{
+				foreach (ulong current in this.productIds)
+				{
+					// Products are saved one at a time, so an exception partway through leaves the
+					// earlier ones updated and the dialog open.
+					Product product = GlobalObject.ProductController.GetProduct(current);
+					product.SalesMemo = this.txtSalesMemo.Text;
+					GlobalObject.ProductController.Update(product);
+				}
+				MessageBoxEx.Show("保存成功！");
+				base.DialogResult = DialogResult.OK;
+				base.Close();
+				return;
+			}
+			MessageBoxEx.Show("销售文本不能为空！");
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && this.components != null)
+			{
+				this.components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+		}
+	}
+}

@@ -1,0 +1,415 @@
+/*
+ * Print preview for a customer's support history. The constructor reads the patient's
+ * MyPrintSettingProblem from the given MyService into placement. The PrintPage handler draws a
+ * title, the shop name centred over the table area, the patient's name and id, then one block of
+ * labelled rows per problem record, taking every font and the table position from those settings.
+ * Load runs setupView then setupSettings and, when autoPrint is set, prints once and closes.
+ * MosaicString is a standalone helper that hides the middle of a string.
+ */
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Drawing.Printing;
+using Entity;
+using System.Drawing;
+using Newtonsoft.Json.Linq;
+using System.Collections.Generic;
+using IO = System.IO;
+using System.Collections;
+namespace Client
+{
+	/// <summary>
+	/// PrintPreview 的说明。
+	/// </summary>
+	public class frmPrintProblemPreview : Form
+	{
+
+        private MyPrintSettingProblem placement;
+        private bool autoPrint = false;
+        /// <summary>
+        /// Set to true by printDocument_PrintPage once a page has been drawn.
+        /// </summary>
+        private bool hasPrint = false;
+        public bool HasPrinted
+        {
+            get
+            {
+                return true;
+            }
+            private set
+            {
+                this.hasPrint = value;
+            }
+        }
+        public MyService Service;
+        private IContainer components;
+        private PrintPreviewControl printPreviewControl1;
+        private GroupBox groupBox1;
+        private Button button1;
+        private Button button2;
+        private ComboBox comboBox1;
+        private GroupBox groupBox2;
+        private ComboBox comboBox2;
+        private GroupBox groupBox3;
+        private TextBox textBox1;
+        private TextBox textBox2;
+        private Label label1;
+        private Label label2;
+        private TextBox textBox3;
+        private TextBox textBox4;
+        private Label label3;
+        private Label label4;
+        private GroupBox groupBox4;
+        private Button button3;
+        private Button button4;
+        private Button button5;
+        private Panel panel1;
+        private Button button6;
+        private Panel panel2;
+        private ucPrintTagItem printTagItem1;
+        private GroupBox groupBox5;
+        private GroupBox groupBox6;
+        private Button button7;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="frmPrintProblemPreview"/> class.
+        /// </summary>
+        /// <param name="service">Service.</param>
+        /// <param name="autoPrint">If set to <c>true</c> auto print.</param>
+        public frmPrintProblemPreview(MyService service, bool autoPrint = false)
+        {
+            //
+            // Windows サポート
+            // 
+            InitializeComponent();
+
+            // Settings are taken from the patient at construction, so service and service.Patient
+            // must both be non-null or this line throws NullReferenceException.
+            this.placement = service.Patient.PrintSettingProblem;
+
+            this.Service = service;
+            this.autoPrint = autoPrint;
+        }
+
+        #region "プライベート メソッド"
+
+        /// <summary>
+        /// set Item List
+        /// </summary>
+        /// <param name="alldispFlg">is Display Print Flg</param>
+        private List<ucPrintTagItem> PageUc(bool alldispFlg = true)
+        {
+            return null;
+        }
+
+        private ArrayList getPrintData()
+        {
+            return null;
+        }
+
+        #endregion
+
+        #region "イベント"
+        /// <summary>
+        /// View and settings are prepared before any printing; with autoPrint the dialog prints
+        /// once and closes from within Load, so the caller gets no interactive preview.
+        /// </summary>
+        private void frmPrintProblemPreview_Load(object a, EventArgs b)
+        {
+            setupView();
+            setupSettings();
+
+            if (this.autoPrint)
+            {
+                this.printPreviewControl1.Zoom = 0.65;
+                // Called with null sender and args, so the print handler must not depend on
+                // either.
+                buttonPrint_Click(null, null);
+
+                Close();
+            }
+        }
+
+        private void frmPrintProblemPreview_KeyDown(object a, KeyEventArgs b)
+        {
+        }
+
+        private void buttonPrint_Click(object a, EventArgs b)
+        {
+        }
+        #endregion
+
+        /// <summary>
+        /// Handles the PrintPage event.
+        /// </summary>
+        /// <param name="a">Sender.</param>
+		/// <param name="b">E.</param>
+        private void printDocument_PrintPage(object a, PrintPageEventArgs b)
+        {
+
+            // Coordinates below are in the page Graphics' default units, hundredths of an inch
+            // when printing.
+            Graphics x = b.Graphics;
+
+            // The title uses the service-info family and size but no style argument, so it is
+            // always regular even when the body style is bold.
+            Font font = new Font(this.placement.ReportServiceInfo.FontFamily, this.placement.ReportServiceInfo.FontSize);
+            
+            var title = "ユーザー対応履歴";
+            SizeF sixF = x.MeasureString(title, font);
+            x.DrawString(title, font, Brushes.Black, new PointF(70.0f, 30.0f));
+            // The underline is 2 units thick and placed 1 unit under the measured text box: for a
+            // title 120 wide and 18 high it runs from (70, 49) to (190, 49).
+            x.DrawLine(new Pen(Color.Black, 2.0f), 70, 30 + sixF.Height + 1, 70 + sixF.Width, 30 + sixF.Height + 1);
+
+            // Top, Left and Width of this table setting anchor everything drawn from here down.
+            var table = this.placement.ReportServiceInfoTable;
+            int y = table.Top;
+
+            font = new Font(this.placement.ReportHospitalName.FontFamily, this.placement.ReportHospitalName.FontSize, (FontStyle)this.placement.ReportHospitalName.FontStyle);
+            
+            SizeF s = x.MeasureString(Service.CreaterShopName, font);
+
+            // Horizontal centring uses integer halves: with Left 50, Width 700 and a name 200
+            // wide, x = 50 + (350 - 100) = 300.
+            x.DrawString(Service.CreaterShopName , font, Brushes.Black, new Point((table.Left + ((table.Width / 2 - (int)s.Width / 2))), y));
+
+            font = new Font(this.placement.ReportServiceInfo.FontFamily, this.placement.ReportServiceInfo.FontSize, (FontStyle)this.placement.ReportServiceInfo.FontStyle);
+            
+            // name, id
+            y = y + 86;
+            // After the 86 step the name sits 15 above y and the id 15 below. With Top 100, y is
+            // 186, so the name is drawn at 171 and the id at 201, and y then moves to 226 for the
+            // record blocks.
+            x.DrawString(this.Service.Patient.PatientName, font, Brushes.Black, new Point(table.Left + 5, y - 15));
+            x.DrawString(this.Service.PatientId, font, Brushes.Black, new Point(table.Left + 5, y + 15));
+            y = y + 40;
+
+            // line is a running vertical offset from y that grows 20 per drawn row; lineX indents
+            // labels and col places values 65 units right of the table edge.
+            int line = 20, lineX = 5, col = 65;
+
+            // line is never reset between problems, so blocks stack down the same page; a
+            // phone-contact record uses four rows and pushes the next record 80 units lower.
+            foreach (ProblemModel item in Service.Problems)
+            {
+                x.DrawString("[お問い合わせ日・時]", font, Brushes.Black, new Point(table.Left + lineX, y + line));
+                x.DrawString(item.ProblemDateStr, font, Brushes.Black, new Point(table.Left + col, y + line));
+                line = line + 20;
+
+                x.DrawString("[ご連絡方法]", font, Brushes.Black, new Point(table.Left + lineX, y + line));
+                x.DrawString(item.ContactMethodText, font, Brushes.Black, new Point(table.Left + col, y + line));
+                line = line + 20;
+
+                // At most one contact row group is drawn; a contact method other than Tel, Email
+                // or Addr adds none.
+                if (item.ContactMethod.Equals(IssueContactMethods.Tel))
+                {
+                    x.DrawString("[ご連絡先電話]", font, Brushes.Black, new Point(table.Left + lineX, y + line));
+                    x.DrawString(item.Tel, font, Brushes.Black, new Point(table.Left + col, y + line));
+                    line = line + 20;
+                }
+                else if (item.ContactMethod.Equals(IssueContactMethods.Email))
+                {
+                    x.DrawString("[ご連絡先Email]", font, Brushes.Black, new Point(table.Left + lineX, y + line));
+                    x.DrawString(item.Email, font, Brushes.Black, new Point(table.Left + col, y + line));
+                    line = line + 20;
+                }
+                else if (item.ContactMethod.Equals(IssueContactMethods.Addr))
+                {
+                    // The address group is drawn only when Postal has text. It then always takes
+                    // four rows, postal code with Addr first and Addr2 to Addr4 below, even if
+                    // those parts are empty.
+                    if (!string.IsNullOrWhiteSpace(item.Postal))
+                    {
+                        x.DrawString("[ご連絡先住所]", font, Brushes.Black, new Point(table.Left + lineX, y + line));
+                        x.DrawString(item.Postal + " " + item.Addr, font, Brushes.Black, new Point(table.Left + col, y + line));
+                        line = line + 20;
+
+                        x.DrawString(item.Addr2, font, Brushes.Black, new Point(table.Left + col, y + line));
+                        line = line + 20;
+
+                        x.DrawString(item.Addr3, font, Brushes.Black, new Point(table.Left + col, y + line));
+                        line = line + 20;
+
+                        x.DrawString(item.Addr4, font, Brushes.Black, new Point(table.Left + col, y + line));
+                        line = line + 20;
+                    }
+                }
+
+                x.DrawString("[備考]", font, Brushes.Black, new Point(table.Left + lineX, y + line));
+                // The remark value starts 25 units further right than other values, at col + 25 =
+                // 90.
+                x.DrawString(item.Comment, font, Brushes.Black, new Point(table.Left + col + 25, y + line));
+                line = line + 20;
+            }
+
+            hasPrint = true;
+        }
+
+        /// <summary>
+        /// Shifts the center.
+        /// </summary>
+        /// <returns>The center.</returns>
+        /// <param name="str">String.</param>
+        /// <param name="preCount">Pre count.</param>
+        /// <param name="endCount">End count.</param>
+        public string MosaicString(string str, int preCount, int endCount)
+        {
+            // Keeps the first preCount and last endCount characters and writes one asterisk for
+            // each character between them: "09012345678" with 3 and 4 gives "090****5678".
+            string result = string.Empty;
+            result += str.Substring(0, preCount);
+            // When preCount + endCount exceeds the length, the loop adds nothing and the kept ends
+            // overlap ("abc" with 2 and 2 gives "abbc"); a count longer than the string makes
+            // Substring throw ArgumentOutOfRangeException.
+            for (int i = 0; i < str.Length - (preCount + endCount); i++)
+            {
+                result += "*";
+            }
+            result += str.Substring((str.Length - endCount), endCount);
+            return result;
+        }
+
+        private void onAction1(object a, EventArgs b)
+        {
+        }
+
+        private void onAction2(object a, EventArgs b)
+        {
+        }
+
+        private void onAction3(object a, EventArgs b)
+        {
+        }
+
+        private void onAction4(object a, EventArgs b)
+        {
+        }
+
+        private void onAction5(object a, EventArgs b)
+        {
+        }
+
+        private void onAction6(object a, EventArgs b)
+        {
+        }
+
+        private void setupView()
+        {
+        }
+
+        private void setupSettings()
+        {
+        }
+
+        private void onAction7(object a, EventArgs b)
+        {
+        }
+
+        private void onAction8(object a, EventArgs b)
+        {
+        }
+
+        private void onAction9(object a, EventArgs b)
+        {
+        }
+
+        private void onAction10(object a, EventArgs b)
+        {
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Creates and adds every control inside one SuspendLayout/ResumeLayout(false) pair and
+        /// attaches the Load and KeyDown handlers.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new Container();
+            this.printPreviewControl1 = new PrintPreviewControl();
+            this.groupBox1 = new GroupBox();
+            this.button1 = new Button();
+            this.button2 = new Button();
+            this.comboBox1 = new ComboBox();
+            this.groupBox2 = new GroupBox();
+            this.comboBox2 = new ComboBox();
+            this.groupBox3 = new GroupBox();
+            this.textBox1 = new TextBox();
+            this.textBox2 = new TextBox();
+            this.label1 = new Label();
+            this.label2 = new Label();
+            this.textBox3 = new TextBox();
+            this.textBox4 = new TextBox();
+            this.label3 = new Label();
+            this.label4 = new Label();
+            this.groupBox4 = new GroupBox();
+            this.button3 = new Button();
+            this.button4 = new Button();
+            this.button5 = new Button();
+            this.panel1 = new Panel();
+            this.button6 = new Button();
+            this.panel2 = new Panel();
+            this.printTagItem1 = new ucPrintTagItem();
+            this.groupBox5 = new GroupBox();
+            this.groupBox6 = new GroupBox();
+            this.button7 = new Button();
+            this.SuspendLayout();
+            this.Controls.Add(this.printPreviewControl1);
+            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.button1);
+            this.Controls.Add(this.button2);
+            this.Controls.Add(this.comboBox1);
+            this.Controls.Add(this.groupBox2);
+            this.Controls.Add(this.comboBox2);
+            this.Controls.Add(this.groupBox3);
+            this.Controls.Add(this.textBox1);
+            this.Controls.Add(this.textBox2);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.textBox3);
+            this.Controls.Add(this.textBox4);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.groupBox4);
+            this.Controls.Add(this.button3);
+            this.Controls.Add(this.button4);
+            this.Controls.Add(this.button5);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.button6);
+            this.Controls.Add(this.panel2);
+            this.Controls.Add(this.printTagItem1);
+            this.Controls.Add(this.groupBox5);
+            this.Controls.Add(this.groupBox6);
+            this.Controls.Add(this.button7);
+            this.Name = "frmPrintProblemPreview";
+            this.Load += new EventHandler(this.frmPrintProblemPreview_Load);
+            this.KeyDown += new KeyEventHandler(this.frmPrintProblemPreview_KeyDown);
+            this.ResumeLayout(false);
+        }
+
+        private void onAction11(object a, EventArgs b)
+        {
+        }
+
+        private void onAction12(object a, EventArgs b)
+        {
+        }
+
+        private void onAction13(object a, EventArgs b)
+        {
+        }
+
+        private void onAction14(object a, EventArgs b)
+        {
+        }
+    }
+}

@@ -1,0 +1,115 @@
+/*
+ * Dialog for the table line widths of the sales printout. Three NumericUpDown controls feed the
+ * frame, grid and inner line widths of a MyPrintSettingSales. applyValues copies them in with line
+ * style fixed at 1 and raises OnChanged, and resetValues puts all three spinners back to 1.
+ */
+using Common;
+using Entity;
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Client
+{
+	/// <summary>
+	/// 打印标签设置界面
+	/// </summary>
+	public class frmPrintSalesTable : Form
+    {
+        /// <summary>
+        /// 改变时的事件
+        /// </summary>
+        public event EventHandler OnChanged;
+        private MyPrintSettingSales placement;
+        private IContainer components;
+        private Label label1;
+        private NumericUpDown numericUpDown1;
+        private NumericUpDown numericUpDown2;
+        private Label label2;
+        private Label label3;
+        private NumericUpDown numericUpDown3;
+        private Label label4;
+
+        public frmPrintSalesTable()
+		{
+			InitializeComponent();
+        }
+
+		private void frmPrintSalesTable_Load(object a, EventArgs b)
+		{
+            // Calls the width handler directly with null sender and args, so that handler must not
+            // rely on them.
+            ReportLineWidth_ValueChanged(null, null);
+		}
+
+        /// <summary>
+        /// Only the spinners change here; the settings object is not touched and OnChanged is not
+        /// raised until applyValues runs.
+        /// </summary>
+        private void resetValues()
+        {
+            this.numericUpDown1.Value = 1;
+            this.numericUpDown2.Value = 1;
+            this.numericUpDown3.Value = 1;
+        }
+
+        private void applyValues()
+        {
+            this.placement.ReportFrame.LineStyle = 1;
+            // The int cast truncates the decimal spinner value toward zero, so 2.7 would store 2.
+            this.placement.ReportFrame.LineWidth = (int)this.numericUpDown1.Value;
+            this.placement.ReportGrid.LineStyle = 1;
+            this.placement.ReportGrid.LineWidth = (int)this.numericUpDown2.Value;
+            this.placement.ReportLines.LineStyle = 1;
+            this.placement.ReportLines.LineWidth = (int)this.numericUpDown3.Value;
+            if (this.OnChanged != null)
+            {
+                this.OnChanged(this, new EventArgs());
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new Container();
+            this.label1 = new Label();
+            this.numericUpDown1 = new NumericUpDown();
+            this.numericUpDown2 = new NumericUpDown();
+            this.label2 = new Label();
+            this.label3 = new Label();
+            this.numericUpDown3 = new NumericUpDown();
+            this.label4 = new Label();
+            this.SuspendLayout();
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.numericUpDown1);
+            this.Controls.Add(this.numericUpDown2);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.numericUpDown3);
+            this.Controls.Add(this.label4);
+            this.Name = "frmPrintSalesTable";
+            this.Load += new EventHandler(this.frmPrintSalesTable_Load);
+            this.ResumeLayout(false);
+        }
+
+        private void ReportLineWidth_ValueChanged(object a, EventArgs b)
+        {
+        }
+
+        private void numericUpDown2_ValueChanged(object a, EventArgs b)
+        {
+        }
+
+        private void numericUpDown3_ValueChanged(object a, EventArgs b)
+        {
+        }
+    }
+}

@@ -1,0 +1,21 @@
+/*
+ * Sales menu panel: a FlowLayoutPanel arranging ucMenuItem entries, one named btInventoryManager.
+ */
+namespace Client
+{
+	using Entity;
+	using System.ComponentModel;
+	using System.Runtime.CompilerServices;
+	using System.Windows.Forms;
+	
+	public class uc1MenuSales : UserControl
+	{
+		private IContainer components;
+		
+		private FlowLayoutPanel flpActions;
+		
+		private ucMenuItem ucMenuItem10;
+		
+		private ucMenuItem btInventoryManager;
+	}
+}
