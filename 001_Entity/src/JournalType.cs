@@ -34,6 +34,8 @@ namespace Entity
         [Description("预付转支出")]
         PrePayToExpense,
         [Description("转账")]
-        Transfer
+        Transfer,
+        [Description("退款")]
+        退款
     }
 }

@@ -31,18 +31,19 @@ namespace Entity
         {
             get
             {
-                return default(decimal);
+                return this.IncomeAmount - this.ExpenseAmount;
             }
         }
 
         /// <summary>
-        /// Declared as int, so any percentage given here has no fractional part.
+        /// Declared as int, so any percentage given here has no fractional part; 0 when there is
+        /// no income.
         /// </summary>
         public int ProfitPercent
         {
             get
             {
-                return 0;
+                return this.IncomeAmount == 0 ? 0 : (int)(this.Profit * 100 / this.IncomeAmount);
             }
         }
 

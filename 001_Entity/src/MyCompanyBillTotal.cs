@@ -42,7 +42,7 @@ namespace Entity
         /// NeedReceiveUnWoAmount，未回单应收金额
         /// </summary>
         public decimal NeedReceiveUnWoAmount {
-            get { return default(decimal); }
+            get { return this.NeedReceiveAmount - this.NeedReceiveWoAmount; }
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace Entity
         /// ReceiveUnWoAmount，未回单应收取金额
         /// </summary>
         public decimal ReceiveUnWoAmount {
-            get { return default(decimal); }
+            get { return this.ReceiveAmount - this.ReceiveWoAmount; }
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace Entity
         /// NeedPayUnWoAmount，未回单应付金额
         /// </summary>
         public decimal NeedPayUnWoAmount {
-            get { return default(decimal); }
+            get { return this.NeedPayAmount - this.NeedPayWoAmount; }
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace Entity
         /// PayUnWoAmount ，未回单应付支取金额
         /// </summary>
         public decimal PayUnWoAmount {
-            get { return default(decimal); }
+            get { return this.PayAmount - this.PayWoAmount; }
         }
 
         /// <summary>
@@ -120,14 +120,14 @@ namespace Entity
         /// Read-only. It has no setter, so callers cannot assign a title directly.
         /// </summary>
         public string TimeRangeTitle { 
-            get { return null; } 
+            get { return this.TimeStart.ToString("yyyy-MM-dd") + " ~ " + this.TimeEnd.ToString("yyyy-MM-dd"); } 
         }
 
         // 合计金额
         public decimal TotalNeedAmount { 
             // Read-only total. Unlike the settable amounts above, callers cannot store a value
             // into it.
-            get { return default(decimal); } 
+            get { return this.NeedReceiveAmount + this.NeedPayAmount; } 
         }
 
         // 实际发生操作的合计
@@ -136,14 +136,14 @@ namespace Entity
         /// TotalRpAmount, 合计已发生操作的带金额数据
         /// </summary>
         public decimal TotalRpAmount { 
-            get { return default(decimal); }
+            get { return this.ReceiveAmount + this.PayAmount; }
         }
 
         /// <summary>
         /// 当前 收入(+)/支出(-)
         /// </summary>
         public decimal CurrentAmount { 
-            get { return default(decimal); } 
+            get { return this.ReceiveAmount - this.ReceiveWoAmount - this.PayAmount + this.PayWoAmount; } 
         }
 
         #region 2 Type操作
@@ -157,28 +157,28 @@ namespace Entity
         /// Total2NeedRpAmount 账款总数
         /// </summary>
         public decimal Total2NeedRpAmount { 
-            get { return default(decimal); }
+            get { return this.NeedReceiveAmount + this.NeedPayAmount; }
         }
 
         /// <summary>
         /// 已操作账款总数
         /// </summary>
         public decimal Total2RpAmount { 
-            get { return default(decimal); }
+            get { return this.ReceiveAmount + this.PayAmount; }
         }
 
         /// <summary>
         /// 已操作回款金额总数
         /// </summary>
         public decimal Total2WoAmount { 
-            get { return default(decimal); }
+            get { return this.ReceiveWoAmount + this.PayWoAmount; }
         }
 
         /// <summary>
         /// 本期收入额
         /// </summary>
         public decimal Current2Amount { 
-            get { return default(decimal); }
+            get { return this.Init2Amount + this.ReceiveAmount - this.ReceiveWoAmount - this.PayAmount + this.PayWoAmount; }
         }
         #endregion
 

@@ -22,6 +22,8 @@ namespace Entity
         public string Cate { get; set; }
         // 名称
         public string Name { get; set; }
+        // 编号
+        public string Number { get; set; }
         // 电话
         public string Phone { get; set; }
         // 地址

@@ -20,6 +20,24 @@ namespace Entity
 
         public string Remark { get; set; }
 
+        /// <summary>
+        /// Share of the amount, in percent.
+        /// </summary>
+        public decimal Share { get; set; }
+
+        /// <summary>
+        /// Year and month of the expense, as yyyyMM.
+        /// </summary>
+        public string Month { get; set; }
+
+        public string Category { get; set; }
+
+        public string MerchandiseType { get; set; }
+
+        public string ItemGroup { get; set; }
+
+        public string MaintenanceEngineer { get; set; }
+
         public ExpendRefType? RefType { get; set; }
 
         public string RefId { get; set; }

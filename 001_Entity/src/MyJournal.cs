@@ -46,9 +46,9 @@ namespace Entity
         {
             if (details == null)
                 return 0;
-            // Each line adds Amount times Count, so Amount is a per-unit value here; a null list
-            // counts as 0.
-            return details.Sum(d => (d.Amount * d.Count));
+            // Each line adds its Amount, the line total that MyJournalGoods.Price divides by
+            // Count; a null list counts as 0.
+            return details.Sum(d => d.Amount);
         }
         /// <summary>
         /// 获取详情数量
@@ -106,7 +106,19 @@ namespace Entity
         /// <summary>
         /// 账单退款金额 = 钱包流水金额*方向系数
         /// </summary>
-        public virtual decimal? Bill_WoAmount { get { return decimal.Zero; } }
+        public virtual decimal? Bill_WoAmount
+        {
+            get
+            {
+                if (!this.JournalType.Equals(Entity.JournalType.退款))
+                    return decimal.Zero;
+
+                decimal? rate = GetFundsDirection();
+                if (rate == null)
+                    return null;
+                return this.Amount * rate.Value * -1;
+            }
+        }
         /// <summary>
         /// 当前账单金额 = 账单确认金额>0 && 退款金额>0 退款金额 : 账单确认金额
         /// </summary>

@@ -71,23 +71,23 @@ namespace Entity
     public class MyJournalTotal
     {
         
-        public int Count { get; }
+        public int Count { get { return this.IncomeCount + this.ExpenseCount; } }
 
         
-        public decimal Amount { get; }
+        public decimal Amount { get { return this.IncomeAmount + this.ExpenseAmount; } }
 
         
-        public decimal WoAmount { get; }
+        public decimal WoAmount { get { return this.IncomeWoAmount + this.ExpenseWoAmount; } }
 
         
-        public decimal UnWoAmount { get; }
+        public decimal UnWoAmount { get { return this.Amount - this.WoAmount; } }
 
         
-        public decimal Profit { get; }
+        public decimal Profit { get { return this.IncomeAmount - this.ExpenseAmount; } }
 
         
         /// <summary>
-        /// Income and expense figures are settable, unlike the get-only totals above.
+        /// Income and expense figures are settable; the totals above are computed from them.
         /// </summary>
         public int IncomeCount { get; set; }
 

@@ -4,6 +4,7 @@ namespace Entity
     {
         public ulong Id { get; set; }
         public string Name { get; set; }
+        public string Number { get; set; }
         /// <summary>
         /// Nullable so an unset value can be told apart from false.
         /// </summary>

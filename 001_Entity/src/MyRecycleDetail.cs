@@ -15,13 +15,13 @@ namespace Entity
 
         public decimal UnitCount { get; set; }
 
-        public decimal UnitPrice { get; }
+        public decimal UnitPrice { get { return UnitCount == 0 ? 0 : Amount / UnitCount; } }
 
         public decimal Count { get; set; }
 
         public decimal Amount { get; set; }
 
-        public decimal Price { get; }
+        public decimal Price { get { return Count == 0 ? 0 : Amount / Count; } }
 
         public decimal Inventory { get; set; }
 

@@ -144,7 +144,7 @@ namespace Entity
         }
 
         /// <summary>
-        /// Not stored, and always 0, whatever the line holds.
+        /// Not stored: the amount per base count, or 0 when Count is 0.
         /// </summary>
         [FieldAttribute(FieldName = "价格", FieldType = FieldType.Decimal, PutIndex = 5,
           IsNullable = false, Max = 9, Min = 9, IsNeedCount = true,
@@ -155,7 +155,7 @@ namespace Entity
         {
             get
             {
-                return 0 ;
+                return Count == 0 ? 0 : Amount / Count;
             }
         }
 

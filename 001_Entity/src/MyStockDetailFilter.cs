@@ -88,5 +88,14 @@ namespace Entity
             set { _HasInventory = value; }
         }
 
+        /// <summary>
+        /// Page to read, counted from 1, and rows on a page.
+        /// </summary>
+        [IgnoreAttribute]
+        public int PageIndex { get; set; }
+
+        [IgnoreAttribute]
+        public int PageSize { get; set; }
+
     }
 }

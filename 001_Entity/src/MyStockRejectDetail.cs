@@ -49,7 +49,7 @@ namespace Entity
         /// <summary>
         /// 价格
         /// </summary>
-        public decimal Price { get { return this.Amount * this.UnitCount; } }
+        public decimal Price { get { return this.Count == 0 ? 0 : this.Amount / this.Count; } }
         /// <summary>
         /// 状态
         /// </summary>

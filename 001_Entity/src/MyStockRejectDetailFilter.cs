@@ -28,5 +28,9 @@ namespace Entity
         /// 额度上限
         /// </summary>
         public double? AmountMax { get; set; }
+        /// <summary>
+        /// 只读
+        /// </summary>
+        public bool IsReadOnly { get; set; }
     }
 }

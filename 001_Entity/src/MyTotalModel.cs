@@ -41,7 +41,15 @@ namespace Entity
 
         public Dictionary<string, object> ToDictionary()
         {
-            return null;
+            return new Dictionary<string, object>
+            {
+                { "IncomeAmount", this.IncomeAmount },
+                { "IncomeCount", this.IncomeCount },
+                { "ExpenseAmount", this.ExpenseAmount },
+                { "ExpenseCount", this.ExpenseCount },
+                { "Profit", this.Profit },
+                { "Count", this.Count }
+            };
             
            
         }

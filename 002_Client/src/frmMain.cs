@@ -10,8 +10,6 @@
 using Common;
 using DataAgent;
 using Entity;
-using GoodsPicker;
-using PluginInterface;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -163,6 +161,26 @@ namespace Client
         }
 
         #endregion
+
+        /// <summary>
+        /// 初始化系统: shows the user and the counters, and starts the status refresh.
+        /// </summary>
+        private void SetParamsAPP()
+        {
+            this.Text = LocalSettingHelper.ProductName + " - " + ClientContent.CurrentUser?.Name;
+            UpdateServiceWorkingCount();
+            UpdateRecycleWorkingCount();
+            tmrFullscreen_Tick(null, null);
+            tmrFullscreen.Enabled = true;
+        }
+
+        /// <summary>
+        /// 登陆系统: asks the station's work state.
+        /// </summary>
+        private void LoginSystem()
+        {
+            ServerService.Instance.ReadStatus();
+        }
 
         #region 服务端状态
 

@@ -8,7 +8,7 @@ namespace Client
 	using System.Runtime.CompilerServices;
 	using System.Windows.Forms;
 	
-	public class uc1MenuSales : UserControl
+	public partial class uc1MenuSales : UserControl
 	{
 		private IContainer components;
 		

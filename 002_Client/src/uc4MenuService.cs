@@ -9,7 +9,7 @@ namespace Client
 	using System.Runtime.CompilerServices;
 	using System.Windows.Forms;
 	
-	public class uc4MenuService : UserControl
+	public partial class uc4MenuService : UserControl
 	{
 		private IContainer components;
 		

@@ -1,0 +1,10 @@
+namespace Entity
+{
+    /// <summary>
+    /// How a commission is counted: Point is a percentage.
+    /// </summary>
+    public enum CommissionStyle
+    {
+        Point
+    }
+}

@@ -1,0 +1,10 @@
+namespace Entity
+{
+    /// <summary>
+    /// A category of customers.
+    /// </summary>
+    public class CustomerCategory
+    {
+        public long CustomerCategoryId { get; set; }
+    }
+}

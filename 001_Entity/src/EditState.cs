@@ -1,0 +1,10 @@
+namespace Entity
+{
+    /// <summary>
+    /// Edit state of a grid row.
+    /// </summary>
+    public enum EditState
+    {
+        Modified
+    }
+}

@@ -1,0 +1,10 @@
+namespace Entity
+{
+    /// <summary>
+    /// A category of expenses.
+    /// </summary>
+    public class ExpendCategory
+    {
+        public long ExpendCategoryId { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Entity
+{
+    /// <summary>
+    /// An id picked in a browse box.
+    /// </summary>
+    public class IDandName
+    {
+        public ulong Id { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Entity
+{
+    /// <summary>
+    /// One goods line of a bill.
+    /// </summary>
+    public class MyBillGoods
+    {
+        public MyBill MyBill { get; set; }
+    }
+}

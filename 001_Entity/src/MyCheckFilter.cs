@@ -1,0 +1,10 @@
+namespace Entity
+{
+    /// <summary>
+    /// Search conditions for stocktake records.
+    /// </summary>
+    public class MyCheckFilter : MyCheck
+    {
+
+    }
+}

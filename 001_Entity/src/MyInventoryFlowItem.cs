@@ -1,0 +1,27 @@
+namespace Entity
+{
+    /// <summary>
+    /// One goods line of an inventory flow: where the goods came from.
+    /// </summary>
+    public class MyInventoryFlowItem
+    {
+        /// <summary>
+        /// Id of the record the line comes from.
+        /// </summary>
+        public ulong RelativeId { get; set; }
+
+        /// <summary>
+        /// The stock bill the goods came from, or null.
+        /// </summary>
+        public MyStock Stock { get; set; }
+
+        /// <summary>
+        /// The bill line the goods came from, or null.
+        /// </summary>
+        public MyBillGoods MyBillGoods { get; set; }
+        /// <summary>
+        /// Whether Stock is a stock bill or a stocktake.
+        /// </summary>
+        public DataAgent.BillCodeType BillCodeType { get; set; }
+    }
+}

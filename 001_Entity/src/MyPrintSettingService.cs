@@ -1,0 +1,10 @@
+namespace Entity
+{
+    /// <summary>
+    /// Print layout of a service bill. The code reads none of its members.
+    /// </summary>
+    public class MyPrintSettingService
+    {
+
+    }
+}

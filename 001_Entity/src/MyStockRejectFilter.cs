@@ -1,0 +1,10 @@
+namespace Entity
+{
+    /// <summary>
+    /// Search conditions for stock reject bills.
+    /// </summary>
+    public class MyStockRejectFilter : MyStockReject
+    {
+
+    }
+}

@@ -1,0 +1,15 @@
+namespace Entity
+{
+    /// <summary>
+    /// A store of the shop.
+    /// </summary>
+    public class MyStore
+    {
+        public ulong Id { get; set; }
+
+        /// <summary>
+        /// 0 when the store keeps no currency amount on its stock bills.
+        /// </summary>
+        public decimal Currency { get; set; }
+    }
+}

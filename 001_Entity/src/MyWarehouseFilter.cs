@@ -1,0 +1,13 @@
+namespace Entity
+{
+    /// <summary>
+    /// Search conditions for warehouses.
+    /// </summary>
+    public class MyWarehouseFilter : MyWarehouse
+    {
+        /// <summary>
+        /// Only warehouses owned by this user.
+        /// </summary>
+        public MyUser Owners { get; set; }
+    }
+}

@@ -1,0 +1,42 @@
+using System.Net;
+using System.Text;
+
+namespace DataAgent
+{
+    /// <summary>
+    /// The client of the server: posts a JSON body to http://{ServerAddress}:{ServerPort}/{action}/{verb}
+    /// and hands back the reply text, an R&lt;T&gt; read by PublicLib.FromJson.
+    /// </summary>
+    public class AgentProvider
+    {
+        public static readonly AgentProvider Instance = new AgentProvider();
+
+        public string ServerAddress = "localhost";
+        public int ServerPort = 2567;
+
+        public string Post(string action, string verb, object obj)
+        {
+            return PostJson(action, verb, PublicLib.ToJson(obj));
+        }
+
+        public string PostJson(string action, string verb, string json)
+        {
+            using (var client = new WebClient { Encoding = Encoding.UTF8 })
+            {
+                client.Headers[HttpRequestHeader.ContentType] = "application/json; charset=utf-8";
+                return client.UploadString("http://" + ServerAddress + ":" + ServerPort + "/" + action + "/" + verb, json);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The server's reply.
+    /// </summary>
+    public class R<T>
+    {
+        public bool Success { get; set; }
+        public string Error { get; set; }
+        public string Description { get; set; }
+        public T Value { get; set; }
+    }
+}

@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Client;
+using Common;
+using DataAgent;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// Each test gets its own temporary shop database, config and setting databases, and an
+    /// in-process AgentServer on a free port; message boxes are answered by Answers.
+    /// </summary>
+    public class TestEnv : IDisposable
+    {
+        public readonly string Dir = Path.Combine(Path.GetTempPath(), "shoptest-" + Guid.NewGuid().ToString("N"));
+        public readonly Store Store;
+        public readonly AgentServer.Server Server;
+        /// <summary>The messages shown, in order.</summary>
+        public readonly List<string> Messages = new List<string>();
+        /// <summary>The answers to give to the next message boxes; OK/Yes when none is left.</summary>
+        public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+
+        public TestEnv()
+        {
+            Directory.CreateDirectory(Dir);
+            ClientContent.MainDataBaseFile = Path.Combine(Dir, "Main.db");
+            ClientContent.ConfigDataBase = Path.Combine(Dir, "config.db");
+            ClientContent.SettingDataBase = Path.Combine(Dir, "setting.db");
+            LocalConfigProvider.DatabaseSet(ProductConfigInitor.DATABASE_PASSWORD);
+            CustomConfig.ServerPort = FreePort();
+            ProductConfigInitor.Init();
+            LocalSettingProvider.DatabaseSet(ProductConfigInitor.DATABASE_PASSWORD);
+            Store = new Store();
+            Server = new AgentServer.Server(CustomConfig.ServerPort);
+            Server.Start();
+            MessageBoxEx.Handler = (text, caption, buttons) =>
+            {
+                Messages.Add(text);
+                if (Answers.Count > 0)
+                    return Answers.Dequeue();
+                return buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
+            };
+        }
+
+        private static int FreePort()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        public void Dispose()
+        {
+            MessageBoxEx.Handler = null;
+            Server.Stop();
+            ClientContent.MainDataBaseFile = null;
+            try { Directory.Delete(Dir, true); } catch (IOException) { }
+        }
+
+        /// <summary>A control of a form by name, searched through all its children.</summary>
+        public static T Find<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true).First();
+        }
+
+        /// <summary>A private field of an object, such as a control a form keeps.</summary>
+        public static T Field<T>(object owner, string name)
+        {
+            for (var type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                var f = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null)
+                    return (T)f.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        /// <summary>Calls a private method of an object, such as an event handler.</summary>
+        public static object Call(object owner, string name, params object[] args)
+        {
+            for (var type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                var m = type.GetMethod(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+                if (m != null)
+                    return m.Invoke(owner, args);
+            }
+            throw new MissingMethodException(owner.GetType().Name, name);
+        }
+
+        /// <summary>Lets the form's pending messages and timers run for a while.</summary>
+        public static void Pump(int milliseconds = 100)
+        {
+            var end = DateTime.Now.AddMilliseconds(milliseconds);
+            do
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            } while (DateTime.Now < end);
+        }
+
+        /// <summary>Pumps until the condition holds, or fails after the timeout.</summary>
+        public static void WaitFor(Func<bool> condition, int milliseconds = 5000)
+        {
+            var end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Pump(20);
+            }
+        }
+
+        /// <summary>
+        /// Runs code that shows a modal dialog: once the dialog of type T is open, act on it (it is
+        /// closed afterwards if still open).
+        /// </summary>
+        public static void OnDialog<T>(Action<T> act) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                timer.Stop();
+                try { act(form); }
+                finally { if (!form.IsDisposed && form.Visible) form.Close(); }
+            };
+            timer.Start();
+        }
+    }
+}
