@@ -143,5 +143,31 @@ namespace Enterprise.Tests
             main.Close();
             Assert.True(main.IsDisposed || !main.Visible);
         }
+
+        [Fact]
+        public void MenuTileHighlightsOnHoverAndRaisesItsClick()
+        {
+            var tile = new ucMenuItem { Title = "收银" };
+            var host = new Form();
+            host.Controls.Add(tile);
+            host.Show();
+            object clicked = null;
+            tile.ControlClick += (s, e) => clicked = s;
+            Call(tile, "ucMenuItem_MouseEnter", tile, EventArgs.Empty);
+            Assert.Equal(ColorConfig.Primary, tile.BackColor);
+            Call(tile, "ucMenuItem_MouseLeave", tile, EventArgs.Empty);
+            Assert.Equal(System.Drawing.Color.White, tile.BackColor);
+            Call(tile, "ucMenuItem_Click", Find<Label>(tile, "lblTitle"), EventArgs.Empty);
+            Assert.Same(tile, clicked);
+            host.Dispose();
+        }
+
+        [Fact]
+        public void ServerRefusesAnUnknownAction()
+        {
+            var r = DataAgent.PublicLib.FromJson<object>(DataAgent.AgentProvider.Instance.PostJson("NoSuchAction", "Get", "{}"));
+            Assert.False(r.Success);
+            Assert.Contains("NoSuchAction", r.Error);
+        }
     }
 }
