@@ -7,6 +7,8 @@ namespace Entity
     {
         public ulong Id { get; set; }
 
+        public string Name { get; set; }
+
         /// <summary>
         /// 0 when the store keeps no currency amount on its stock bills.
         /// </summary>
