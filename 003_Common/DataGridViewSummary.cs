@@ -1,13 +1,69 @@
+using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Common
 {
     /// <summary>
-    /// The program's grid: binds a list and reads the bound item of the current row.
+    /// The shop's grid: rows added from value lists, the item of the selected row, and the sort and
+    /// total settings its forms give it.
     /// </summary>
     public class DataGridViewSummary : DataGridView
     {
+        public IComparer SortCustom { get; set; }
+
+        public string SortCustomColumnHeader { get; set; }
+
+        public ListSortDirection SortCustomOrder { get; set; }
+
+        public string TotalFormatString { get; set; }
+
+        public DataGridViewContentAlignment TotalFormatStyle { get; set; }
+
+        public int RowsCount => Rows.Count;
+
+        /// <summary>
+        /// The item behind the current row: its bound item, else its Tag.
+        /// </summary>
+        public object SelectedItem => CurrentRow == null ? null : CurrentRow.DataBoundItem ?? CurrentRow.Tag;
+
+        /// <summary>
+        /// Empties the grid, bound or not.
+        /// </summary>
+        public void ClearData()
+        {
+            if (DataSource != null)
+                DataSource = null;
+            Rows.Clear();
+        }
+
+        /// <summary>
+        /// Adds a row of the values, one a column in order; values past the last column are left out.
+        /// </summary>
+        public int NewRow(params object[] values)
+        {
+            return Rows.Add(values.Take(ColumnCount).ToArray());
+        }
+
+        public int AddRow()
+        {
+            return Rows.Add();
+        }
+
+        public void UpdateRow(int index, object[] values)
+        {
+            for (int i = 0; i < values.Length && i < ColumnCount; i++)
+                Rows[index].Cells[i].Value = values[i];
+        }
+
+        public void RefreshSelectedRow()
+        {
+            if (CurrentRow != null)
+                InvalidateRow(CurrentRow.Index);
+        }
+
         /// <summary>
         /// Shows the list and makes the row at currentIndex current (none when out of range).
         /// </summary>
@@ -22,6 +78,11 @@ namespace Common
         public T DataBoundItem<T>() where T : class
         {
             return this.CurrentRow == null ? null : this.CurrentRow.DataBoundItem as T;
+        }
+
+        public new void DoubleBuffered(bool on)
+        {
+            base.DoubleBuffered = on;
         }
     }
 }

@@ -30,5 +30,18 @@ namespace Common
             var attrs = field == null ? null : (DescriptionAttribute[])field.GetCustomAttributes(typeof(DescriptionAttribute), false);
             return attrs != null && attrs.Length > 0 ? attrs[0].Description : value.ToString();
         }
+
+        /// <summary>
+        /// The shop's list grid: read-only, whole rows selected, no new-row line and no row headers.
+        /// </summary>
+        public static void InitDataGridView(DataGridView grid)
+        {
+            grid.ReadOnly = true;
+            grid.AllowUserToAddRows = false;
+            grid.AllowUserToDeleteRows = false;
+            grid.RowHeadersVisible = false;
+            grid.MultiSelect = false;
+            grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+        }
     }
 }

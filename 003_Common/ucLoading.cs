@@ -4,14 +4,72 @@ using System.Windows.Forms;
 namespace Common
 {
     /// <summary>
-    /// A "loading" overlay placed over a panel while its data loads.
+    /// 加载中: an overlay telling that a list is loading, with the count done so far.
     /// </summary>
     public class ucLoading : UserControl
     {
-        public ucLoading()
+        private readonly Label lblText;
+        private readonly string text;
+
+        public ucLoading() : this("正在加载数据...", true) { }
+
+        /// <param name="showProgress">whether Progress adds the count done to the text</param>
+        public ucLoading(string text, bool showProgress)
         {
-            this.BackColor = Color.White;
-            this.Controls.Add(new Label { Text = "正在加载数据...", Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter });
+            this.text = text;
+            ShowProgress = showProgress;
+            lblText = new Label { Name = "lblText", Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Text = text };
+            Controls.Add(lblText);
+            Name = "ucLoading";
+            Size = new Size(200, 60);
+            BackColor = Color.WhiteSmoke;
+        }
+
+        public bool ShowProgress { get; private set; }
+
+        /// <summary>
+        /// The text shown, with the progress when there is one.
+        /// </summary>
+        public string Message => lblText.Text;
+
+        public void Progress(int done, int total)
+        {
+            if (ShowProgress)
+                lblText.Text = text + " " + done + "/" + total;
+        }
+
+        /// <summary>
+        /// A new overlay, not yet placed on any control.
+        /// </summary>
+        public static new ucLoading Show()
+        {
+            return new ucLoading();
+        }
+
+        /// <summary>
+        /// A new overlay with the text, laid over the control.
+        /// </summary>
+        public static ucLoading ShowLoading(string text, Control over)
+        {
+            var loading = new ucLoading(text, false) { Bounds = over.Bounds };
+            (over.Parent ?? over).Controls.Add(loading);
+            loading.BringToFront();
+            return loading;
+        }
+
+        public void Display(bool visible)
+        {
+            Visible = visible;
+        }
+
+        /// <summary>
+        /// Takes the overlay off its control and frees it.
+        /// </summary>
+        public void CloseLoading()
+        {
+            if (Parent != null)
+                Parent.Controls.Remove(this);
+            Dispose();
         }
     }
 }

@@ -1,0 +1,143 @@
+/*
+ * A text box with a browse button. It lives in the client (namespace Common) because its selected
+ * list carries Entity.IDandName, which the Common library cannot reference.
+ */
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Entity;
+
+namespace Common
+{
+    /// <summary>
+    /// A text box with a browse button: the button raises Browse, whose handler picks a value and
+    /// sets Value. It also holds the extra conditions (ExtFilter, "a=1;b=2") that a list applies.
+    /// </summary>
+    public class ucTextboxBrowser : UserControl
+    {
+        public delegate void BrowseHandler(ucTextboxBrowser sender);
+
+        public event BrowseHandler Browse;
+
+        private readonly TextBox txtValue;
+        private readonly Button btnBrowse;
+        private object value;
+        private string extFilter;
+        private Label labelFilter;
+
+        public ucTextboxBrowser()
+        {
+            txtValue = new TextBox { Name = "txtValue", Dock = DockStyle.Fill };
+            btnBrowse = new Button { Name = "btnBrowse", Text = "...", Dock = DockStyle.Right, Width = 28 };
+            btnBrowse.Click += (s, e) => Browse?.Invoke(this);
+            txtValue.KeyDown += (s, e) => OnKeyDown(e);
+            Controls.Add(txtValue);
+            Controls.Add(btnBrowse);
+            Height = txtValue.Height;
+        }
+
+        /// <summary>
+        /// The chosen value; the box shows it (a list as its items joined by commas).
+        /// </summary>
+        public object Value
+        {
+            get { return value; }
+            set
+            {
+                this.value = value;
+                var list = value as IEnumerable;
+                txtValue.Text = value == null ? "" : value is string || list == null ? value.ToString() : string.Join(",", list.Cast<object>());
+            }
+        }
+
+        /// <summary>
+        /// The text in the box.
+        /// </summary>
+        public string BoundText => txtValue.Text;
+
+        /// <summary>
+        /// The query the browser stands for, and the relation it is limited to.
+        /// </summary>
+        public string Code { get; set; }
+
+        public string Filter { get; set; }
+
+        public List<IDandName> SelList { get; set; }
+
+        /// <summary>
+        /// The extra conditions, "a=1;b=2"; the filter label shows them.
+        /// </summary>
+        public string ExtFilter
+        {
+            get { return extFilter; }
+            set
+            {
+                extFilter = value;
+                if (labelFilter != null)
+                    labelFilter.Text = value ?? "";
+            }
+        }
+
+        public bool ContainCondition(string condition)
+        {
+            return !string.IsNullOrEmpty(extFilter) && extFilter.Split(';').Contains(condition);
+        }
+
+        /// <summary>
+        /// The form whose dialogs the browser opens.
+        /// </summary>
+        public Form ParentOwner { get; private set; }
+
+        public void SetParentForm(Form form)
+        {
+            ParentOwner = form;
+        }
+
+        public void SetLabelFilter(Label label)
+        {
+            labelFilter = label;
+            ExtFilter = extFilter;
+        }
+
+        /// <summary>
+        /// The box keeps no key state of its own, so nothing is left to clear.
+        /// </summary>
+        public void ClearKeyEvents()
+        {
+        }
+
+        /// <summary>
+        /// The path of a name under the browser: the name itself, or "" for none.
+        /// </summary>
+        public string GetBrowserPath(string name)
+        {
+            return name ?? "";
+        }
+    }
+
+    /// <summary>
+    /// Moves a value of type T between a browser box and a variable.
+    /// </summary>
+    public class UCTB<T>
+    {
+        public static readonly UCTB<T> Instance = new UCTB<T>();
+
+        /// <summary>
+        /// Reads the box's value into the variable (default when it holds none of type T).
+        /// </summary>
+        public void FromView(ucTextboxBrowser box, ref T target)
+        {
+            target = box.Value is T ? (T)box.Value : default(T);
+        }
+
+        /// <summary>
+        /// Shows the value in the box.
+        /// </summary>
+        public void FromView(ucTextboxBrowser box, T value)
+        {
+            box.Value = value;
+        }
+    }
+}
