@@ -25,6 +25,50 @@ namespace Common
         public int RowsCount => Rows.Count;
 
         /// <summary>
+        /// 正在计算汇总
+        /// </summary>
+        public bool IsSummaryCalc { get; set; }
+
+        /// <summary>
+        /// 记录总数
+        /// </summary>
+        public int Count { get; set; }
+
+        /// <summary>
+        /// 水平滚动到的首列(无列时为 null)
+        /// </summary>
+        public DataGridViewColumn ScrollingColumn
+        {
+            get
+            {
+                int index = this.FirstDisplayedScrollingColumnIndex;
+                return index >= 0 && index < this.Columns.Count ? this.Columns[index] : null;
+            }
+            set
+            {
+                if (value != null && value.Index >= 0)
+                    this.FirstDisplayedScrollingColumnIndex = value.Index;
+            }
+        }
+
+        /// <summary>
+        /// 以列表替换表格的数据
+        /// </summary>
+        public void AddRange(IList list)
+        {
+            this.DataSource = null;
+            this.DataSource = list;
+        }
+
+        /// <summary>
+        /// 重新计算汇总
+        /// </summary>
+        public void Summary()
+        {
+            this.Invalidate();
+        }
+
+        /// <summary>
         /// The item behind the current row: its bound item, else its Tag.
         /// </summary>
         public object SelectedItem => CurrentRow == null ? null : CurrentRow.DataBoundItem ?? CurrentRow.Tag;

@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System.Net;
 using System.Text;
+using Entity;
 
 namespace DataAgent
 {
@@ -13,6 +15,27 @@ namespace DataAgent
 
         public string ServerAddress = "localhost";
         public int ServerPort = 2567;
+
+        /// <summary>
+        /// 登录的用户
+        /// </summary>
+        public MyUser CurrentUser { get; set; }
+
+        /// <summary>
+        /// 可用的付款方式
+        /// </summary>
+        public List<MyPayType> ValidAppPayTypes
+        {
+            get { return new Store().List<MyPayType>(); }
+        }
+
+        /// <summary>
+        /// 可用的服务项目
+        /// </summary>
+        public List<MyServerItem> ValidAppServers
+        {
+            get { return new Store().List<MyServerItem>(); }
+        }
 
         public string Post(string action, string verb, object obj)
         {

@@ -1,10 +1,11 @@
 namespace Entity
 {
     /// <summary>
-    /// Print layout of a stock reject bill. The code reads none of its members.
+    /// Print layout of a stock reject bill: the font size of its printout.
     /// </summary>
     public class MyPrintSettingStockReject
     {
+        public string FontSize { get; set; }
 
     }
 }

@@ -28,17 +28,9 @@ namespace Entity
 
         public string No { get; set; }
 
-        public decimal Currency { get; set; }
-
         public MyPayType[] PayTypes { get; set; }
 
-        public string PromotionStock { get; set; }
-
         public ulong[] ServerItemIds { get; set; }
-
-        public string Remark { get; set; }
-
-        public string PromotionReason { get; set; }
 
         public List<ulong> UserIds { get; set; }
 

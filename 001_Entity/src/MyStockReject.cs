@@ -6,5 +6,13 @@ namespace Entity
     public class MyStockReject
     {
         public ulong Id { get; set; }
+
+        public string Code { get; set; }
+
+        public System.DateTime CreateTime { get; set; }
+
+        public decimal Amount { get; set; }
+
+        public RecordStatus? Status { get; set; }
     }
 }

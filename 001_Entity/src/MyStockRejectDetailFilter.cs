@@ -32,5 +32,6 @@ namespace Entity
         /// 只读
         /// </summary>
         public bool IsReadOnly { get; set; }
+        public long RejectId { get; set; }
     }
 }

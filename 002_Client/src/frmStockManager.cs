@@ -10,6 +10,7 @@ namespace Client
         public frmStockManager()
         {
             this.Text = "库存";
+            this.Controls.Add(new uc2MenuStock { Dock = DockStyle.Fill });
         }
     }
 }

@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using Entity;
 using Common;
+using DataAgent;
 using System.Reflection;
 using System.Diagnostics;
 using Newtonsoft.Json;
@@ -172,7 +173,7 @@ namespace Client {
                 var item = this.dgv.CurrentRow.DataBoundItem as MyStock;
                 if (item == null) return;
 
-                var select = new Select_Stock(item.ID.Value);
+                var select = new Select_Stock(item.Id);
                 select.Show();
             }
         }
@@ -263,7 +264,7 @@ namespace Client {
 
                         this.Invoke(new Action(() => {
 
-                            this.pager.DataCount = count;
+                            this.pager.RecordCount = count;
                             this.pager.PageIndex = pageIndex;
                             // A PageSize of 0 means the pager has not been set up yet, so
                             // AgHelper.page_size is used.
@@ -282,7 +283,7 @@ namespace Client {
                         // ID is selected if it is still in the result.
                         if (selectId > 0) {
 
-                            var current = list.FirstOrDefault(m => m.ID == selectId);
+                            var current = list.FirstOrDefault(m => m.Id == selectId);
                             if (current != null) this.selectRow(current);
                         }
                     }
@@ -309,7 +310,7 @@ namespace Client {
                 foreach (DataGridViewRow row in this.dgv.Rows) {
 
                     var m = row.DataBoundItem as MyStock;
-                    if (m == null || m.ID != item.ID) continue;
+                    if (m == null || m.Id != item.Id) continue;
 
                     row.Selected = true;
                     break;
@@ -393,9 +394,9 @@ namespace Client {
             var entity = row.DataBoundItem as MyStock;
 
             var svc = new BSStock();
-            svc.ChangeStatus(entity.ID.Value, RecordStatus.Reverse);
+            svc.ChangeStatus(entity.Id, RecordStatus.Reverse);
 
-            this.bind(this.Filter, entity.ID.Value);
+            this.bind(this.Filter, entity.Id);
         }
 
         /// <summary>
@@ -407,7 +408,7 @@ namespace Client {
             var row = (this.dgv.CurrentRow as DataGridViewRow);
             var entity = row.DataBoundItem as MyStock;
 
-            this.bind(this.Filter, entity.ID.Value);
+            this.bind(this.Filter, entity.Id);
         }
 
         /// <summary>
@@ -420,9 +421,9 @@ namespace Client {
             var entity = row.DataBoundItem as MyStock;
 
             var svc = new BSStock();
-            svc.ChangeStatus(entity.ID.Value, RecordStatus.Discard);
+            svc.ChangeStatus(entity.Id, RecordStatus.Discard);
 
-            this.bind(this.Filter, entity.ID.Value);
+            this.bind(this.Filter, entity.Id);
         }
 
         public static void Print(MyStock sales) {
@@ -490,7 +491,7 @@ namespace Client {
 
 
             var svc = new BSStock();
-            svc.ReverseDetail(s.ID.Value);
+            svc.ReverseDetail(s.Id);
         }
 
 
@@ -601,18 +602,22 @@ namespace Client {
             this.toolStripComboBox1.Name = "toolStripComboBox1";
 
             this.btnAll.Name = "btnAll";
+            this.btnAll.Text = "全部";
             this.btnAll.Click += new EventHandler(this.btnAll_Click);
 
             this.btnRecordStatus.Name = "btnRecordStatus";
+            this.btnRecordStatus.Text = "状态";
             this.btnRecordStatus.Click += new EventHandler(this.btnRecordStatus_Click);
 
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripLabel2.Name = "toolStripLabel2";
 
             this.btnCancelSearch.Name = "btnCancelSearch";
+            this.btnCancelSearch.Text = "取消筛选";
             this.btnCancelSearch.Click += new EventHandler(this.btnCancelSearch_Click);
 
             this.btnReload.Name = "btnReload";
+            this.btnReload.Text = "刷新";
             this.btnReload.Click += new EventHandler(this.btnReload_Click);
 
             this.toolStripDropDownButton1.DropDownItems.AddRange(new ToolStripItem[] {
@@ -668,10 +673,20 @@ namespace Client {
             this.dgv.CellMouseDoubleClick += new DataGridViewCellMouseEventHandler(this.dgv_CellMouseDoubleClick);
 
             this.Column1.Name = "Column1";
+            this.Column1.DataPropertyName = "Code";
+            this.Column1.HeaderText = "单号";
             this.Column2.Name = "Column2";
+            this.Column2.DataPropertyName = "CreateTime";
+            this.Column2.HeaderText = "日期";
             this.Column3.Name = "Column3";
+            this.Column3.DataPropertyName = "Status";
+            this.Column3.HeaderText = "状态";
             this.Column4.Name = "Column4";
+            this.Column4.DataPropertyName = "Amount";
+            this.Column4.HeaderText = "金额";
             this.Column5.Name = "Column5";
+            this.Column5.DataPropertyName = "Remark";
+            this.Column5.HeaderText = "备注";
             this.Column6.Name = "Column6";
             this.Column7.Name = "Column7";
             this.Column8.Name = "Column8";
@@ -744,12 +759,15 @@ namespace Client {
             this.cmsRow.Name = "cmsRow";
 
             this.miAntiAudit.Name = "miAntiAudit";
+            this.miAntiAudit.Text = "反审";
             this.miAntiAudit.Click += new EventHandler(this.btnAntiAudit_Click);
 
             this.miDiscard.Name = "miDiscard";
+            this.miDiscard.Text = "作废";
             this.miDiscard.Click += new EventHandler(this.btnDiscard_Click);
 
             this.miReject.Name = "miReject";
+            this.miReject.Text = "冲红";
             this.miReject.Click += new EventHandler(this.btnReject_Click);
 
             this.toolStripSeparator2.Name = "toolStripSeparator2";
@@ -759,6 +777,7 @@ namespace Client {
             this.toolStripMenuItem8.Name = "toolStripMenuItem8";
 
             this.miReverseDetail.Name = "miReverseDetail";
+            this.miReverseDetail.Text = "反冲明细";
             this.miReverseDetail.Click += new EventHandler(this.miReverseDetail_Click);
 
             // ucStockList

@@ -1,0 +1,67 @@
+using Entity;
+using Newtonsoft.Json;
+
+namespace Client
+{
+    /// <summary>
+    /// 打印设置, 保存在设置数据库(LocalSetting.Settings)中
+    /// </summary>
+    public class Config
+    {
+        public static readonly Config Instance = new Config();
+
+        private const string StockKey = "PrintSettingStock";
+        private const string StockRejectKey = "PrintSettingStockReject";
+
+        private static T Load<T>(string key, System.Func<T> defaults)
+        {
+            var json = LocalSetting.Settings[key];
+            return json == null ? defaults() : JsonConvert.DeserializeObject<T>(json);
+        }
+
+        private static void Save(string key, object value)
+        {
+            if (value != null)
+                LocalSetting.Settings[key] = JsonConvert.SerializeObject(value);
+        }
+
+        /// <summary>
+        /// 出库单的默认打印设置
+        /// </summary>
+        public static MyPrintSettingStock DefaultPrintSettingStock()
+        {
+            return new MyPrintSettingStock
+            {
+                Height = "11", Width = "65", LogoFile = "", Header = "", Footer = "",
+                Factor = "True", ToDate = "True", CreatedUser = "True", Detail = "True", Expired = "False",
+                TotalUseMonths = "False", Remaining = "False", Name = "True", Desc = "False",
+                ColWidth = "20", Spacing = "2", FontSize = "10", Bills = "6", Invoices = "1", Border = "0"
+            };
+        }
+
+        public MyPrintSettingStock LoadPrintSettingStock()
+        {
+            return Load(StockKey, DefaultPrintSettingStock);
+        }
+
+        public void SavePrintSettingStock(MyPrintSettingStock setting)
+        {
+            Save(StockKey, setting);
+        }
+
+        public void SetPrintSettingStockToDefault()
+        {
+            Save(StockKey, DefaultPrintSettingStock());
+        }
+
+        public MyPrintSettingStockReject LoadPrintSettingStockReject()
+        {
+            return Load(StockRejectKey, () => new MyPrintSettingStockReject { FontSize = "14" });
+        }
+
+        public void SavePrintSettingStockReject(MyPrintSettingStockReject setting)
+        {
+            Save(StockRejectKey, setting);
+        }
+    }
+}
