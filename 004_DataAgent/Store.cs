@@ -137,5 +137,43 @@ namespace DataAgent
         {
             return Execute("DELETE FROM " + typeof(T).Name + " WHERE Id = @id", new Dictionary<string, object> { { "@id", (long)id } });
         }
+
+        /// <summary>
+        /// Copies the rows of the named tables into another database file (a new one gets the
+        /// schema first), replacing the rows it had there; a table either file lacks is skipped.
+        /// Returns the rows copied.
+        /// </summary>
+        public int CopyTables(string targetFile, params string[] tables)
+        {
+            new Store(targetFile);
+            using (var conn = Open())
+            {
+                using (var attach = new SqliteCommand("ATTACH DATABASE @file AS target", conn))
+                {
+                    attach.Parameters.AddWithValue("@file", targetFile);
+                    attach.ExecuteNonQuery();
+                }
+                int rows = 0;
+                foreach (var table in tables)
+                {
+                    if (!HasTable(conn, "main", table) || !HasTable(conn, "target", table))
+                        continue;
+                    using (var delete = new SqliteCommand("DELETE FROM target." + table, conn))
+                        delete.ExecuteNonQuery();
+                    using (var insert = new SqliteCommand("INSERT INTO target." + table + " (Id, Data) SELECT Id, Data FROM main." + table, conn))
+                        rows += insert.ExecuteNonQuery();
+                }
+                return rows;
+            }
+        }
+
+        private static bool HasTable(SqliteConnection conn, string database, string table)
+        {
+            using (var cmd = new SqliteCommand("SELECT COUNT(*) FROM " + database + ".sqlite_master WHERE type = 'table' AND name = @name", conn))
+            {
+                cmd.Parameters.AddWithValue("@name", table);
+                return Convert.ToInt64(cmd.ExecuteScalar()) > 0;
+            }
+        }
     }
 }

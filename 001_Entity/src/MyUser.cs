@@ -37,5 +37,13 @@ namespace Entity
         /// The store the user belongs to.
         /// </summary>
         public MyStore Owner { get; set; }
+
+        /// <summary>
+        /// Whether the user was given the named right.
+        /// </summary>
+        public bool HasRight(string right)
+        {
+            return Roles != null && System.Array.IndexOf(Roles, right) >= 0;
+        }
     }
 }

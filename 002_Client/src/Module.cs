@@ -1,11 +1,13 @@
 /*
  * The program's shared state and the statistics queries of the chart screens: the current store,
  * the server time, the period chosen in the model chart, and the retail, wave and problem tables
- * computed from the records of the shop's database.
+ * computed from the records of the shop's database; the logged-in user, the settings (Main.Setting,
+ * FlieSetting) and the steps that write a data book.
  */
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using DataAgent;
 using Entity;
@@ -15,6 +17,15 @@ namespace Client
     public static class Module
     {
         public static readonly MainModule Main = new MainModule();
+
+        /// <summary>
+        /// The file settings: the same table as Main.Setting, where "BusinessData" is the books
+        /// folder "业务数据".
+        /// </summary>
+        public static ModuleSetting FlieSetting
+        {
+            get { return Main.Setting; }
+        }
 
         /// <summary>
         /// A table cell as a number; null, DBNull and text that is no number give 0.
@@ -30,6 +41,46 @@ namespace Client
 
     public class MainModule
     {
+        /// <summary>
+        /// The tables each export step of a data book copies; steps for data this shop does not
+        /// keep copy nothing.
+        /// </summary>
+        private static readonly Dictionary<string, string[]> RestoreSteps = new Dictionary<string, string[]>
+        {
+            { "导出.BOM厂商资料", new[] { "MySupplier" } },
+            { "导出.BOM商品.dat", new[] { "MyGoods", "MyGoodsUnit" } },
+            { "导出.BOM商品类型.dat", new[] { "MyGoodsCate" } },
+            { "导出.BOM颜色.dat", new[] { "MyModel" } },
+            { "导出.CRM客户.dat", new[] { "MyCustomer" } },
+            { "导出.SMS站点.dat", new[] { "MyStore", "MyWarehouse" } },
+            { "导出.SYS付款方式资料", new[] { "MyPayType" } },
+            { "导出.WMS商品问题描述.dat", new[] { "MyProblem" } },
+            { "导出.SMS服务工序.dat", new[] { "MyProcess" } },
+            { "导出.SMS服务部件.dat", new[] { "MyServiceDetailParts" } },
+            { "导出.SMS服务项目.dat", new[] { "MyService", "MyServiceDetailProblem" } },
+            { "导出.SMS服务套餐.dat", new[] { "MyProject" } },
+            { "导出.RMS用户.dat", new[] { "MyUser" } },
+        };
+
+        public ModuleSetting Setting { get; } = new ModuleSetting();
+
+        public MyUser LoginUser
+        {
+            get { return ClientContent.CurrentUser; }
+        }
+
+        /// <summary>
+        /// Runs one step of writing a data book: copies the step's tables of the shop's database
+        /// into the book at path (a new book gets the schema first). Returns the rows copied.
+        /// </summary>
+        public int MyRestore(string step, string path)
+        {
+            string[] tables;
+            if (!RestoreSteps.TryGetValue(step, out tables))
+                tables = new string[0];
+            return new Store(ClientContent.MainDataBaseFile).CopyTables(path, tables);
+        }
+
         /// <summary>
         /// Text of the period chosen last in the model chart.
         /// </summary>
@@ -183,6 +234,26 @@ namespace Client
                     Lines = g.ToList()
                 })
                 .ToList<MyProblem>();
+        }
+    }
+
+    /// <summary>
+    /// Settings by name, kept in the local setting database; the books folder "业务数据" (also
+    /// reached as "BusinessData") is the Books folder beside the shop's database unless set.
+    /// </summary>
+    public class ModuleSetting
+    {
+        public string this[string name]
+        {
+            get
+            {
+                if (name == "BusinessData")
+                    name = "业务数据";
+                string value = LocalSetting.Settings == null ? null : LocalSetting.Settings[name];
+                if (value == null && name == "业务数据")
+                    value = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(ClientContent.MainDataBaseFile)), "Books");
+                return value;
+            }
         }
     }
 }
