@@ -1,0 +1,19 @@
+using System;
+using System.Windows.Forms;
+
+namespace Client
+{
+    /// <summary>
+    /// A form that changed the database tells it here; Changed lets other screens reload.
+    /// </summary>
+    public static class DbChangeExtensions
+    {
+        public static event EventHandler Changed;
+
+        public static void DbChange(this Form form)
+        {
+            if (Changed != null)
+                Changed(form, EventArgs.Empty);
+        }
+    }
+}
