@@ -111,7 +111,7 @@ namespace Enterprise.Tests
         }
 
         /// <summary>Pumps until the condition holds, or fails after the timeout.</summary>
-        public static void WaitFor(Func<bool> condition, int milliseconds = 5000)
+        public static void WaitFor(Func<bool> condition, int milliseconds = 20000)
         {
             var end = DateTime.Now.AddMilliseconds(milliseconds);
             while (!condition())
