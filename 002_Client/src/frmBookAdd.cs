@@ -3,8 +3,8 @@
  * asked for and permitted. OK checks the user's right, shows a progress form and starts a
  * background thread. That thread deletes any old book of the same name, then runs a fixed sequence
  * of MyRestore export steps against the file. The steps run through Invoke on the progress form. A
- * finally block always invokes the closing delegate, which closes the progress form, reports the
- * result and closes this dialog.
+ * finally block always invokes the closing delegate, which closes the progress form, reports
+ * success unless an error was shown, and closes this dialog.
  */
 namespace Client
 {
@@ -70,22 +70,26 @@ namespace Client
 				isCreateServiceProblem = false;
 			}
 			MethodInvoker finished = null;
+			bool failed = false;
 			frmProcessBar frmProBar = new frmProcessBar();
 			frmProBar.Show();
 			// Runs on this form's thread through Invoke from the worker's finally block, so it
 			// follows both success and failure.
 			finished = delegate {
 				frmProBar.Close();
-				MessageBox.Show("导出成功!按[导入最近业务数据].");
+				if (!failed)
+				{
+					MessageBox.Show("导出成功!按[导入最近业务数据].");
+				}
 				this.Close();
 			};
 			Thread thread = new Thread(() => {
 				try
 				{
-					int stepCount = 0x18;
-					// Built with an explicit backslash between the folder setting and the book
-					// name.
-					string bookPath = string.Format("{0}\\{1}", Module.FlieSetting["BusinessData"], this.BookName);
+					int stepCount = isCreateServiceProblem ? 27 : 19;
+					// Built from the folder setting and the book name with the system's path
+					// separator.
+					string bookPath = Path.Combine(Module.FlieSetting["BusinessData"], this.BookName);
 					// Any existing book of the same name is deleted first, so the export writes
 					// into a new file.
 					if (File.Exists(bookPath))
@@ -161,7 +165,8 @@ namespace Client
 				catch (Exception ex)
 				{
 					// The error message is shown on the progress form's thread before the finally
-					// block runs.
+					// block runs, and the closing delegate then reports no success.
+					failed = true;
 					frmProBar.Invoke(new MethodInvoker(() => MessageBox.Show(ex.Message)));
 				}
 				finally

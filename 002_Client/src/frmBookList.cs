@@ -48,9 +48,9 @@ namespace Client
 			string path = Module.Main.Setting["业务数据"];
 			if (Directory.Exists(path))
 			{
-				if (!path.EndsWith(@"\"))
+				if (!path.EndsWith(Path.DirectorySeparatorChar.ToString()))
 				{
-					path = path + @"\";
+					path = path + Path.DirectorySeparatorChar;
 				}
 				DirectoryInfo info = new DirectoryInfo(path);
 				this.lvBooks.BeginUpdate();
@@ -112,7 +112,7 @@ namespace Client
 		{
 			// ShowDialog blocks until the add dialog closes, so the reload below sees the newly
 			// written book.
-			new frmBookAdd().ShowDialog();
+			new frmBookAdd { BookName = DateTime.Now.ToString("yyyyMMddHHmmss") + ".bak" }.ShowDialog();
 			this.LoadBooks(null, null);
 		}
 
@@ -123,8 +123,7 @@ namespace Client
 			{
 				return;
 			}
-			// ListView.BeginEdit needs LabelEdit to be true; EnableEdit sets it and hides the
-			// toolbar.
+			// ListView.BeginEdit needs LabelEdit to be true, which the designer sets.
 			this.lvBooks.SelectedItems[0].BeginEdit();
 		}
 
@@ -135,10 +134,9 @@ namespace Client
 			{
 				return;
 			}
-			// The name is appended with no separator, so this path points at the book only when
-			// the BusinessData setting ends with a backslash; the rename paths below follow the
-			// same rule.
-			string path = Module.FlieSetting["BusinessData"] + this.lvBooks.SelectedItems[0].Text;
+			// The path is the book's in the folder listed above; the rename paths below are built
+			// the same way.
+			string path = Path.Combine(Module.Main.Setting["业务数据"], this.lvBooks.SelectedItems[0].Text);
 			File.Delete(path);
 			this.LoadBooks(null, null);
 		}
@@ -154,8 +152,8 @@ namespace Client
 			else
 			{
 				// The first selected item is taken as the one being edited.
-				string oldValue = Module.FlieSetting["BusinessData"] + this.lvBooks.SelectedItems[0].Text;
-				string newValue = Module.FlieSetting["BusinessData"] + e.Label;
+				string oldValue = Path.Combine(Module.Main.Setting["业务数据"], this.lvBooks.SelectedItems[0].Text);
+				string newValue = Path.Combine(Module.Main.Setting["业务数据"], e.Label);
 				// An existing target name is refused and the edit is cancelled, so the item keeps
 				// its old text and no file is overwritten.
 				if (!File.Exists(newValue))
