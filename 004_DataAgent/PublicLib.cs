@@ -7,6 +7,13 @@ namespace DataAgent
     {
         public static readonly PublicLib Instance = new PublicLib();
 
+        /// <summary>
+        /// Prepares a form of the given type before it is shown (nothing to do here).
+        /// </summary>
+        public void PGPrepare(System.Type type, System.Windows.Forms.Form form)
+        {
+        }
+
         public static string ToJson(object obj)
         {
             return JsonConvert.SerializeObject(obj);

@@ -5,6 +5,8 @@ namespace Entity
     /// </summary>
     public class MyProcess
     {
+        public ulong Id { get; set; }
+
         public string Name { get; set; }
 
         public string Number { get; set; }

@@ -1,10 +1,14 @@
 namespace Entity
 {
     /// <summary>
-    /// A record of goods taken back. The code reads none of its members.
+    /// A record of goods taken back.
     /// </summary>
     public class MyRecycle
     {
+        public ulong Id { get; set; }
 
+        public string Memo { get; set; }
+
+        public MyPayType PayType { get; set; }
     }
 }

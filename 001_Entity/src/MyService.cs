@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace Entity
@@ -45,5 +46,47 @@ namespace Entity
         public string Dispatcher { get; set; }
 
         public string Technician { get; set; }
+
+        public string No { get; set; }
+
+        public DateTime CreateTime { get; set; }
+
+        public MyStore Store { get; set; }
+
+        public MyCustomer Customer { get; set; }
+
+        /// <summary>
+        /// The engineer who does the job.
+        /// </summary>
+        public MyUser Worker { get; set; }
+
+        /// <summary>
+        /// The charge item.
+        /// </summary>
+        public MyPayType PayType { get; set; }
+
+        /// <summary>
+        /// The repair station or service provider.
+        /// </summary>
+        public MyProcess Process { get; set; }
+
+        public string SN { get; set; }
+
+        public string ModelRemark { get; set; }
+
+        public DateTime? TargetTime { get; set; }
+
+        public string Remark { get; set; }
+
+        public List<MyServiceDetailProblem> DetailsProblem { get; set; } = new List<MyServiceDetailProblem>();
+
+        public List<MyServiceDetailParts> DetailsParts { get; set; } = new List<MyServiceDetailParts>();
+
+        /// <summary>
+        /// Amount charged, and the part of it waived.
+        /// </summary>
+        public decimal Amount { get; set; }
+
+        public decimal FreeAmount { get; set; }
     }
 }

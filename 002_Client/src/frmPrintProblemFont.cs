@@ -41,6 +41,14 @@ namespace Client
             
         }
 
+        /// <summary>
+        /// Opens the dialog on the settings it edits.
+        /// </summary>
+        public frmPrintProblemFont(MyPrintSettingProblem setting) : this()
+        {
+            this.setting = setting;
+        }
+
         private void frmPrintProblemFont_Load(object a, EventArgs b)
         {
             createFonts();
@@ -51,6 +59,17 @@ namespace Client
         /// </summary>
         private void createFonts()
         {
+            this.flowLayoutPanel1.Controls.Clear();
+            if (this.setting == null)
+            {
+                return;
+            }
+            var slots = new[] { "ReportHospitalName", "ReportPatientName", "ReportServiceInfo", "ReportItem", "ReportDoctors" };
+            foreach (string slot in slots)
+            {
+                var font = (MyPrintSettingFont)typeof(MyPrintSettingProblem).GetProperty(slot).GetValue(this.setting, null);
+                this.flowLayoutPanel1.Controls.Add(new Label { AutoSize = true, Name = "lbl" + slot, Text = slot + ": " + font.FontFamily + " " + font.FontSize + " " + (FontStyle)font.FontStyle });
+            }
         }
 
         private void buttonClose_Click(object a, EventArgs b)
@@ -86,6 +105,7 @@ namespace Client
             {
                 this.OnChanged(this, new EventArgs());
             }
+            createFonts();
         }
 
         protected override void Dispose(bool disposing)
@@ -106,9 +126,25 @@ namespace Client
             this.button2 = new Button();
             this.SuspendLayout();
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
+            this.flowLayoutPanel1.FlowDirection = FlowDirection.TopDown;
+            this.flowLayoutPanel1.Location = new Point(12, 32);
+            this.flowLayoutPanel1.Size = new Size(360, 130);
             this.button1.Name = "button1";
+            this.button1.Location = new Point(216, 170);
+            this.button1.Size = new Size(75, 25);
+            this.button1.Text = "默认";
+            this.button1.Click += new EventHandler(this.buttonDefault_Click);
             this.label1.Name = "label1";
+            this.label1.AutoSize = true;
+            this.label1.Location = new Point(12, 10);
+            this.label1.Text = "字体";
             this.button2.Name = "button2";
+            this.button2.Location = new Point(297, 170);
+            this.button2.Size = new Size(75, 25);
+            this.button2.Text = "关闭";
+            this.button2.Click += new EventHandler(this.buttonClose_Click);
+            this.ClientSize = new Size(384, 205);
+            this.Text = "打印字体";
             this.Controls.Add(this.flowLayoutPanel1);
             this.Controls.Add(this.button1);
             this.Controls.Add(this.label1);

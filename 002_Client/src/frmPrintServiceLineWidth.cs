@@ -10,7 +10,7 @@ namespace Client
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	
-	public class frmPrintServiceLineWidth : Form
+	public partial class frmPrintServiceLineWidth : Form
 	{
 		private MyPrintSettingService Entity;
 		private IContainer components;

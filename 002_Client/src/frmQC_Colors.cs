@@ -3,7 +3,7 @@
  * under the application's startup folder, encoded as UTF-16 through Encoding.Unicode.
  */
 using System.Windows.Forms;
-using Client.Common;
+using Common;
 using System;
 
 namespace Client

@@ -39,7 +39,7 @@ namespace Client {
 
             // Runs after InitializeComponent because cboPayType must already exist. Items are the
             // MyPayType objects themselves, so SelectedItem returns the object and the box
-            // displays each one's ToString.
+            // displays each one's Name (DisplayMember).
             foreach (MyPayType item in BasicInfo.PayTypes) this.cboPayType.Items.Add(item);
             // With no pay types the box stays empty and SelectedIndex remains -1.
             if (this.cboPayType.Items.Count > 0) this.cboPayType.SelectedIndex = 0;
@@ -49,6 +49,15 @@ namespace Client {
         }
 
         private void btnSave_Click(object a, EventArgs b) {
+            var store = new Store();
+            foreach (ulong id in this._RelatedRecycleIds) {
+                MyRecycle item = store.Get<MyRecycle>(id);
+                if (item == null) continue;
+                item.Memo = this.txtMemo.Text;
+                item.PayType = this.cboPayType.SelectedItem as MyPayType;
+                store.Save(item);
+            }
+            this.DialogResult = DialogResult.OK;
         }
 
         protected override void Dispose(bool disposing) {
@@ -128,6 +137,7 @@ namespace Client {
             // 
             this.cboPayType.Location = new System.Drawing.Point(62, 199);
             this.cboPayType.Name = "cboPayType";
+            this.cboPayType.DisplayMember = "Name";
             this.cboPayType.Size = new System.Drawing.Size(108, 20);
             this.cboPayType.TabIndex = 6;
             this.cboPayType.SelectedIndexChanged += new System.EventHandler(this.cboPayType_SelectedIndexChanged);
@@ -145,7 +155,7 @@ namespace Client {
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(642, 169);
+            this.ClientSize = new System.Drawing.Size(642, 245);
             this.Controls.Add(this.cboPayType);
             this.Controls.Add(this.lblPayType);
             this.Controls.Add(this.lblCustomerNo);

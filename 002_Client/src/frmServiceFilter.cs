@@ -94,7 +94,7 @@ namespace Client
 			// field to null when nothing is selected.
 			if (browser.GetSelectedItem() != null)
 			{
-				base.Filter.CustomerID = (browser.GetSelectedItem() as MyCustomer).ID;
+				base.Filter.CustomerID = (browser.GetSelectedItem() as MyCustomer).Id;
 			}
 			else
 			{
@@ -107,7 +107,7 @@ namespace Client
 		{
 			if (browser.GetSelectedItem() != null)
 			{
-				base.Filter.Attendant = (browser.GetSelectedItem() as MyUser).Code;
+				base.Filter.Attendant = (browser.GetSelectedItem() as MyUser).UserId;
 			}
 			else
 			{
@@ -120,7 +120,7 @@ namespace Client
 		{
 			if (browser.GetSelectedItem() != null)
 			{
-				base.Filter.Recordor = (browser.GetSelectedItem() as MyUser).Code;
+				base.Filter.Recordor = (browser.GetSelectedItem() as MyUser).UserId;
 			}
 			else
 			{
@@ -133,7 +133,7 @@ namespace Client
 		{
 			if (browser.GetSelectedItem() != null)
 			{
-				base.Filter.Prill = (browser.GetSelectedItem() as MyUser).Code;
+				base.Filter.Prill = (browser.GetSelectedItem() as MyUser).UserId;
 			}
 			else
 			{
@@ -146,7 +146,7 @@ namespace Client
 		{
 			if (browser.GetSelectedItem() != null)
 			{
-				base.Filter.Dispatcher = (browser.GetSelectedItem() as MyUser).Code;
+				base.Filter.Dispatcher = (browser.GetSelectedItem() as MyUser).UserId;
 			}
 			else
 			{
@@ -159,7 +159,7 @@ namespace Client
 		{
 			if (browser.GetSelectedItem() != null)
 			{
-				base.Filter.Technician = (browser.GetSelectedItem() as MyUser).Code;
+				base.Filter.Technician = (browser.GetSelectedItem() as MyUser).UserId;
 			}
 			else
 			{
@@ -186,7 +186,7 @@ namespace Client
 			MyCustomer customer = this.txtCustomer.Tag as MyCustomer;
 			if (customer != null)
 			{
-				base.Filter.CustomerID = customer.ID;
+				base.Filter.CustomerID = customer.Id;
 			}
 			else
 			{
@@ -194,12 +194,13 @@ namespace Client
 			}
 			base.Filter.Attendant = txtAttendant.Text;
 			MyUser recordor = this.txtRecordor.Tag as MyUser;
-			base.Filter.Recordor = recordor != null ? recordor.Code : null;
+			base.Filter.Recordor = recordor != null ? recordor.UserId : null;
 			MyUser prill = this.txtPrill.Tag as MyUser;
-			base.Filter.Prill = prill != null ? prill.Code : null;
+			base.Filter.Prill = prill != null ? prill.UserId : null;
 			MyUser dispatcher = this.txtDispatcher.Tag as MyUser;
-			base.Filter.Dispatcher = dispatcher != null ? dispatcher.Code : null;
-			base.Filter.Technician = recordor != null ? recordor.Code : null;
+			base.Filter.Dispatcher = dispatcher != null ? dispatcher.UserId : null;
+			// The form has no technician box, so the technician sets no bound.
+			base.Filter.Technician = null;
 			// An empty list is stored when the browser has no IDs; otherwise its JSON array of
 			// longs is parsed and each value is cast to ulong.
 			IList<ulong> list = new List<ulong>();

@@ -12,7 +12,7 @@ namespace Client
 	using System.Runtime.CompilerServices;
 	using System.Windows.Forms;
 	
-	public class ucServiceItem : UserControl
+	public partial class ucServiceItem : UserControl
 	{
 		public EventHandler ControlClick;
 		

@@ -31,11 +31,52 @@ namespace Common
         {
             txtValue = new TextBox { Name = "txtValue", Dock = DockStyle.Fill };
             btnBrowse = new Button { Name = "btnBrowse", Text = "...", Dock = DockStyle.Right, Width = 28 };
-            btnBrowse.Click += (s, e) => Browse?.Invoke(this);
+            btnBrowse.Click += (s, e) => PerformBrowse();
+            var grid = new DataGridView();
+            grid.Columns.Add("Text", "Text");
+            grid.Rows.Add();
+            Row = grid.Rows[0];
             txtValue.KeyDown += (s, e) => OnKeyDown(e);
             Controls.Add(txtValue);
             Controls.Add(btnBrowse);
             Height = txtValue.Height;
+        }
+
+        /// <summary>
+        /// Raised after the lookup dialog that a Browse handler set up (CallBackForForm) closed.
+        /// </summary>
+        public event Action<ucTextboxBrowser, DataGridViewRow> OnBrowser;
+
+        /// <summary>
+        /// Opens the lookup dialog; a Browse handler sets it. The dialog writes its pick into Row:
+        /// the object into Row.Tag, its text into the cell CellVText.
+        /// </summary>
+        public Func<DialogResult> CallBackForForm;
+
+        public DataGridViewRow Row { get; set; }
+
+        public int CellVText { get; set; }
+
+        /// <summary>
+        /// Raises Browse, opens the lookup dialog it set up, and takes the pick as the value.
+        /// </summary>
+        public void PerformBrowse()
+        {
+            Browse?.Invoke(this);
+            if (CallBackForForm == null)
+                return;
+            CallBackForForm();
+            if (Row.Tag != null)
+            {
+                value = Row.Tag;
+                txtValue.Text = Convert.ToString(Row.Cells[CellVText].Value);
+            }
+            OnBrowser?.Invoke(this, Row);
+        }
+
+        public object GetSelectedItem()
+        {
+            return value;
         }
 
         /// <summary>

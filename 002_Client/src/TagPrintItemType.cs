@@ -1,0 +1,10 @@
+namespace Client
+{
+    /// <summary>
+    /// What a print-tag option row prints.
+    /// </summary>
+    public enum TagPrintItemType
+    {
+        Text
+    }
+}
