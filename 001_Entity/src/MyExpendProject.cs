@@ -8,6 +8,11 @@ namespace Entity
 
         public string Cate { get; set; }
 
+        /// <summary>
+        /// Code of a fixed project (such as INTEREST).
+        /// </summary>
+        public string ProjectId { get; set; }
+
         public string Name { get; set; }
 
         public string Remark { get; set; }

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using Entity;
 using Common;
-using Client.Common;
 
 namespace Client
 {
@@ -51,18 +50,17 @@ namespace Client
                 // Parsing, not the key filter, is the final check, because pasted text never
                 // passes through KeyPress.
                 if (!decimal.TryParse(this.txtAmount.Text.Trim(), out _amount)) { txtAmount.Focus(); MessageUtil.ShowTips("请填写金额!"); return; }
-                // Eid is always -1 and Share always 100 for records written here.
-                _data.Eid = -1;
-                _data.ProjectName = _project.Name;
+                // Share is always 100 for records written here.
+                _data.Project = _project;
                 _data.Amount = _amount;
                 _data.Share = Convert.ToDecimal("100");
-                _data.Note = this.txtNote.Text.Trim();
-                _data.Expend_Date = dtpExpendDate.Value;
+                _data.Remark = this.txtNote.Text.Trim();
+                _data.CreateTime = dtpExpendDate.Value;
                 // Month is the four-digit year followed by the zero-padded month, e.g. the seventh
                 // month of a year ends in 07.
                 _data.Month = dtpExpendDate.Value.ToString("yyyyMM");
                 // Category, MerchandiseType and ItemGroup are copied from the chosen project.
-                _data.Category = _project.Category;
+                _data.Category = _project.Cate;
                 _data.MerchandiseType = _project.MerchandiseType;
                 _data.ItemGroup = _project.ItemGroup;
                 _data.MaintenanceEngineer = "";

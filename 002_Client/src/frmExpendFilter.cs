@@ -35,8 +35,8 @@ namespace Client
         {
             InitializeComponent();
             // The time part is dropped, so the default range starts and ends at today's midnight.
-            Filter.FromDate = DateTime.Now.Date;
-            Filter.ToDate = DateTime.Now.Date;
+            Filter.CreateTimeMin = DateTime.Now.Date;
+            Filter.CreateTimeMax = DateTime.Now.Date;
         }
 
         private void frmDoctorFilter_Load(object sender, EventArgs e)
@@ -53,8 +53,8 @@ namespace Client
             {
                 cboProject.Items.Add(item);
                 // Keeps only the first non-empty piece between brackets, so "A[B]" becomes "A" and
-                // "[B]C" becomes "B". An empty or null Showing makes this line throw.
-                item.Showing = item.Showing.Split(new string[] { "[", "]" }, StringSplitOptions.RemoveEmptyEntries)[0];
+                // "[B]C" becomes "B". A null Showing starts from the project's name.
+                item.Showing = (item.Showing ?? item.Name).Split(new string[] { "[", "]" }, StringSplitOptions.RemoveEmptyEntries)[0];
             }
         }
 
@@ -69,10 +69,10 @@ namespace Client
 
         private void BtnSearch_Click(object sender, EventArgs e)
         {
-            Filter.FromDate = DtpFromDate.Value;
+            Filter.CreateTimeMin = DtpFromDate.Value;
             // If the picker holds midnight of a day D, the end becomes D at 23:59, so that whole
             // day is included.
-            Filter.ToDate = DtpToDate.Value.AddDays(1).AddMinutes(-1);
+            Filter.CreateTimeMax = DtpToDate.Value.Date.AddDays(1).AddMinutes(-1);
 
             ProcessFilter();
         }
@@ -81,8 +81,8 @@ namespace Client
         {
             // A null result is ignored and the earlier project stays in Filter. A result that is
             // not a MyExpendProject makes the cast throw.
-            if (obj.Result == null) return;
-            MyExpendProject item = (MyExpendProject)obj.Result;
+            if (obj.Value == null) return;
+            MyExpendProject item = (MyExpendProject)obj.Value;
             Filter.Project = item;
         }
     }

@@ -6,7 +6,7 @@
  */
 using System;
 using System.Windows.Forms;
-using Client.Common;
+using Common;
 using Entity;
 
 namespace Client
@@ -46,10 +46,10 @@ namespace Client
                 _data.Code = txtParentName.SelectedValue.ToString() + ">" + txtName.Text.Trim();
                 _data.Amount = 0;
                 _data.Share = 0;
-                _data.Note = "";
+                _data.Remark = "";
                 // Category is always 费用; MerchandiseType and ItemGroup both take the selected
                 // value.
-                _data.Category = "费用";
+                _data.Cate = "费用";
                 _data.MerchandiseType = txtParentName.SelectedValue.ToString();
                 _data.ItemGroup = txtParentName.SelectedValue.ToString();
                 if (String.IsNullOrEmpty(_data.Name)) { txtName.Focus(); MessageUtil.ShowTips("请填写名称!"); return; }
@@ -80,8 +80,9 @@ namespace Client
             if (this.Data == null) return;
             txtName.Text = this.Data.Name;
             // ItemGroup is read as the combo index: 0 for "0", otherwise its integer value, e.g. 3
-            // selects index 3. Non-numeric text makes Convert.ToInt32 throw a FormatException.
-            txtParentName.SelectedIndex = (Data.ItemGroup=="0")? 0:Convert.ToInt32(Data.ItemGroup);
+            // selects index 3. Text that is no type number (such as 无) selects no type.
+            int _group;
+            txtParentName.SelectedIndex = (int.TryParse(Data.ItemGroup, out _group) && _group >= 0 && _group < txtParentName.Items.Count) ? _group : -1;
             this.btnConfirm.Text = "修改";
             this.Text = "修改类型";
         }
@@ -109,6 +110,15 @@ namespace Client
             this.lblParentName.Name = "lblParentName";
             this.lblParentName.Text = "类型:";
 
+            this.txtParentName.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.txtParentName.DisplayMember = "Value";
+            this.txtParentName.ValueMember = "Key";
+            this.txtParentName.DataSource = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, string>> {
+                new System.Collections.Generic.KeyValuePair<string, string>("0", "其它"),
+                new System.Collections.Generic.KeyValuePair<string, string>("1", "客户损失"),
+                new System.Collections.Generic.KeyValuePair<string, string>("2", "品质事故"),
+                new System.Collections.Generic.KeyValuePair<string, string>("3", "费用"),
+                new System.Collections.Generic.KeyValuePair<string, string>("4", "过滤条件")};
             this.txtParentName.Location = new System.Drawing.Point(70, 12);
             this.txtParentName.Name = "txtParentName";
             this.txtParentName.Size = new System.Drawing.Size(180, 20);

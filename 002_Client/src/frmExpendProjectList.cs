@@ -8,7 +8,7 @@
  * while choosing and deleting work from the grid selection.
  */
 using System.Windows.Forms;
-using Client.Common;
+using Common;
 using Entity;
 using System.Threading;
 using System;
@@ -42,6 +42,7 @@ namespace Client
         public frmExpendProjectList()
         {
             InitializeComponent();
+            this.Load += delegate { this.BindData(Filter(), true); this.InitProjectTree(); };
 
             // Handlers are attached by matching each ToolStripButton's Text against fixed
             // captions, so changing a caption in InitializeComponent leaves that button with no
@@ -90,7 +91,7 @@ namespace Client
                                             if (dgvMain.Rows.Count > 0)
                                             {
                                                 var _data = dgvMain.Rows[0].Tag as MyExpendProject;
-                                                this.Search(_data == null ? null : _data.Category);
+                                                this.Search(_data == null ? null : _data.Cate);
                                             }
                                         }, null);
                                     });
@@ -153,9 +154,9 @@ namespace Client
                                             // For items under 其它, 客户损失 or 品质事故 whose ItemGroup is
                                             // 无, child records are also removed by the item's Name
                                             // after the main delete.
-                                            if ((_data.Category.Equals("其它") == true ||
-                                                _data.Category.Equals("客户损失") == true ||
-                                                _data.Category.Equals("品质事故") == true) &&
+                                            if ((_data.Cate.Equals("其它") == true ||
+                                                _data.Cate.Equals("客户损失") == true ||
+                                                _data.Cate.Equals("品质事故") == true) &&
                                                 _data.ItemGroup.Equals("无") == true
                                                 )
                                             {
@@ -187,14 +188,14 @@ namespace Client
                                             // item is selected in the tree. Otherwise the deleted
                                             // item's node is selected and its grid row is removed
                                             // by Name.
-                                            if (_data.Category.Equals("其它") == true ||
-                                                _data.Category.Equals("客户损失") == true ||
-                                                _data.Category.Equals("品质事故") == true)
+                                            if (_data.Cate.Equals("其它") == true ||
+                                                _data.Cate.Equals("客户损失") == true ||
+                                                _data.Cate.Equals("品质事故") == true)
                                             {
                                                 if (dgvMain.Rows.Count > 0)
                                                 {
                                                     var item = dgvMain.Rows[0].Tag as MyExpendProject;
-                                                    this.Search(item == null ? null : item.Category);
+                                                    this.Search(item == null ? null : item.Cate);
                                                     this.SetNodeSelected(item);
                                                 }
                                             }
@@ -236,7 +237,7 @@ namespace Client
                 var _node = new TreeNode(x);
                 treeView1.Nodes.Add(_node);
                 MyDataManager.Instance.ExpendProjectList
-                    .Where(ExpendProject => ExpendProject.Category.Trim() == x)
+                    .Where(ExpendProject => ExpendProject.Cate.Trim() == x)
                     .ToList()
                     .ForEach(data =>
                     {
@@ -249,17 +250,18 @@ namespace Client
         }
 
         /// <summary>
-        /// Passes the result of Filter with refresh set to true, so each search reloads the cache
-        /// before listing it.
+        /// Lists the projects of the given category (all for null), with refresh set to true, so
+        /// each search reloads the cache before listing it.
         /// </summary>
         private void Search(String _String)
         {
-            BindData(Filter(), true);
+            BindData(_String == null ? Filter() : new MyExpendProjectFilter { Cate = _String }, true);
         }
 
         /// <summary>
         /// With refresh true the cache is always reloaded; with false it is reloaded only when
-        /// empty. Every cached item then becomes a row of name and code, with Tag set to the item.
+        /// empty. Every cached item of the filter's category then becomes a row of name and code,
+        /// with Tag set to the item.
         /// </summary>
         private void BindData(MyExpendProjectFilter filter, bool refresh = false)
         {
@@ -268,7 +270,7 @@ namespace Client
             {
                 MyDataManager.Instance.InitExpendProjectList();
             }
-            MyDataManager.Instance.ExpendProjectList.ForEach(data =>
+            MyDataManager.Instance.ExpendProjectList.Where(data => filter == null || (data.Cate ?? "").Trim() == filter.Cate).ToList().ForEach(data =>
             {
                 dgvMain.Rows.Add(
                     data.Name,
@@ -377,13 +379,13 @@ namespace Client
         }
 
         /// <summary>
-        /// Root nodes have a null Tag and are ignored; a child node triggers Search with its item's
+        /// A root node (null Tag) triggers Search with its own text, a child node with its item's
         /// Category. This also fires when SetNodeSelected sets SelectedNode.
         /// </summary>
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            if (e.Node.Tag == null) return;
-            Search((e.Node.Tag as MyExpendProject).Category);
+            if (e.Node.Tag == null) { Search(e.Node.Text); return; }
+            Search((e.Node.Tag as MyExpendProject).Cate);
         }
 
         /// <summary>
@@ -397,7 +399,7 @@ namespace Client
             while (_index < dgvMain.Rows.Count)
             {
                 var _data = dgvMain.Rows[_index].Tag as MyExpendProject;
-                if (_data == null) continue;
+                if (_data == null) { _index++; continue; }
                 if (_data.Name == data.Name)
                 {
                     dgvMain.Rows.RemoveAt(_index);
