@@ -130,3 +130,19 @@ namespace Common
         }
     }
 }
+
+namespace Common
+{
+    public static class DataGridViewExtensions
+    {
+        /// <summary>
+        /// The value of the given column in the selected row, or the type's default when no row is
+        /// selected or the value is of another type.
+        /// </summary>
+        public static T GetSelectedItem<T>(this DataGridView grid, int column)
+        {
+            var row = grid.SelectedRows.Count > 0 ? grid.SelectedRows[0] : grid.CurrentRow;
+            return row != null && row.Cells[column].Value is T item ? item : default(T);
+        }
+    }
+}

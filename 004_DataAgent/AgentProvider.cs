@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Text;
 using Entity;
@@ -37,6 +38,18 @@ namespace DataAgent
             get { return new Store().List<MyServerItem>(); }
         }
 
+        /// <summary>
+        /// The suppliers in use (not marked invalid), from the server.
+        /// </summary>
+        public MySupplier[] ValidSuppliers
+        {
+            get
+            {
+                var r = PublicLib.FromJson<MySupplier[]>(PostJson("SupplierAction", "RetrieveCollection", null));
+                return r.Success ? r.Value.Where(s => !s.IsInvalid).ToArray() : new MySupplier[0];
+            }
+        }
+
         public string Post(string action, string verb, object obj)
         {
             return PostJson(action, verb, PublicLib.ToJson(obj));
@@ -47,7 +60,7 @@ namespace DataAgent
             using (var client = new WebClient { Encoding = Encoding.UTF8 })
             {
                 client.Headers[HttpRequestHeader.ContentType] = "application/json; charset=utf-8";
-                return client.UploadString("http://" + ServerAddress + ":" + ServerPort + "/" + action + "/" + verb, json);
+                return client.UploadString("http://" + ServerAddress + ":" + ServerPort + "/" + action + "/" + verb, json ?? "");
             }
         }
     }

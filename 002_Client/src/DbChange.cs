@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace Client
 {
     /// <summary>
-    /// A form that changed the database tells it here; Changed lets other screens reload.
+    /// A form that changed the database tells it here: the lists MyDataManager keeps are read
+    /// again when next used, and Changed lets other screens reload.
     /// </summary>
     public static class DbChangeExtensions
     {
@@ -12,6 +13,7 @@ namespace Client
 
         public static void DbChange(this Form form)
         {
+            MyDataManager.Instance.Clear();
             if (Changed != null)
                 Changed(form, EventArgs.Empty);
         }

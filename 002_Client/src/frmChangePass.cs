@@ -5,6 +5,7 @@ using System.Drawing;
 using Common;
 using DataAgent;
 using Entity;
+using Client.Properties;
 
 namespace Client
 {
@@ -38,10 +39,10 @@ namespace Client
 				return;
 			}
 			if (this.txtConfirmPass.Text.Trim().Length > 0)
-				LocalConfigHelper.Password = this.txtConfirmPass.Text;
+				LocalConfigHelper.Password = this.txtConfirmPass.Text.Trim();
 			try
 			{
-				ClientContent.MainDataAgent.users.UpdatePass(ClientContent.CurrentUser, this.txtOldPass.Text.Trim());
+				ClientContent.MainDataAgent.users.UpdatePass(ClientContent.CurrentUser, this.txtConfirmPass.Text.Trim());
 			}
 			catch (Exception)
 			{

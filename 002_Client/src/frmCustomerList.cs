@@ -119,12 +119,13 @@ namespace Client
                     try
                     {
                         // The service delete and the cache removal both run on the worker; only
-                        // the grid change and the message box are posted to the UI thread.
+                        // the grid change, DbChange and the message box are posted to the UI thread.
                         DataUtil.getDataOK(new DataAgent.Customer().DeleteData(new List<MyCustomer>() { data }));
                         MyDataManager.Instance.CustomerList.Remove(data);
                         _ui.Post(_state =>
                         {
                             this.DeleteCustomer(data);
+                            this.DbChange();
                             MessageUtil.ShowTips("已删除");
                         }, null);
                     }
@@ -140,9 +141,6 @@ namespace Client
                 });
                 _thread.IsBackground = true;
                 _thread.Start();
-                // Runs on the UI thread as soon as the worker starts, without waiting for the
-                // delete to finish.
-                this.DbChange();
             };
 
             btnSearch.Select();
@@ -157,6 +155,54 @@ namespace Client
                     if (_content != null) Clipboard.SetDataObject(_content);
                 }
             };
+        }
+
+        /// <summary>
+        /// The conditions of a search: the given Filter, or the Keyword.
+        /// </summary>
+        private MyCustomerFilter GetFilter()
+        {
+            return this.Filter ?? new MyCustomerFilter { Keyword = this.Keyword };
+        }
+
+        /// <summary>
+        /// Shows one page of the customers matching the filter; refresh reads them again from the
+        /// database first.
+        /// </summary>
+        private void Search(MyCustomerFilter filter, bool refresh, int pageIndex)
+        {
+            if (refresh) MyDataManager.Instance.Clear();
+            var key = filter.Keyword ?? "";
+            var list = MyDataManager.Instance.CustomerList.Where(c => key.Length == 0 ||
+                new[] { c.Number, c.Name, c.Phone, c.Address }.Any(v => v != null && v.Contains(key))).ToList();
+            var pageSize = winFormPager1.PageSize;
+            dataGridView1.Rows.Clear();
+            foreach (var c in list.Skip((pageIndex - 1) * pageSize).Take(pageSize))
+            {
+                var i = dataGridView1.Rows.Add(c.Number, c.Name, null, null, c.Phone, null, c.Address, null, c.Remark);
+                dataGridView1.Rows[i].Tag = c;
+            }
+            winFormPager1.Bind(pageIndex, list.Count, pageSize, (a, b) => Search(filter, false, a));
+        }
+
+        /// <summary>
+        /// After a save: the page shown is searched again with the last conditions.
+        /// </summary>
+        private void DisposeSuccess()
+        {
+            Search(MyDataManager.Instance.searchCustomerFilter ?? GetFilter(), false, winFormPager1.PageIndex);
+        }
+
+        private void DeleteCustomer(MyCustomer data)
+        {
+            foreach (DataGridViewRow row in dataGridView1.Rows)
+            {
+                if (row.Tag == data)
+                {
+                    dataGridView1.Rows.Remove(row);
+                    break;
+                }
+            }
         }
 
         protected override void Dispose(bool disposing)

@@ -23,6 +23,17 @@ namespace Client
             
             PublicLib.Instance.PGPrepare(this.GetType(), this);
 
+            // Editing shows the values of the supplier edited.
+            this.Load += delegate(object a, EventArgs b)
+            {
+                if (Original != null)
+                {
+                    this.txtNo.Text = Original.No;
+                    this.txtName.Text = Original.Name;
+                    this.txtRemark.Text = Original.Remark;
+                    this.chkInvalid.Checked = Original.IsInvalid;
+                }
+            };
             // Focuses the number box each time the form becomes visible, so typing can start at
             // once.
             this.VisibleChanged += delegate(object a, EventArgs b)
@@ -36,13 +47,13 @@ namespace Client
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // The checks use the untrimmed text, while the saved values below are trimmed.
-            if (string.IsNullOrEmpty(this.txtNo.Text))
+            // The checks use the trimmed text, as the saved values below do.
+            if (string.IsNullOrEmpty(this.txtNo.Text.Trim()))
             {
                 MessageBox.Show("编号不能为空");
                 return;
             }
-            if (string.IsNullOrEmpty(this.txtName.Text))
+            if (string.IsNullOrEmpty(this.txtName.Text.Trim()))
             {
                 MessageBox.Show("名称不能为空");
                 return;

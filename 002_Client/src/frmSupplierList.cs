@@ -27,6 +27,7 @@ namespace Client
         /// <summary>
         /// Raised with the chosen supplier when the user picks a row.
         /// </summary>
+        public delegate void SelectedHandle(MySupplier item);
         public event SelectedHandle Selected;
 
         public frmSupplierList()
@@ -221,7 +222,7 @@ namespace Client
             this.DialogResult = DialogResult.OK;
             this.Close();
 
-            this.Selected(c);
+            this.Selected?.Invoke(c);
         }
 
         private void tsb_Choose_Click(object sender, EventArgs e)

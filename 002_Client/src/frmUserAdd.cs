@@ -156,6 +156,49 @@ namespace Client
 			}
             TreeNode noUseItem = new TreeNode(DESEncrypt.Decrypt("y527A348vvdB6mt8GGEpmQ=="));
             this.tvRoles.Nodes.Add(noUseItem);
+			// The rest of the form: the user's fields, the rights tree and the buttons.
+			this.label1 = new Label { Text = "用户名", Location = new System.Drawing.Point(15, 18), AutoSize = true };
+			this.txtUserId = new TextBox { Name = "txtUserId", Location = new System.Drawing.Point(85, 15), Size = new System.Drawing.Size(160, 21) };
+			this.label2 = new Label { Text = "密码", Location = new System.Drawing.Point(15, 48), AutoSize = true };
+			this.txtPassword = new TextBox { Name = "txtPassword", Location = new System.Drawing.Point(85, 45), Size = new System.Drawing.Size(160, 21), PasswordChar = '*' };
+			this.label3 = new Label { Text = "确认密码", Location = new System.Drawing.Point(15, 78), AutoSize = true };
+			this.txtConfirmPassword = new TextBox { Name = "txtConfirmPassword", Location = new System.Drawing.Point(85, 75), Size = new System.Drawing.Size(160, 21), PasswordChar = '*' };
+			this.label5 = new Label { Text = "角色", Location = new System.Drawing.Point(15, 108), AutoSize = true };
+			this.cmbRole = new ComboBox { Name = "cmbRole", Location = new System.Drawing.Point(85, 105), Size = new System.Drawing.Size(160, 21), DropDownStyle = ComboBoxStyle.DropDownList };
+			this.cmbRole.DisplayMember = "DisplayMember";
+			this.cmbRole.ValueMember = "Value";
+			this.cmbRole.DataSource = ClientContent.GetDataSourceOfUserRole();
+			this.label4 = new Label { Text = "状态", Location = new System.Drawing.Point(15, 138), AutoSize = true };
+			this.chkStatus = new CheckBox { Name = "chkStatus", Text = "启用", Location = new System.Drawing.Point(85, 135), AutoSize = true };
+			this.label7 = new Label { Text = "选项", Location = new System.Drawing.Point(15, 168), AutoSize = true };
+			this.checkBox1 = new CheckBox { Name = "checkBox1", Location = new System.Drawing.Point(85, 165), Size = new System.Drawing.Size(20, 20) };
+			this.checkBox2 = new CheckBox { Name = "checkBox2", Location = new System.Drawing.Point(125, 165), Size = new System.Drawing.Size(20, 20) };
+			this.checkBox3 = new CheckBox { Name = "checkBox3", Location = new System.Drawing.Point(165, 165), Size = new System.Drawing.Size(20, 20) };
+			this.label6 = new Label { Text = "权限", Location = new System.Drawing.Point(265, 18), AutoSize = true };
+			this.tvRoles.Name = "tvRoles";
+			this.tvRoles.Location = new System.Drawing.Point(265, 40);
+			this.tvRoles.Size = new System.Drawing.Size(240, 230);
+			Button btnSelectAll = new Button { Name = "btnSelectAll", Text = "全选", Location = new System.Drawing.Point(265, 280), Size = new System.Drawing.Size(75, 25) };
+			btnSelectAll.Click += new EventHandler(this.btnSelectAll_Click);
+			Button btnSelectNone = new Button { Name = "btnSelectNone", Text = "全不选", Location = new System.Drawing.Point(350, 280), Size = new System.Drawing.Size(75, 25) };
+			btnSelectNone.Click += new EventHandler(this.btnSelectNone_Click);
+			this.btnSave = new Button { Name = "btnSave", Text = "保存", Location = new System.Drawing.Point(85, 280), Size = new System.Drawing.Size(75, 25) };
+			this.btnSave.Click += new EventHandler(this.btnSave_Click);
+			Button btnCancel = new Button { Name = "btnCancel", Text = "取消", Location = new System.Drawing.Point(170, 280), Size = new System.Drawing.Size(75, 25) };
+			btnCancel.Click += new EventHandler(this.btnCancel_Click);
+			this.Controls.AddRange(new Control[] { this.label1, this.txtUserId, this.label2, this.txtPassword, this.label3, this.txtConfirmPassword,
+				this.label5, this.cmbRole, this.label4, this.chkStatus, this.label7, this.checkBox1, this.checkBox2, this.checkBox3,
+				this.label6, this.tvRoles, btnSelectAll, btnSelectNone, this.btnSave, btnCancel });
+			this.AcceptButton = this.btnSave;
+			this.CancelButton = btnCancel;
+			this.ClientSize = new System.Drawing.Size(520, 320);
+			this.FormBorderStyle = FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "frmUserAdd";
+			this.StartPosition = FormStartPosition.CenterParent;
+			this.Text = "新增用户";
+			this.Load += new EventHandler(this.frmUserAdd_Load);
         }
 
         private void btnSelectAll_Click(object sender, EventArgs e)

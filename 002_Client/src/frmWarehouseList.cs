@@ -4,10 +4,10 @@
  * Choosing a row raises Selected for the caller and closes the form. Editing opens frmWarehouseAdd
  * and, when it saves, patches or appends the matching row. Deleting asks for confirmation, calls
  * the warehouse data agent on a background thread and posts the outcome back to the UI thread
- * before the row is removed. Rows are matched by WarehouseID for both update and delete.
+ * before the row is removed. Rows are matched by Id for both update and delete.
  */
 using System.Windows.Forms;
-using Client.Common;
+using Common;
 using Entity;
 using System.Threading;
 using System;
@@ -34,6 +34,36 @@ namespace Client
         private DataGridViewTextBoxColumn colName;
         private DataGridViewTextBoxColumn colIsEmptyPallet;
         private DataGridViewTextBoxColumn colIsEnabled;
+
+        /// <summary>
+        /// Opened to manage the warehouses rather than to pick one.
+        /// </summary>
+        public bool IsManager { get; set; }
+
+        /// <summary>
+        /// Conditions of the caller. A warehouse here carries no owner, so every warehouse meets
+        /// the Owners condition and the list shows them all.
+        /// </summary>
+        public MyWarehouseFilter Filter { get; set; }
+
+        /// <summary>
+        /// Read-only: only choosing is offered, editing and deleting are hidden.
+        /// </summary>
+        public bool ReadOnly
+        {
+            get { return !toolStripButton2.Available; }
+            set { toolStripButton2.Available = toolStripButton3.Available = !value; }
+        }
+
+        /// <summary>
+        /// isManager and readOnly set IsManager and ReadOnly; canSelect shows the choose button.
+        /// </summary>
+        public frmWarehouseList(bool isManager, bool canSelect, bool readOnly) : this()
+        {
+            IsManager = isManager;
+            toolStripButton1.Available = canSelect;
+            ReadOnly = readOnly;
+        }
 
         public frmWarehouseList()
         {
@@ -91,7 +121,7 @@ namespace Client
             if (_data == null) return;
             frmWarehouseAdd _frm = new frmWarehouseAdd(_data);
             // Saved hands back the edited warehouse, which overwrites the row with the same
-            // WarehouseID or is appended if none matches.
+            // Id or is appended if none matches.
             _frm.Saved += v =>
             {
                 AddOrUpdateWarehouse(v);
@@ -125,7 +155,7 @@ namespace Client
                     return;
                 }
                 // Posted only when no exception occurred: shows the success tip and removes the
-                // row by WarehouseID.
+                // row by Id.
                 _ui.Post(_state =>
                 {
                     MessageUtil.ShowTips("成功");
@@ -215,14 +245,15 @@ namespace Client
 
         private void DeleteData(MyWarehouse data)
         {
-            // Removes only the first row whose Tag has the same WarehouseID, then stops.
+            // Removes only the first row whose Tag has the same Id, then stops; rows without a
+            // MyWarehouse are passed over.
             if (dgvMain.Rows.Count <= 0) return;
             var _index = 0;
             while (_index < dgvMain.Rows.Count)
             {
                 var _data = dgvMain.Rows[_index].Tag as MyWarehouse;
-                if (_data == null) continue;
-                if (_data.WarehouseID == data.WarehouseID)
+                if (_data == null) { _index++; continue; }
+                if (_data.Id == data.Id)
                 {
                     dgvMain.Rows.RemoveAt(_index);
                     break;
@@ -233,7 +264,7 @@ namespace Client
 
         private void AddOrUpdateWarehouse(MyWarehouse data)
         {
-            // Walks the rows looking for one with the same WarehouseID; if found, its three cells
+            // Walks the rows looking for one with the same Id; if found, its three cells
             // and Tag are overwritten, otherwise a new row is appended with the same formatting
             // Search uses.
             var _isUpdate = false;
@@ -241,8 +272,8 @@ namespace Client
             while (_index < dgvMain.Rows.Count)
             {
                 var _data = dgvMain.Rows[_index].Tag as MyWarehouse;
-                if (_data == null) continue;
-                if (_data.WarehouseID == data.WarehouseID)
+                if (_data == null) { _index++; continue; }
+                if (_data.Id == data.Id)
                 {
                     _isUpdate = true;
                     dgvMain.Rows[_index].Cells[0].Value = data.Name;

@@ -131,4 +131,14 @@ public class Resources
     ///   查找类似 System.Drawing.Bitmap 的 System.Drawing.Bitmap 类型的本地化资源。
     /// </summary>
     public static Bitmap status_Draft => (Bitmap)ResourceManager.GetObject("status_Draft", Culture);
+
+    /// <summary>
+    ///   Blank placeholder: the first commit holds no image for it.
+    /// </summary>
+    public static Bitmap KEY__dark_ => new Bitmap(24, 24);
+
+    /// <summary>
+    ///   Blank placeholder: the first commit holds no icon for it.
+    /// </summary>
+    public static Icon MAIN => Icon.FromHandle(new Bitmap(16, 16).GetHicon());
 }
