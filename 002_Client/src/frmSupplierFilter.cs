@@ -8,12 +8,10 @@ namespace Client
     /// <summary>
     /// 供应商查询: edits the supplier conditions of Current; OK keeps them.
     /// </summary>
-    public class frmSupplierFilter : Form
+    public class frmSupplierFilter : FilterForm<MySupplierFilter>
     {
         private TextBox txtKeyword;
         private Button btnOK;
-
-        public MySupplierFilter Current { get; set; }
 
         public frmSupplierFilter()
         {
@@ -23,9 +21,8 @@ namespace Client
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            if (Current == null) Current = new MySupplierFilter();
             Current.Keyword = txtKeyword.Text.Trim();
-            this.DialogResult = DialogResult.OK;
+            ProcessFilter();
         }
 
         private void InitializeComponent()
