@@ -1,14 +1,15 @@
 /*
  * Lets the user choose which stock-document fields print. LoadData reads the shared print setting
  * from Config and sets each toggle picture in PnlOptions from the setting property that matches
- * the picture's Tag. Control_Click writes a toggle's new state back into that same setting object
- * and raises OnChanged. The object is saved to Config only when the form is disposed. Each flag is
+ * the picture's Tag; it runs when the form loads. Control_Click writes a toggle's new state back
+ * into that same setting object, saves it to Config and raises OnChanged. Each flag is
  * kept as a string, where only the exact text "True" counts as on.
  */
 using Common;
 using Entity;
 using System;
 using System.Windows.Forms;
+using static Client.WinFormHelper;
 
 namespace Client
 {
@@ -16,7 +17,7 @@ namespace Client
     {
         /// <summary>
         /// Raised after every toggle with null event args, so a listener can re-read the saved
-        /// setting and redraw; it fires before the setting has been persisted.
+        /// setting and redraw; it fires after the setting has been saved.
         /// </summary>
         public event EventHandler OnChanged;
 
@@ -43,6 +44,11 @@ namespace Client
         public frmPrintStockFont()
         {
             InitializeComponent();
+        }
+
+        private void frmPrintStockFont_Load(object sender, EventArgs e)
+        {
+            LoadData();
         }
         /// <summary>
         /// Replaces the working copy with a fresh load from Config, then pushes each flag onto the
@@ -194,8 +200,8 @@ namespace Client
                     break;
             }
 
-            // Notification comes after the in-memory update, so a listener reading this form's
-            // state sees the new value.
+            // Notification comes after the save, so a listener reading Config sees the new value.
+            Config.Instance.SavePrintSettingStock(setting);
             if (OnChanged != null)
                 OnChanged(this, null);
         }

@@ -60,6 +60,7 @@ namespace Client
         public frmPrintStockPreview(MyStock entry, bool autoPrint = false)
         {
             InitializeComponent();
+            Open(entry, autoPrint);
         }
 
         public ArrayList GetPapersArray()

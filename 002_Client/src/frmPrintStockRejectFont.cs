@@ -1,9 +1,8 @@
 /*
  * Six buttons set a font size of 8, 10, 12, 14, 16 or 18, and each one writes its number as text
- * into lblFontSize, so the label shows the most recent pick. On Load the form calls the 14 handler
- * directly, so the label reads "14" before any click. That start-up value appears only if
- * AttachEventHandlers has hooked Load before the form is shown. The form also declares an
- * OnChanged event and a MyPrintSettingStockReject field.
+ * into lblFontSize, so the label shows the most recent pick; each pick is saved in the stock reject
+ * print setting and raises OnChanged. On Load the label shows the stored size, or "14" through the
+ * 14 handler when none is stored.
  */
 namespace Client
 {
@@ -37,14 +36,21 @@ namespace Client
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public frmPrintStockRejectFont()
         {
+            this.InitializeComponent();
+            this.AttachEventHandlers();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void frmPrintStockRejectFont_Load(object sender, EventArgs e)
         {
-            // Reuses the 14 click handler and passes Load's own sender and args, so the starting
-            // value goes through the same path as a click.
-            this.btnSize14_Click(sender, e);
+            // With no stored size, reuses the 14 click handler and passes Load's own sender and
+            // args, so the starting value goes through the same path as a click.
+            this.printSetting = Config.Instance.LoadPrintSettingStockReject();
+            if (string.IsNullOrEmpty(this.printSetting.FontSize))
+                this.btnSize14_Click(sender, e);
+            else
+                this.lblFontSize.Text = this.printSetting.FontSize;
+            this.lblFontSize.TextChanged += new EventHandler(this.lblFontSize_TextChanged);
         }
 
         /// <summary>
@@ -61,6 +67,15 @@ namespace Client
             this.btnSize12.Click += new EventHandler(this.btnSize12_Click);
             this.btnSize18.Click += new EventHandler(this.btnSize18_Click);
             this.btnSize14.Click += new EventHandler(this.btnSize14_Click);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void lblFontSize_TextChanged(object sender, EventArgs e)
+        {
+            this.printSetting.FontSize = this.lblFontSize.Text;
+            Config.Instance.SavePrintSettingStockReject(this.printSetting);
+            if (this.OnChanged != null)
+                this.OnChanged(this, null);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -116,6 +131,23 @@ namespace Client
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
+            this.components = new Container();
+            this.flowLayoutPanel1 = new FlowLayoutPanel { Name = "flowLayoutPanel1", Location = new System.Drawing.Point(12, 40), Size = new System.Drawing.Size(300, 40) };
+            this.label1 = new Label { Name = "label1", Text = "字号", Location = new System.Drawing.Point(12, 15), AutoSize = true };
+            this.lblFontSize = new Label { Name = "lblFontSize", Location = new System.Drawing.Point(60, 15), AutoSize = true };
+            this.btnSize8 = new Button { Name = "btnSize8", Text = "8", Width = 40 };
+            this.btnSize10 = new Button { Name = "btnSize10", Text = "10", Width = 40 };
+            this.btnSize12 = new Button { Name = "btnSize12", Text = "12", Width = 40 };
+            this.btnSize14 = new Button { Name = "btnSize14", Text = "14", Width = 40 };
+            this.btnSize16 = new Button { Name = "btnSize16", Text = "16", Width = 40 };
+            this.btnSize18 = new Button { Name = "btnSize18", Text = "18", Width = 40 };
+            this.flowLayoutPanel1.Controls.AddRange(new Control[] { this.btnSize8, this.btnSize10, this.btnSize12, this.btnSize14, this.btnSize16, this.btnSize18 });
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblFontSize);
+            this.Controls.Add(this.flowLayoutPanel1);
+            this.ClientSize = new System.Drawing.Size(324, 90);
+            this.Name = "frmPrintStockRejectFont";
+            this.Text = "退料单打印字号";
         }
 
         /// <summary>

@@ -9,6 +9,7 @@ using Common;
 using Entity;
 using System;
 using System.Windows.Forms;
+using static Client.WinFormHelper;
 
 namespace Client
 {
@@ -30,6 +31,11 @@ namespace Client
         private NumericUpDown NumBorder;
         private Label Label1;
 
+        /// <summary>
+        /// True while LoadData fills the controls, so their change events save nothing.
+        /// </summary>
+        bool IsLoading = false;
+
         public frmPrintStockTable()
         {
             InitializeComponent();
@@ -42,6 +48,7 @@ namespace Client
 
         private void LoadData()
         {
+            IsLoading = true;
             setting = Config.Instance.LoadPrintSettingStock();
 
             LblColWidth.Text = setting.ColWidth;
@@ -65,6 +72,7 @@ namespace Client
             setting.Border = NumBorder.Value.ToString();
 
             Config.Instance.SavePrintSettingStock(setting);
+            IsLoading = false;
         }
 
         /// <summary>
@@ -73,6 +81,8 @@ namespace Client
         /// </summary>
         private void OnValueChanged(object sender, EventArgs e)
         {
+            if (IsLoading)
+                return;
             setting.ColWidth = LblColWidth.Text;
             setting.Spacing = LblSpacing.Text;
             setting.FontSize = LblFontSize.Text;

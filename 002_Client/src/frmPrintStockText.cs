@@ -1,14 +1,15 @@
 /*
  * Edits the free text and logo of a printed stock document: header, footer, seven top lines, logo
  * file, and height and width values. LoadData fills the controls from the shared setting, using
- * 11, 65 and "Company.jpg" where a value is empty. Control_Changed copies the text fields and
- * height back, then saves and raises OnChanged. Choosing a logo file also saves at once, and
+ * 11, 65 and "Company.jpg" where a value is empty; it runs when the form loads. Control_Changed copies
+ * the text fields, height and width back, then saves and raises OnChanged. Choosing a logo file also saves at once, and
  * Dispose saves once more on close.
  */
 using Common;
 using Entity;
 using System;
 using System.Windows.Forms;
+using static Client.WinFormHelper;
 
 namespace Client
 {
@@ -54,9 +55,19 @@ namespace Client
         private TextBoxEx TextBoxEx5;
         private TextBoxEx TextBoxEx6;
 
+        /// <summary>
+        /// True while LoadData fills the controls, so their change events save nothing.
+        /// </summary>
+        bool IsLoading = false;
+
         public frmPrintStockText()
         {
             InitializeComponent();
+        }
+
+        private void frmPrintStockText_Load(object sender, EventArgs e)
+        {
+            LoadData();
         }
         private void BtnClose_Click(object sender, EventArgs e)
         {
@@ -82,6 +93,7 @@ namespace Client
         /// </summary>
         private void LoadData()
         {
+            IsLoading = true;
             setting = Config.Instance.LoadPrintSettingStock();
 
             NumHeight.Value = decimal.Parse(((setting.Height == "" || setting.Height == null) ? "11" : setting.Height));
@@ -102,6 +114,7 @@ namespace Client
             TxtTopLine5.Text = ((setting.Text5 == "" || setting.Text5 == null) ? "" : setting.Text5);
             TxtTopLine6.Text = ((setting.Text6 == "" || setting.Text6 == null) ? "" : setting.Text6);
             TxtTopLine7.Text = ((setting.Text7 == "" || setting.Text7 == null) ? "" : setting.Text7);
+            IsLoading = false;
         }
 
         /// <summary>
@@ -143,9 +156,12 @@ namespace Client
         /// </summary>
         private void Control_Changed(object sender, EventArgs e)
         {
+            if (IsLoading)
+                return;
             setting.Footer = TxtFooter.Text;
             setting.Header = TxtHeader.Text;
             setting.Height = NumHeight.Value.ToString();
+            setting.Width = NumWidth.Value.ToString();
 
             setting.Text1 = TxtTopLine1.Text;
             setting.Text2 = TxtTopLine2.Text;
