@@ -23,6 +23,7 @@ CREATE TABLE MyServerItem (Id INTEGER PRIMARY KEY AUTOINCREMENT, Data TEXT);
 CREATE TABLE IF NOT EXISTS MyProcess (Id INTEGER PRIMARY KEY AUTOINCREMENT, Data TEXT);
 CREATE TABLE IF NOT EXISTS OperationGroup (Id INTEGER PRIMARY KEY AUTOINCREMENT, Data TEXT);
 CREATE TABLE IF NOT EXISTS OperationRow (Id INTEGER PRIMARY KEY AUTOINCREMENT, Data TEXT);
+CREATE TABLE IF NOT EXISTS MySalesRejectDetail (Id INTEGER PRIMARY KEY AUTOINCREMENT, Data TEXT);
 
 -- Seed rows of a new shop: the administrator (empty password), one warehouse, one store, the pay types.
 INSERT INTO MyUser (Id, Data) VALUES (1, '{"UserId":"admin","Name":"管理员","Password":""}');

@@ -4,7 +4,6 @@
  * The form height is then recomputed from how many boxes were forced.
  */
 using System.Windows.Forms;
-using Client.Common;
 using Entity;
 
 namespace Client
@@ -101,6 +100,7 @@ namespace Client
             this.btnConfirm.Name = "btnConfirm";
             this.btnConfirm.Height = 30;
             this.btnConfirm.Text = "确定";
+            this.btnConfirm.DialogResult = DialogResult.OK;
 
             this.ClientSize = new System.Drawing.Size(300, 160);
             this.Controls.Add(this.pnlConfigForm);

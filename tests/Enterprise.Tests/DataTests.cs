@@ -166,6 +166,114 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void DatabaseClearTicksDisabledBoxesAndConfirmsWithOK()
+        {
+            var form = new frmDatabaseClear();
+            Find<CheckBox>(form, "checkBox2").Enabled = false;
+            Find<CheckBox>(form, "checkBox4").Enabled = false;
+            bool[] ticked = null;
+            int height = 0;
+            OnDialog<frmDatabaseClear>(f =>
+            {
+                WaitFor(() => Find<CheckBox>(f, "checkBox2").Checked);
+                ticked = Enumerable.Range(1, 4).Select(i => Find<CheckBox>(f, "checkBox" + i)).Select(c => c.Visible && c.Checked).ToArray();
+                height = f.Height;
+                Find<Button>(f, "btnConfirm").PerformClick();
+            });
+            Assert.Equal(DialogResult.OK, form.ShowDialog());
+            Assert.Equal(new[] { false, true, false, true }, ticked);
+            Assert.Equal(Find<FlowLayoutPanel>(form, "pnlConfigForm").Top + 3 * 25 + 30 + 4 * Find<Button>(form, "btnConfirm").Margin.Top, height);
+            Assert.True(Find<CheckBox>(form, "checkBox4").Checked);
+        }
+
+        private static string[][] Check(frmDataChecker form)
+        {
+            Find<Button>(form, "button1").PerformClick();
+            return Find<DataGridView>(form, "dgvView").Rows.Cast<DataGridViewRow>()
+                .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToArray();
+        }
+
+        [Fact]
+        public void DataCheckListsASaleLineWhoseGoodsWasDeleted()
+        {
+            var kept = env.Store.Save(new MyGoods { GoodsNo = "G1", Stock = 1 });
+            var gone = env.Store.Save(new MyGoods { GoodsNo = "G2", Stock = 1 });
+            env.Store.Save(new MySales { Details = new List<MySalesDetail> { new MySalesDetail { Goods = kept }, new MySalesDetail { Goods = gone } } });
+            env.Store.Delete<MyGoods>(gone.Id);
+            var form = new frmDataChecker();
+            form.Show();
+            var row = Assert.Single(Check(form));
+            Assert.Equal(new[] { "1", "销售单明细的商品不存在", "销售单 1: G2" }, row);
+            Assert.Equal("发现1项数据错误", Find<Label>(form, "label1").Text);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void DataCheckOfCleanDataLeavesTheGridEmpty()
+        {
+            var goods = env.Store.Save(new MyGoods { GoodsNo = "G1", Stock = 0 });
+            env.Store.Save(new MySales { Details = new List<MySalesDetail> { new MySalesDetail { Goods = goods } } });
+            env.Store.Save(new MyStockDetail { Goods = goods });
+            var form = new frmDataChecker();
+            form.Show();
+            Assert.Empty(Check(form));
+            Assert.Equal("未发现数据错误", Find<Label>(form, "label1").Text);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void DataChecksFindReturnAndStockLinesAndNegativeStockAndSortingKeepsRows()
+        {
+            env.Store.Save(new MyGoods { GoodsNo = "N1", Stock = -2 });
+            var gone = new MyGoods { Id = 99, GoodsNo = "X9" };
+            env.Store.Save(new MySalesRejectDetail { Goods = gone, SalesReject = new MySalesReject { Id = 5 } });
+            env.Store.Save(new MyStockDetail { Goods = gone, Stock = new MyStock { Code = "S7" } });
+            var form = new frmDataChecker();
+            form.Show();
+            var rows = Check(form);
+            Assert.Equal(new[] { "退货单明细的商品不存在", "库存单明细的商品不存在", "商品库存为负数" }, rows.Select(r => r[1]));
+            Assert.Equal(new[] { "退货单 5: X9", "库存单 S7: X9", "N1: -2" }, rows.Select(r => r[2]));
+
+            var grid = Find<DataGridView>(form, "dgvView");
+            grid.Sort(grid.Columns["Column3"], System.ComponentModel.ListSortDirection.Descending);
+            var sorted = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToArray();
+            Assert.Equal(new[] { "1", "2", "3" }, sorted.Select(r => r[0]));
+            Assert.Equal(new[] { "退货单 5: X9", "库存单 S7: X9", "N1: -2" }.OrderByDescending(t => t, StringComparer.CurrentCulture), sorted.Select(r => r[2]));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void PrintTestPagePrintsTheTextAndTheBarcode()
+        {
+            string token = "PT" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            var form = new frmPrintTest();
+            form.Show();
+            Find<TextBox>(form, "textBox1").Text = "测试页 " + token;
+            Find<NumericUpDown>(form, "numericUpDown1").Value = 4711;
+            Assert.NotNull(Find<PictureBox>(form, "pictureBox1").Image);
+            var before = DateTime.Now.AddSeconds(-2);
+            Find<Button>(form, "bPrint").PerformClick();
+            // Mono's print jobs reach CUPS untitled, so the PDF is known by the token in its text.
+            string pdf = null;
+            WaitFor(() => (pdf = Directory.GetFiles(pdfs, "*.pdf").Where(f => File.GetLastWriteTime(f) >= before)
+                .FirstOrDefault(f => Run("pdftotext", f, "-").Contains(token))) != null, 30000);
+            Assert.Contains("测试页 " + token, Run("pdftotext", pdf, "-"));
+            Assert.Contains("4711", Run("pdftotext", pdf, "-"));
+            Assert.Matches(@"image\s+320\s+80\s", Run("pdfimages", "-list", pdf));
+            form.Dispose();
+        }
+
+        private static string Run(string tool, params string[] args)
+        {
+            var run = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(tool, string.Join(" ", args.Select(a => "\"" + a + "\"")))
+                { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false, StandardOutputEncoding = System.Text.Encoding.UTF8 });
+            string text = run.StandardOutput.ReadToEnd();
+            run.WaitForExit();
+            return text;
+        }
+
+        [Fact]
         public void MenuPanelsShowTheirLayouts()
         {
             foreach (var panel in new UserControl[] { new uc3MenuGoods(), new uc6MenuData(), new uc8MenuHelp() })
