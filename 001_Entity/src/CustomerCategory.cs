@@ -6,5 +6,7 @@ namespace Entity
     public class CustomerCategory
     {
         public long CustomerCategoryId { get; set; }
+
+        public string Name { get; set; }
     }
 }

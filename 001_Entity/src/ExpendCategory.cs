@@ -6,5 +6,7 @@ namespace Entity
     public class ExpendCategory
     {
         public long ExpendCategoryId { get; set; }
+
+        public string Name { get; set; }
     }
 }

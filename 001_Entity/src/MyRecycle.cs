@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+
 namespace Entity
 {
     /// <summary>
@@ -10,5 +13,19 @@ namespace Entity
         public string Memo { get; set; }
 
         public MyPayType PayType { get; set; }
+
+        /// <summary>
+        /// The user who took the goods back.
+        /// </summary>
+        public MyUser User { get; set; }
+
+        /// <summary>
+        /// The amount paid for the goods.
+        /// </summary>
+        public decimal Amount { get; set; }
+
+        public List<MyRecycleDetail> Details { get; set; }
+
+        public DateTime CreateTime { get; set; }
     }
 }

@@ -20,6 +20,10 @@ namespace Client
 	{
 		private IContainer components;
 
+		private DateTimePicker dpStartTime;
+
+		private DateTimePicker dpEndTime;
+
 		private Panel panel1;
 
 		private Label label1;
@@ -99,6 +103,91 @@ namespace Client
 		// Token: 0x060026FF RID: 9983 RVA: 0x00704554 File Offset: 0x00702754
 		private void InitializeComponent()
 		{
+			this.components = new Container();
+			this.panel1 = new Panel();
+			this.label1 = new Label();
+			this.dpStartTime = new DateTimePicker();
+			this.dpEndTime = new DateTimePicker();
+			this.label2 = new Label();
+			this.cbExpendType = new ComboBox();
+			this.btnQuery = new Button();
+			this.imageList1 = new ImageList(this.components);
+			this.dataGridView1 = new DataGridViewSummary();
+			this.Column1 = new DataGridViewTextBoxColumn();
+			this.Column2 = new DataGridViewTextBoxColumn();
+			this.Column3 = new DataGridViewTextBoxColumn();
+			this.Column4 = new DataGridViewTextBoxColumn();
+			this.panel1.SuspendLayout();
+			((ISupportInitialize)this.dataGridView1).BeginInit();
+			this.SuspendLayout();
+			this.label1.AutoSize = true;
+			this.label1.Location = new System.Drawing.Point(8, 12);
+			this.label1.Name = "label1";
+			this.label1.Text = "时间:";
+			this.dpStartTime.CustomFormat = "yyyy-MM-dd HH:mm:ss";
+			this.dpStartTime.Format = DateTimePickerFormat.Custom;
+			this.dpStartTime.Location = new System.Drawing.Point(50, 8);
+			this.dpStartTime.Name = "dpStartTime";
+			this.dpStartTime.Size = new System.Drawing.Size(160, 21);
+			this.dpStartTime.ValueChanged += new EventHandler(this.dpStartTime_ValueChanged);
+			this.dpEndTime.CustomFormat = "yyyy-MM-dd HH:mm:ss";
+			this.dpEndTime.Format = DateTimePickerFormat.Custom;
+			this.dpEndTime.Location = new System.Drawing.Point(220, 8);
+			this.dpEndTime.Name = "dpEndTime";
+			this.dpEndTime.Size = new System.Drawing.Size(160, 21);
+			this.dpEndTime.ValueChanged += new EventHandler(this.dpEndTime_ValueChanged);
+			this.label2.AutoSize = true;
+			this.label2.Location = new System.Drawing.Point(392, 12);
+			this.label2.Name = "label2";
+			this.label2.Text = "费用类别:";
+			this.cbExpendType.DisplayMember = "Name";
+			this.cbExpendType.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.cbExpendType.Items.AddRange(ChartLists.ExpendCategories());
+			this.cbExpendType.Location = new System.Drawing.Point(460, 8);
+			this.cbExpendType.Name = "cbExpendType";
+			this.cbExpendType.Size = new System.Drawing.Size(140, 20);
+			this.btnQuery.Location = new System.Drawing.Point(612, 6);
+			this.btnQuery.Name = "btnQuery";
+			this.btnQuery.Size = new System.Drawing.Size(75, 25);
+			this.btnQuery.Text = "查询";
+			this.btnQuery.Click += new EventHandler(this.btnQuery_Click);
+			this.imageList1.ColorDepth = ColorDepth.Depth32Bit;
+			this.imageList1.ImageSize = new System.Drawing.Size(16, 16);
+			this.panel1.Controls.Add(this.label1);
+			this.panel1.Controls.Add(this.dpStartTime);
+			this.panel1.Controls.Add(this.dpEndTime);
+			this.panel1.Controls.Add(this.label2);
+			this.panel1.Controls.Add(this.cbExpendType);
+			this.panel1.Controls.Add(this.btnQuery);
+			this.panel1.Dock = DockStyle.Top;
+			this.panel1.Name = "panel1";
+			this.panel1.Size = new System.Drawing.Size(800, 38);
+			this.Column1.HeaderText = "费用项目";
+			this.Column1.Name = "Column1";
+			this.Column2.HeaderText = "笔数";
+			this.Column2.Name = "Column2";
+			this.Column3.HeaderText = "金额";
+			this.Column3.Name = "Column3";
+			this.Column4.HeaderText = "占比";
+			this.Column4.Name = "Column4";
+			this.dataGridView1.AllowUserToAddRows = false;
+			this.dataGridView1.AllowUserToDeleteRows = false;
+			this.dataGridView1.Columns.AddRange(new DataGridViewColumn[] { this.Column1, this.Column2, this.Column3, this.Column4 });
+			this.dataGridView1.Dock = DockStyle.Fill;
+			this.dataGridView1.Name = "dataGridView1";
+			this.dataGridView1.ReadOnly = true;
+			this.dataGridView1.RowHeadersVisible = false;
+			this.dataGridView1.CellDoubleClick += new DataGridViewCellEventHandler(this.dataGridView1_CellDoubleClick);
+			this.ClientSize = new System.Drawing.Size(800, 450);
+			this.Controls.Add(this.dataGridView1);
+			this.Controls.Add(this.panel1);
+			this.Name = "frmChartExpend";
+			this.Text = "费用统计";
+			this.Load += new EventHandler(this.frmChartExpend_Load);
+			this.panel1.ResumeLayout(false);
+			this.panel1.PerformLayout();
+			((ISupportInitialize)this.dataGridView1).EndInit();
+			this.ResumeLayout(false);
 		}
 
 		private void dpStartTime_ValueChanged(object sender, EventArgs e)

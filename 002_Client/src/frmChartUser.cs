@@ -2,7 +2,7 @@
  * Lists a staff member's sales for a date range, with the staff member chosen from cbxUser. On
  * load it sets the range from the first of the current month to today at 23:59:59, selects the
  * first user and reports at once. The query button reruns the report once the range passes a
- * start-before-end check. CreateGraph passes the range, the selected UserId and the summary grid
+ * start-before-end check. CreateGraph passes the range, the selected user's Id and the summary grid
  * to FrmChartUserBP.ucChartUserBP, which fills the grid.
  */
 using Common;
@@ -18,6 +18,10 @@ namespace Client
 	public partial class frmChartUser : Form
 	{
 		private IContainer components;
+
+		private DateTimePicker dpStartTime;
+
+		private DateTimePicker dpEndTime;
 
 		private Panel panel1;
 
@@ -88,7 +92,7 @@ namespace Client
 		{
 			// Every item in cbxUser must be a MyUser, because any other type fails the direct cast
 			// with InvalidCastException.
-			long userId = ((MyUser)this.cbxUser.SelectedItem).UserId;
+			long userId = (long)((MyUser)this.cbxUser.SelectedItem).Id;
 			FrmChartUserBP.ucChartUserBP(start, end, userId, this.dataGridView1);
 		}
 
@@ -118,6 +122,118 @@ namespace Client
 		// Token: 0x0600271C RID: 10012 RVA: 0x0070559C File Offset: 0x0070379C
 		private void InitializeComponent()
 		{
+			this.components = new Container();
+			this.panel1 = new Panel();
+			this.label1 = new Label();
+			this.dpStartTime = new DateTimePicker();
+			this.dpEndTime = new DateTimePicker();
+			this.label2 = new Label();
+			this.cbxUser = new ComboBox();
+			this.btnQuery = new Button();
+			this.imageList1 = new ImageList(this.components);
+			this.dataGridView1 = new DataGridViewSummary();
+			this.Column1 = new DataGridViewTextBoxColumn();
+			this.Column2 = new DataGridViewTextBoxColumn();
+			this.Column3 = new DataGridViewTextBoxColumn();
+			this.Column4 = new DataGridViewTextBoxColumn();
+			this.Column5 = new DataGridViewTextBoxColumn();
+			this.Column6 = new DataGridViewTextBoxColumn();
+			this.Column7 = new DataGridViewTextBoxColumn();
+			this.Column8 = new DataGridViewTextBoxColumn();
+			this.Column9 = new DataGridViewTextBoxColumn();
+			this.Column10 = new DataGridViewTextBoxColumn();
+			this.Column11 = new DataGridViewTextBoxColumn();
+			this.Column12 = new DataGridViewTextBoxColumn();
+			this.Column13 = new DataGridViewTextBoxColumn();
+			this.panel1.SuspendLayout();
+			((ISupportInitialize)this.dataGridView1).BeginInit();
+			this.SuspendLayout();
+			this.label1.AutoSize = true;
+			this.label1.Location = new System.Drawing.Point(8, 12);
+			this.label1.Name = "label1";
+			this.label1.Text = "时间:";
+			this.dpStartTime.CustomFormat = "yyyy-MM-dd HH:mm:ss";
+			this.dpStartTime.Format = DateTimePickerFormat.Custom;
+			this.dpStartTime.Location = new System.Drawing.Point(50, 8);
+			this.dpStartTime.Name = "dpStartTime";
+			this.dpStartTime.Size = new System.Drawing.Size(160, 21);
+			this.dpStartTime.ValueChanged += new EventHandler(this.dpStartTime_ValueChanged);
+			this.dpEndTime.CustomFormat = "yyyy-MM-dd HH:mm:ss";
+			this.dpEndTime.Format = DateTimePickerFormat.Custom;
+			this.dpEndTime.Location = new System.Drawing.Point(220, 8);
+			this.dpEndTime.Name = "dpEndTime";
+			this.dpEndTime.Size = new System.Drawing.Size(160, 21);
+			this.dpEndTime.ValueChanged += new EventHandler(this.dpEndTime_ValueChanged);
+			this.label2.AutoSize = true;
+			this.label2.Location = new System.Drawing.Point(392, 12);
+			this.label2.Name = "label2";
+			this.label2.Text = "员工:";
+			this.cbxUser.DisplayMember = "Name";
+			this.cbxUser.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.cbxUser.Items.AddRange(ChartLists.Users());
+			this.cbxUser.Location = new System.Drawing.Point(460, 8);
+			this.cbxUser.Name = "cbxUser";
+			this.cbxUser.Size = new System.Drawing.Size(140, 20);
+			this.btnQuery.Location = new System.Drawing.Point(612, 6);
+			this.btnQuery.Name = "btnQuery";
+			this.btnQuery.Size = new System.Drawing.Size(75, 25);
+			this.btnQuery.Text = "查询";
+			this.btnQuery.Click += new EventHandler(this.btnQuery_Click);
+			this.imageList1.ColorDepth = ColorDepth.Depth32Bit;
+			this.imageList1.ImageSize = new System.Drawing.Size(16, 16);
+			this.panel1.Controls.Add(this.label1);
+			this.panel1.Controls.Add(this.dpStartTime);
+			this.panel1.Controls.Add(this.dpEndTime);
+			this.panel1.Controls.Add(this.label2);
+			this.panel1.Controls.Add(this.cbxUser);
+			this.panel1.Controls.Add(this.btnQuery);
+			this.panel1.Dock = DockStyle.Top;
+			this.panel1.Name = "panel1";
+			this.panel1.Size = new System.Drawing.Size(800, 38);
+			this.Column1.HeaderText = "员工";
+			this.Column1.Name = "Column1";
+			this.Column2.HeaderText = "进货单数";
+			this.Column2.Name = "Column2";
+			this.Column3.HeaderText = "进货金额";
+			this.Column3.Name = "Column3";
+			this.Column4.HeaderText = "进货退货单数";
+			this.Column4.Name = "Column4";
+			this.Column5.HeaderText = "进货退货金额";
+			this.Column5.Name = "Column5";
+			this.Column6.HeaderText = "回收单数";
+			this.Column6.Name = "Column6";
+			this.Column7.HeaderText = "回收金额";
+			this.Column7.Name = "Column7";
+			this.Column8.HeaderText = "销售单数";
+			this.Column8.Name = "Column8";
+			this.Column9.HeaderText = "销售金额";
+			this.Column9.Name = "Column9";
+			this.Column10.HeaderText = "销售退货单数";
+			this.Column10.Name = "Column10";
+			this.Column11.HeaderText = "销售退货金额";
+			this.Column11.Name = "Column11";
+			this.Column12.HeaderText = "服务单数";
+			this.Column12.Name = "Column12";
+			this.Column13.HeaderText = "服务金额";
+			this.Column13.Name = "Column13";
+			this.dataGridView1.AllowUserToAddRows = false;
+			this.dataGridView1.AllowUserToDeleteRows = false;
+			this.dataGridView1.Columns.AddRange(new DataGridViewColumn[] { this.Column1, this.Column2, this.Column3, this.Column4, this.Column5, this.Column6, this.Column7, this.Column8, this.Column9, this.Column10, this.Column11, this.Column12, this.Column13 });
+			this.dataGridView1.Dock = DockStyle.Fill;
+			this.dataGridView1.Name = "dataGridView1";
+			this.dataGridView1.ReadOnly = true;
+			this.dataGridView1.RowHeadersVisible = false;
+			this.dataGridView1.CellDoubleClick += new DataGridViewCellEventHandler(this.dataGridView1_CellDoubleClick);
+			this.ClientSize = new System.Drawing.Size(800, 450);
+			this.Controls.Add(this.dataGridView1);
+			this.Controls.Add(this.panel1);
+			this.Name = "frmChartUser";
+			this.Text = "员工业绩统计";
+			this.Load += new EventHandler(this.frmChartUser_Load);
+			this.panel1.ResumeLayout(false);
+			this.panel1.PerformLayout();
+			((ISupportInitialize)this.dataGridView1).EndInit();
+			this.ResumeLayout(false);
 		}
 
 		private void dpStartTime_ValueChanged(object sender, EventArgs e)
