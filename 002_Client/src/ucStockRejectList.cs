@@ -17,7 +17,7 @@ using System.Threading.Tasks;
 using log4net;
 using Entity;
 using Newtonsoft.Json;
-using BarcodeLib;
+using DataAgent;
 using System.Drawing;
 
 namespace Client
@@ -95,14 +95,10 @@ namespace Client
         /// </summary>
         public MyStockRejectFilter Filter { get; set; }
         /// <summary>
-        /// The getter always returns true and the setter discards its value. QueryDetail_Click
-        /// copies the value into the detail filter, and mnuBarcode_Click checks it before copying.
+        /// True unless the caller clears it. QueryDetail_Click copies the value into the detail
+        /// filter, and mnuBarcode_Click checks it before copying.
         /// </summary>
-        public bool IsReadOnly
-        {
-            get { return true; }
-            set { }
-        }
+        public bool IsReadOnly { get; set; } = true;
         public ucStockRejectList()
         {
             InitializeComponent();
@@ -210,12 +206,12 @@ namespace Client
                         this.dgvReject.IsSummaryCalc = false;
                         // A selectId of 0 keeps the grid's default selection. Otherwise each row's
                         // Selected flag is set to whether its RejectId matches, which clears every
-                        // other row. This needs a column named "RejectId" in dgvReject.
+                        // other row. The order's id is the "Id" column of dgvReject.
                         if (selectId > 0)
                         {
                             foreach (DataGridViewRow row in this.dgvReject.Rows)
                             {
-                                row.Selected = (ulong)row.Cells["RejectId"].Value.ToSafeInt64() == selectId;
+                                row.Selected = (ulong)row.Cells["Id"].Value.ToSafeInt64() == selectId;
                             }
                         }
                         ucLoading.CloseLoading();
@@ -318,7 +314,7 @@ namespace Client
         }
 
         /// <summary>
-        /// Wired to btnTransferRecord, btnReject and ctxQueryInOut. It always loads page 1 with no
+        /// Wired to btnTransferRecord and btnReject. It always loads page 1 with no
         /// row reselected, because it relies on LoadRejectList's default arguments.
         /// </summary>
         private void Query_Click(object sender, EventArgs e)
@@ -336,7 +332,7 @@ namespace Client
             if (dgvReject.SelectedRows.Count == 0) return;
             MyStockRejectDetailFilter filter = new MyStockRejectDetailFilter();
             filter.IsReadOnly = IsReadOnly;
-            filter.RejectId = dgvReject.SelectedRows[0].Cells["RejectId"].Value.ToSafeInt64();
+            filter.RejectId = dgvReject.SelectedRows[0].Cells["Id"].Value.ToSafeInt64();
             LoadRejectDetailList(filter);
         }
 
@@ -516,6 +512,7 @@ namespace Client
             // 
             this.splitContainer.Panel2.Controls.Add(this.pager);
             this.splitContainer.Panel2.Controls.Add(this.dgvReject);
+            this.splitContainer.Panel2.Controls.Add(this.dgvDetail);
             this.splitContainer.Size = new System.Drawing.Size(963, 515);
             this.splitContainer.SplitterDistance = 75;
             this.splitContainer.SplitterWidth = 6;
@@ -749,6 +746,7 @@ namespace Client
             this.dgvReject.Size = new System.Drawing.Size(963, 434);
             this.dgvReject.TabIndex = 0;
             this.dgvReject.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvReject_CellClick);
+            this.dgvReject.ContextMenuStrip = this.contextMenu;
             // 
             // colDetailID
             // 
@@ -965,7 +963,7 @@ namespace Client
             this.ctxQueryInOut.Name = "ctxQueryInOut";
             this.ctxQueryInOut.Size = new System.Drawing.Size(132, 22);
             this.ctxQueryInOut.Text = "查詢出入庫";
-            this.ctxQueryInOut.Click += new System.EventHandler(this.Query_Click);
+            this.ctxQueryInOut.Click += new System.EventHandler(this.QueryInOut_Click);
             // 
             // ctxQueryDetail
             // 
@@ -1020,7 +1018,7 @@ namespace Client
             dataGridViewCellStyle19.SelectionForeColor = System.Drawing.Color.Black;
             dataGridViewCellStyle19.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.dgvDetail.DefaultCellStyle = dataGridViewCellStyle19;
-            this.dgvDetail.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvDetail.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.dgvDetail.Location = new System.Drawing.Point(0, 0);
             this.dgvDetail.Name = "dgvDetail";
             dataGridViewCellStyle20.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -1032,7 +1030,7 @@ namespace Client
             dataGridViewCellStyle20.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.dgvDetail.RowHeadersDefaultCellStyle = dataGridViewCellStyle20;
             this.dgvDetail.RowTemplate.Height = 24;
-            this.dgvDetail.Size = new System.Drawing.Size(541, 434);
+            this.dgvDetail.Size = new System.Drawing.Size(963, 160);
             this.dgvDetail.TabIndex = 1;
             this.dgvDetail.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvDetail_CellMouseDown);
             // 
@@ -1082,7 +1080,7 @@ namespace Client
         /// </summary>
         private void UpdateRecordStatus(RecordStatus? status)
         {
-            if (WinFormHelper.BatchUpdate(global::Client.MESGroup.get_item("選取修改數據"), global::Client.MESGroup.get_item("確定要修改"), this.dgvReject, this.dgvReject.Columns["RejectId"].Index, status)) btnReject.PerformClick();
+            if (WinFormHelper.BatchUpdate(global::Client.MESGroup.get_item("選取修改數據"), global::Client.MESGroup.get_item("確定要修改"), this.dgvReject, this.dgvReject.Columns["Id"].Index, status)) btnReject.PerformClick();
         }
 
         private void ExportExcel_Click(object sender, EventArgs e)

@@ -97,5 +97,46 @@ namespace Enterprise.Tests
             menu.Items["miReverseDetail"].PerformClick();
             Assert.All(env.Store.List<MyStockDetail>(), d => Assert.Equal(RecordStatus.Reverse, d.Status));
         }
+
+        [Fact]
+        public void ReturnsPageShowDetailCopyAndOpenInOutView()
+        {
+            for (int i = 1; i <= 5; i++)
+                env.Store.Save(new MyStockReject { Code = "R" + i });
+            var r3 = env.Store.Get<MyStockReject>(3);
+            env.Store.Save(new MyStockRejectDetail { StockReject = r3, Count = 1 });
+            env.Store.Save(new MyStockRejectDetail { StockReject = r3, Count = 2 });
+            var form = new Form();
+            var list = new ucStockRejectList { Dock = DockStyle.Fill, Filter = new MyStockRejectFilter() };
+            form.Controls.Add(list);
+            form.Show();
+            Field<Common.WinFormPager>(list, "pager").PageSize = 2;
+            list.LoadData();
+            var dgv = Field<Common.DataGridViewSummary>(list, "dgvReject");
+            WaitFor(() => dgv.Rows.Count == 2 && dgv.Rows[0].Cells["Code"].Value as string == "R1");
+            Find<Button>(list, "btnNext").PerformClick();
+            WaitFor(() => dgv.Rows.Count == 2 && dgv.Rows[0].Cells["Code"].Value as string == "R3");
+
+            dgv.CurrentCell = dgv.Rows[0].Cells["Code"];
+            dgv.Rows[0].Selected = true;
+            Find<ToolStrip>(list, "toolStripMain").Items["btnRejectDetail"].PerformClick();
+            var detail = Field<Common.DataGridViewSummary>(list, "dgvDetail");
+            WaitFor(() => detail.Rows.Count == 2);
+            Assert.True(detail.Visible);
+
+            dgv.ClearSelection();
+            dgv.Rows[0].Cells["Code"].Selected = true;
+            var barcode = Field<ToolStripMenuItem>(list, "mnuBarcode");
+            Clipboard.SetText("none");
+            barcode.PerformClick();
+            Assert.Equal("none", Clipboard.GetText());
+            list.IsReadOnly = false;
+            barcode.PerformClick();
+            Assert.Equal("R3", Clipboard.GetText());
+
+            dgv.ContextMenuStrip.Items["ctxQueryInOut"].PerformClick();
+            Assert.False(list.Visible);
+            Assert.True(form.Controls.OfType<frmMyStockRejectList>().Single().Visible);
+        }
     }
 }
