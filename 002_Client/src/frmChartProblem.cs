@@ -6,7 +6,6 @@
  */
 namespace Client
 {
-	using BarcodeLib;
 	using Common;
 	using DataAgent;
 	using Entity;
@@ -43,7 +42,7 @@ namespace Client
 			this.InitType();
 			this.cboType.SelectionChangeCommitted += new EventHandler(this.cboType_SelectionChangeCommitted);
 			this.btnQuery.Click += new EventHandler(this.btnQuery_Click);
-			this.Text = this.lblTitle.Text = Module.Main.CurrentStore.Display + " - " + this.Text;
+			this.Text = this.lblTitle.Text = Module.Main.CurrentStore.Name + " - " + this.Text;
 			this.dgvProblems.CellDoubleClick += new DataGridViewCellEventHandler(this.dgvProblems_CellDoubleClick);
 			this.RefreshQuery(this.cboType, null);
 			this.btnQuery_Click(this.btnQuery, null);
@@ -70,7 +69,7 @@ namespace Client
 			Func<MyProblem, bool> predicate = null;
 			this.dgvProblems.Rows.Clear();
 			MyProblemFilter filter = new MyProblemFilter {
-				StoreID = Module.Main.CurrentStore.ID
+				StoreID = Module.Main.CurrentStore.Id
 			};
 			string str = this.cboType.Text;
 			// Combo text maps to the filter type: 商品 gives Good, 厂商 gives Brand, 商品类型 gives Type,

@@ -164,5 +164,35 @@ namespace Enterprise.Tests
                 form.Dispose();
             }
         }
+
+        [Fact]
+        public void ProblemChartGroupsTheLastYearsProblemsByTypeAndOpensTheStockBills()
+        {
+            Func<string, string, int, MyProblem> problem = (name, maker, daysAgo) => env.Store.Save(new MyProblem
+            {
+                Name = name, BigCategory = maker, Category = "手机", SalesVolume = 2, SalesNetvalue = 50,
+                Start = DateTime.Now.AddDays(-daysAgo), End = DateTime.Now.AddDays(-daysAgo + 1)
+            });
+            problem("屏幕", "华为", 10);
+            problem("屏幕", "小米", 20);
+            problem("电池", "华为", 30);
+            problem("按键", "华为", 800);
+            env.Store.Save(new MyStock { Code = "S1", CreateTime = DateTime.Now.AddMonths(-1) });
+            env.Store.Save(new MyStock { Code = "S2", CreateTime = DateTime.Now.AddMonths(-5) });
+            var form = new frmChartProblem();
+            form.Show();
+            var grid = Find<DataGridView>(form, "dgvProblems");
+            Func<List<object[]>> rows = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray()).ToList();
+            Assert.Equal(new object[] { "屏幕", 2, 4m, 100m }, rows()[0]);
+            Assert.Equal(new[] { "屏幕", "电池" }, rows().Select(r => r[0]));
+            Find<ComboBox>(form, "cboType").SelectedIndex = 1;
+            Call(form, "cboType_SelectionChangeCommitted", form, EventArgs.Empty);
+            Assert.Equal(new[] { "华为", "小米" }, rows().Select(r => r[0]));
+            Call(form, "dgvProblems_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, 0));
+            var bills = Application.OpenForms.OfType<frmStockBill>().Single();
+            Assert.Equal("S1", Assert.Single(Find<DataGridView>(bills, "dgvBills").Rows.Cast<DataGridViewRow>()).Cells[0].Value);
+            bills.Dispose();
+            form.Dispose();
+        }
     }
 }
