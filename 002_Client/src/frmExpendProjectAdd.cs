@@ -40,6 +40,8 @@ namespace Client
                     _data = this.Data;
                 }
                 if (txtParentName.SelectedValue == null) { txtParentName.Focus(); MessageUtil.ShowTips("请选择类型!"); return; }
+                // The name is checked before any field is written, so a refused save leaves Data as it was.
+                if (String.IsNullOrEmpty(txtName.Text.Trim())) { txtName.Focus(); MessageUtil.ShowTips("请填写名称!"); return; }
                 _data.Name = txtName.Text.Trim();
                 // Code joins the selected value and the trimmed name with >, e.g. value A and name
                 // Fuel give A>Fuel.
@@ -52,7 +54,6 @@ namespace Client
                 _data.Cate = "费用";
                 _data.MerchandiseType = txtParentName.SelectedValue.ToString();
                 _data.ItemGroup = txtParentName.SelectedValue.ToString();
-                if (String.IsNullOrEmpty(_data.Name)) { txtName.Focus(); MessageUtil.ShowTips("请填写名称!"); return; }
 
                 try
                 {
