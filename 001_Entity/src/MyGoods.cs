@@ -72,6 +72,15 @@ namespace Entity
         /// </summary>
         public DateTime? ModTime { get; set; }
 
+        public string Remark { get; set; }
+
+        public ulong SupplierId { get; set; }
+
+        /// <summary>
+        /// The goods may no longer be bought or sold.
+        /// </summary>
+        public bool IsDisabled { get; set; }
+
         /// <summary>
         /// The price before any discount: the retail price.
         /// </summary>

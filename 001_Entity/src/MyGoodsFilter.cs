@@ -32,5 +32,22 @@ namespace Entity
         public string Xplx { get; set; }
 
         public string RelationId { get; set; }
+
+        /// <summary>
+        /// Which stock state to list; All when none is chosen.
+        /// </summary>
+        public GoodsStockState StockState { get; set; }
+
+        /// <summary>
+        /// Bounds of the sale price (SalePrice1), the purchase price (PurPrice) and the cost
+        /// (Price); null where no bound is set.
+        /// </summary>
+        public decimal? PriceMin { get; set; }
+        public decimal? PriceMax { get; set; }
+        public decimal? PurchasePriceMin { get; set; }
+        public decimal? PurchasePriceMax { get; set; }
+        public decimal? CostPriceMin { get; set; }
+
+        public ulong? SupplierId { get; set; }
     }
 }

@@ -5,6 +5,15 @@ namespace Entity
     /// </summary>
     public class MyGoodsInventory
     {
+        public ulong Id { get; set; }
+
+        /// <summary>
+        /// The target the recorded stock belongs to.
+        /// </summary>
+        public InventoryTargetType TargetType { get; set; }
+
+        public ulong TargetId { get; set; }
+
         public string GoodsName { get; set; }
 
         public string Model { get; set; }

@@ -7,6 +7,8 @@ namespace Entity
     {
         public ulong Id { get; set; }
 
+        public ulong GoodsId { get; set; }
+
         public ulong UnitId { get; set; }
 
         public string Unit1 { get; set; }

@@ -21,6 +21,11 @@ namespace Entity
 
         public string Remark { get; set; }
 
+        /// <summary>
+        /// Number of the source document the flow belongs to.
+        /// </summary>
+        public string SourceSeedNo { get; set; }
+
         public DateTime? VerifyTime { get; set; }
 
         public MyUser Verifyer { get; set; }

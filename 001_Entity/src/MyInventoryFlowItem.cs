@@ -5,6 +5,26 @@ namespace Entity
     /// </summary>
     public class MyInventoryFlowItem
     {
+        public ulong Id { get; set; }
+
+        public ulong GoodsId { get; set; }
+
+        public ulong WarehouseId { get; set; }
+
+        /// <summary>
+        /// Number of the record the line comes from.
+        /// </summary>
+        public string RecordNo { get; set; }
+
+        public System.DateTime CreateTime { get; set; }
+
+        /// <summary>
+        /// The count moved: in is positive, out negative.
+        /// </summary>
+        public decimal Count { get; set; }
+
+        public decimal Price { get; set; }
+
         /// <summary>
         /// Id of the record the line comes from.
         /// </summary>

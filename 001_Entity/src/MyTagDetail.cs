@@ -10,6 +10,8 @@ namespace Entity
         /// </summary>
         public int ISpec { get; set; }
 
+        public string Barcode { get; set; }
+
         public string HisUnitName { get; set; }
 
         public decimal TransformQuantity { get; set; }

@@ -5,6 +5,8 @@ namespace Entity
     /// </summary>
     public class Product
     {
+        public ulong Id { get; set; }
+
         public string SalesMemo { get; set; }
     }
 }

@@ -27,6 +27,29 @@ namespace Client
 
         public T Data { get; set; }
 
+        /// <summary>
+        /// The id of the record being edited (0 for a new one).
+        /// </summary>
+        public ulong ID => Data == null ? 0 : Store.GetId(Data);
+
+        /// <summary>
+        /// Where the form's records are saved.
+        /// </summary>
+        public EditList List { get; } = new EditList();
+
+        /// <summary>
+        /// Makes the record the one the form edits.
+        /// </summary>
+        protected void BindData(T data)
+        {
+            Data = data;
+        }
+
+        /// <summary>
+        /// The colour the form shows its record in.
+        /// </summary>
+        public System.Drawing.Color ShowColor { get; set; }
+
         public event Action<T> Saved;
 
         protected void OnSaved(T data)
@@ -112,6 +135,20 @@ namespace Client
         public void BindToList(bool isUpdate, T data)
         {
             form.RaiseSaved(data);
+        }
+    }
+
+    /// <summary>
+    /// The shop's database as an edit form saves to it.
+    /// </summary>
+    public class EditList
+    {
+        /// <summary>
+        /// Saves the record and gives its id.
+        /// </summary>
+        public ulong Save<T>(T data, bool refresh)
+        {
+            return Store.GetId(new Store().Save(data));
         }
     }
 

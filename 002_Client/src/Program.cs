@@ -152,5 +152,18 @@ internal static class Program
 private static void OnApplicationExit(object sender, EventArgs e)
 {
 }
+
+    /// <summary>
+    /// Brings the main window back to the front.
+    /// </summary>
+    public static void ReturnMainForm()
+    {
+        foreach (Form form in Application.OpenForms)
+            if (form is frmMain)
+            {
+                form.Activate();
+                return;
+            }
+    }
 }
 }

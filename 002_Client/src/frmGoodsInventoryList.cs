@@ -13,7 +13,7 @@ namespace Client
     {
         #region Declaration
 
-        public event SelectedHandle Selected;
+        public event frmGoodsList.SelectedHandle Selected;
         private MyGoods Goods { get; set; }
         private MyWarehouse Warehouse { get; set; }
         private decimal Inventory { get; set; }
@@ -36,25 +36,48 @@ namespace Client
         /// </summary>
         public frmGoodsInventoryList(MyGoods goods,MyWarehouse warehouse,decimal inventory)
         {
+            InitializeComponent();
+            Goods = goods;
+            Warehouse = warehouse;
+            Inventory = inventory;
         }
+
+        /// <summary>
+        /// The flow line chosen in the list.
+        /// </summary>
+        private MyInventoryFlowItem current;
         
 
         #region OnLoad
 
         private void frmInventoryList_Load(object sender, EventArgs e)
         {
+            label2.Text = Goods.GoodsName;
+            label4.Text = Warehouse.Name;
+            roundLabel1.Text = Inventory.ToString("0.##");
+            ucGoodsInventoryList1.Selected += eLoad;
+            ucGoodsInventoryList1.ChangeGoods(Goods, Warehouse, false, null);
         }
 
         private void eLoad(MyGoods p0,MyWarehouse p1, MyInventoryFlowItem p2)
         {
+            current = p2;
         }
 
         private void bSure_Click(object sender, EventArgs e)
         {
+            if (current == null)
+                return;
+            Selected?.Invoke(Goods, Warehouse, current);
+            DialogResult = DialogResult.OK;
+            Close();
         }
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
         }
         #endregion
     }

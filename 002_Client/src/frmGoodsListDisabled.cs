@@ -21,11 +21,7 @@ namespace Client
 {
     public partial class frmGoodsListDisabled : Form
     {
-        /// <summary>
-        /// The logger is created for frmSearchBarCode's type, so this form's entries appear under
-        /// that name.
-        /// </summary>
-        private static ILog log = LogManager.GetLogger(typeof(frmSearchBarCode));
+        private static ILog log = LogManager.GetLogger(typeof(frmGoodsListDisabled));
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Panel groupBox1;
@@ -49,7 +45,7 @@ namespace Client
         {
             InitializeComponent();
             // Applies the shared grid setup from Util before any rows are added.
-            Util.InitDataGridView(this.dataGridView1);
+            Utils.InitDataGridView(this.dataGridView1);
         }
 
         /// <summary>
@@ -110,8 +106,7 @@ namespace Client
             ThreadPool.QueueUserWorkItem
             (state =>
             {
-                this.dataGridView1.ClearData();
-                this.richTextBoxEx4.Clear();
+                this.Invoke(new MethodInvoker(() => { this.dataGridView1.ClearData(); this.richTextBoxEx4.Clear(); }));
 
                 String filterStr = string.Empty;
 
@@ -175,16 +170,16 @@ namespace Client
                     // The modification column falls back to AddTime when ModTime is null. The last
                     // column holds the browser path alone when it equals goods.ToString(),
                     // otherwise the path, "-" and the category name.
-                    this.Invoke(new MethodInvoker(() => this.dataGridView1.NewRow(goods.GoodsNo, goods.GoodsName, goods.GoodsPinyin, goods.GoodsSpec, goods.GoodsUnit, goods.MemberPrice1, goods.Price, goods.PurPrice, goods.Stock, goods.SellNum, goods.Img, (goods.ModTime == null) ? goods.AddTime : goods.ModTime.Value, goods.AddTime, goods.Barcode1, cateName, goods.GoodsIndex, goods.StockMax, goods.StockMin, (path.Equals(goods.ToString())) ? path : string.Format("{0}-{1}", path, MyGoodsCate.Get(goods.Xplx).CateName))));
+                    this.Invoke(new MethodInvoker(() => this.dataGridView1.NewRow(goods.GoodsNo, goods.GoodsName, goods.GoodsPinyin, goods.GoodsSpec, goods.GoodsUnit, goods.MemberPrice1, goods.Price, goods.PurPrice, goods.Stock, goods.SellNum, goods.Image, (goods.ModTime == null) ? goods.AddTime : goods.ModTime.Value, goods.AddTime, goods.Barcode1, cateName, goods.GoodsIndex, goods.StockMax, goods.StockMin, (path.Equals(goods.ToString())) ? path : string.Format("{0}-{1}", path, MyGoodsCate.Get(goods.Xplx).CateName))));
                 }
 
                 // Always finishes at list.Count of list.Count, even when filtering skipped goods.
                 this.Invoke(new MethodInvoker(() => ucLoading.Progress(list.Count, list.Count)));
 
                 // Requested only by the reload button; puts the current cell on the first column
-                // of row 0.
+                // of row 0, when there is one.
                 if (selectedOldRow)
-                    this.Invoke(new MethodInvoker(() => this.dataGridView1.CurrentCell = this.dataGridView1.Rows[0].Cells[0]));
+                    this.Invoke(new MethodInvoker(() => { if (this.dataGridView1.Rows.Count > 0) this.dataGridView1.CurrentCell = this.dataGridView1.Rows[0].Cells[0]; }));
 
             });
         }

@@ -115,6 +115,61 @@ namespace Client
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
+            this.dgvUnits = new Common.DataGridViewSummary();
+            this.colUnit = new DataGridViewTextBoxColumn();
+            this.colGross = new DataGridViewTextBoxColumn();
+            this.colRate = new DataGridViewTextBoxColumn();
+            this.btnOk = new Button();
+            this.btnCancel = new Button();
+            ((ISupportInitialize)this.dgvUnits).BeginInit();
+            this.SuspendLayout();
+            this.dgvUnits.AllowUserToAddRows = false;
+            this.dgvUnits.AllowUserToDeleteRows = false;
+            this.dgvUnits.AutoGenerateColumns = false;
+            this.dgvUnits.Columns.AddRange(new DataGridViewColumn[] { this.colUnit, this.colGross, this.colRate });
+            this.dgvUnits.Location = new System.Drawing.Point(8, 8);
+            this.dgvUnits.MultiSelect = false;
+            this.dgvUnits.Name = "dgvUnits";
+            this.dgvUnits.ReadOnly = true;
+            this.dgvUnits.RowHeadersVisible = false;
+            this.dgvUnits.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.dgvUnits.Size = new System.Drawing.Size(368, 200);
+            this.dgvUnits.TabIndex = 0;
+            this.dgvUnits.DoubleClick += new EventHandler(this.dgvUnits_DoubleClick);
+            this.colUnit.DataPropertyName = "Unit";
+            this.colUnit.HeaderText = "单位";
+            this.colUnit.Name = "colUnit";
+            this.colGross.DataPropertyName = "Gross";
+            this.colGross.HeaderText = "毛重";
+            this.colGross.Name = "colGross";
+            this.colRate.DataPropertyName = "Rate";
+            this.colRate.HeaderText = "换算率";
+            this.colRate.Name = "colRate";
+            this.btnOk.Location = new System.Drawing.Point(220, 216);
+            this.btnOk.Name = "btnOk";
+            this.btnOk.Size = new System.Drawing.Size(75, 25);
+            this.btnOk.TabIndex = 1;
+            this.btnOk.Text = "确定";
+            this.btnOk.Click += new EventHandler(this.btnOk_Click);
+            this.btnCancel.Location = new System.Drawing.Point(301, 216);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(75, 25);
+            this.btnCancel.TabIndex = 2;
+            this.btnCancel.Text = "取消";
+            this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
+            this.ClientSize = new System.Drawing.Size(384, 250);
+            this.Controls.Add(this.dgvUnits);
+            this.Controls.Add(this.btnOk);
+            this.Controls.Add(this.btnCancel);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frmGoodsUnitList";
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "货品单位";
+            this.Load += new EventHandler(this.frmGoodsUnitList_Load);
+            ((ISupportInitialize)this.dgvUnits).EndInit();
+            this.ResumeLayout(false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -38,6 +38,7 @@ namespace Client
             this.lblSourceNo.Text = sourceNo;
 
             PublicLib.Instance.PGPrepare(this.GetType(), this);
+            this.Load += (sender, e) => ReWarch();
         }
 
         private void btnOK_Click(object sender, EventArgs e)

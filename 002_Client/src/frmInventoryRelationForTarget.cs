@@ -316,7 +316,7 @@ namespace Client
             // 
             // imgGrid
             // 
-            this.imgGrid.ImageStream = ((System.Windows.Forms.ImageListStreamer)(componentResourceManager.GetObject("imgGrid.ImageStream")));
+            this.imgGrid.Images.AddRange(new Image[] { new Bitmap(16, 16), new Bitmap(16, 16) });
             this.imgGrid.TransparentColor = System.Drawing.Color.Transparent;
             this.imgGrid.Images.SetKeyName(0, "up.png");
             this.imgGrid.Images.SetKeyName(1, "down.png");

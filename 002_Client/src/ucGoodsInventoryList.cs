@@ -7,6 +7,7 @@
  * the grid ends up showing the last request.
  */
 using Common;
+using DataAgent;
 using Entity;
 using System;
 using System.Collections.Generic;
@@ -275,6 +276,18 @@ namespace Client {
             this.Column9.Name = "Column9";
             this.Column10.Name = "Column10";
             this.Column11.Name = "Column11";
+            this.Column1.DataPropertyName = "CreateTime";
+            this.Column1.HeaderText = "日期";
+            this.Column2.DataPropertyName = "RecordNo";
+            this.Column2.HeaderText = "单号";
+            this.Column3.DataPropertyName = "BillCodeType";
+            this.Column3.HeaderText = "类型";
+            this.Column4.DataPropertyName = "Count";
+            this.Column4.HeaderText = "数量";
+            this.Column5.DataPropertyName = "Price";
+            this.Column5.HeaderText = "单价";
+            this.Column6.DataPropertyName = "RelativeId";
+            this.Column6.HeaderText = "来源";
 
             // ucGoodsInventoryList
             this.Controls.Add(this.dgv);
