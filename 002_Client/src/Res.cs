@@ -19,5 +19,11 @@ namespace Client
         public static Image Table { get { return Blank(); } }
 
         public static Image Refresh { get { return Blank(); } }
+
+        public static Image Search { get { return Blank(); } }
+
+        public static Image Delete { get { return Blank(); } }
+
+        public static Image Barcode { get { return Blank(); } }
     }
 }

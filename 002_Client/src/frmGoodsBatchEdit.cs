@@ -24,6 +24,8 @@ namespace Client
 
         private Button btnCancel;
 
+        private Button btnSave;
+
         private TextBox txtSalePrice;
 
         private Label label8;
@@ -65,6 +67,42 @@ namespace Client
             base.Close();
         }
 
+        /// <summary>
+        /// Writes the sale price and the remark to every goods item of the list. A blank price
+        /// keeps each item's own price and a blank remark its own remark; a remark of spaces
+        /// clears it.
+        /// </summary>
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            decimal price = 0;
+            string text = this.txtSalePrice.Text.Trim();
+            if (text.Length > 0 && !decimal.TryParse(text, out price))
+            {
+                MessageBoxEx.Show("销售单价不正确");
+                return;
+            }
+            Store store = new Store();
+            foreach (ulong id in this.list)
+            {
+                MyGoods goods = store.Get<MyGoods>(id);
+                if (goods == null)
+                {
+                    continue;
+                }
+                if (text.Length > 0)
+                {
+                    goods.SalePrice1 = price;
+                }
+                if (this.txtRemark.Text.Length > 0)
+                {
+                    goods.Remark = this.txtRemark.Text.Trim();
+                }
+                store.Save(goods);
+            }
+            base.DialogResult = DialogResult.OK;
+            base.Close();
+        }
+
         private void txtSalePrice_Browse(ucTextboxBrowser item)
         {
             // Each returned price is wrapped in a MyGoods with SalePrice1 set and AmountRule "G",
@@ -101,6 +139,7 @@ namespace Client
         {
             this.components = new Container();
             this.btnCancel = new Button();
+            this.btnSave = new Button();
             this.txtSalePrice = new TextBox();
             this.label8 = new Label();
             this.imageList1 = new ImageList(this.components);
@@ -118,6 +157,13 @@ namespace Client
             this.btnCancel.Text = "取消";
             this.btnCancel.TextAlign = ContentAlignment.MiddleLeft;
             this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
+            this.btnSave.FlatStyle = FlatStyle.Flat;
+            this.btnSave.Location = new System.Drawing.Point(422, 136);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(84, 26);
+            this.btnSave.TabIndex = 6;
+            this.btnSave.Text = "保存";
+            this.btnSave.Click += new EventHandler(this.btnSave_Click);
             this.txtSalePrice.BackColor = System.Drawing.Color.White;
             this.txtSalePrice.BorderStyle = BorderStyle.None;
             this.txtSalePrice.Location = new System.Drawing.Point(96, 20);
@@ -141,9 +187,9 @@ namespace Client
             this.label3.TabIndex = 3;
             this.label3.Text = "备注";
             this.label2.Font = new System.Drawing.Font("微软雅黑", 10.5f);
-            this.label2.Location = new System.Drawing.Point(40, 16);
+            this.label2.Location = new System.Drawing.Point(104, 136);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(556, 37);
+            this.label2.Size = new System.Drawing.Size(310, 37);
             this.label2.TabIndex = 10;
             this.label2.Text = "如果要清除备注，请先输入空格";
             this.txtRemark.BorderStyle = BorderStyle.None;
@@ -163,6 +209,7 @@ namespace Client
             base.Controls.Add(this.txtSalePrice);
             base.Controls.Add(this.label8);
             base.Controls.Add(this.btnCancel);
+            base.Controls.Add(this.btnSave);
             base.FormBorderStyle = FormBorderStyle.None;
             base.Name = "frmGoodsBatchEdit";
             this.Text = "批量属性维护";

@@ -30,6 +30,7 @@ namespace Client
         public frmGoodsMerge(MyGoods model1)
         {
             InitializeComponent();
+            this.Original = model1;
         }
 
         private void frmGoodsAdd_Load(object sender, EventArgs e)
@@ -60,8 +61,8 @@ namespace Client
             {
                 frmMyCustomerFilter.Selected += delegate(MyCustomer customer)
                 {
-                    // The customer's FullName is the value stored in the browser control.
-                    item.Value = customer.FullName;
+                    // The customer's name is the value stored in the browser control.
+                    item.Value = customer.Name;
                 };
                 frmMyCustomerFilter.ShowDialog();
             }
@@ -69,9 +70,9 @@ namespace Client
 
         private void btnGet_Click(object sender, EventArgs e)
         {
-            MyGoods item = new MyGoods
+            MyGoods item = this.Data ?? new MyGoods
             {
-                ID = this.ID
+                Id = this.ID
             };
             // Fills item from the form's controls after the ID is set, so the snapshot holds the
             // edited values as they stand when the button is pressed.
@@ -128,6 +129,7 @@ namespace Client
 
         private void btnSave_Click(object sender, EventArgs e)
         {
+            btnGet_Click(sender, e);
         }
 
         protected override void Dispose(bool disposing)

@@ -78,6 +78,46 @@ namespace Client
 
 		private void InitializeComponent()
 		{
+			this.components = new Container();
+			this.label1 = new Label();
+			this.txtSalesMemo = new TextBox();
+			this.label2 = new Label();
+			this.btnSave = new Button();
+			this.imageList1 = new ImageList(this.components);
+			base.SuspendLayout();
+			this.label1.AutoSize = true;
+			this.label1.Location = new System.Drawing.Point(24, 20);
+			this.label1.Name = "label1";
+			this.label1.Text = "销售文本";
+			this.txtSalesMemo.Location = new System.Drawing.Point(96, 16);
+			this.txtSalesMemo.Multiline = true;
+			this.txtSalesMemo.Name = "txtSalesMemo";
+			this.txtSalesMemo.Size = new System.Drawing.Size(360, 96);
+			this.txtSalesMemo.TabIndex = 0;
+			this.label2.AutoSize = true;
+			this.label2.Location = new System.Drawing.Point(96, 120);
+			this.label2.Name = "label2";
+			this.label2.Text = "将设置到所有选中的商品";
+			this.btnSave.Location = new System.Drawing.Point(381, 120);
+			this.btnSave.Name = "btnSave";
+			this.btnSave.Size = new System.Drawing.Size(75, 26);
+			this.btnSave.TabIndex = 1;
+			this.btnSave.Text = "保存";
+			this.btnSave.Click += new EventHandler(this.btnSave_Click);
+			this.imageList1.ColorDepth = ColorDepth.Depth32Bit;
+			this.imageList1.ImageSize = new System.Drawing.Size(16, 16);
+			base.ClientSize = new System.Drawing.Size(480, 160);
+			base.Controls.Add(this.label1);
+			base.Controls.Add(this.txtSalesMemo);
+			base.Controls.Add(this.label2);
+			base.Controls.Add(this.btnSave);
+			base.FormBorderStyle = FormBorderStyle.FixedDialog;
+			base.Name = "frmMakeBatchEdit";
+			base.StartPosition = FormStartPosition.CenterParent;
+			this.Text = "批量设置销售文本";
+			base.Load += new EventHandler(this.frmMakeBatchEdit_Load);
+			base.ResumeLayout(false);
+			base.PerformLayout();
 		}
 	}
 }

@@ -90,8 +90,44 @@ namespace Client
             this.InitializeComponent();
         }
 
+        /// <summary>
+        /// Shows the tag being edited: its remark, number, price floors and details.
+        /// </summary>
         private void frmMyGoodsCateEdit_Load(object sender, EventArgs e)
         {
+            if (this.Data == null)
+            {
+                return;
+            }
+            this.txtRemark.Text = this.Data.Remark;
+            this.txtPrice.Value = this.Data.Price;
+            this.txtPrice2.Value = this.Data.Price2;
+            this.txtPrice3.Value = this.Data.Price3;
+            foreach (MyTagDetail current in this.Data.Details ?? new List<MyTagDetail>())
+            {
+                this.AddTagDetail(current);
+            }
+        }
+
+        /// <summary>
+        /// Saves the tag with its remark, number, price floors and details, and closes with OK.
+        /// </summary>
+        private void btnGet_Click(object sender, EventArgs e)
+        {
+            MyTag tag = this.Data ?? new MyTag();
+            tag.Remark = this.txtRemark.Text;
+            tag.Price = this.txtPrice.Value;
+            tag.Price2 = this.txtPrice2.Value;
+            tag.Price3 = this.txtPrice3.Value;
+            tag.Details = new List<MyTagDetail>();
+            foreach (DataGridViewRow row in this.dgvTagDetail.Rows)
+            {
+                tag.Details.Add((MyTagDetail)row.Tag);
+            }
+            this.Data = new Store().Save(tag);
+            this.OnSaved(this.Data);
+            base.DialogResult = DialogResult.OK;
+            base.Close();
         }
 
         /// <summary>
@@ -146,7 +182,7 @@ namespace Client
         /// <summary>
         /// When called with null, it creates a detail whose ISpec is the current row count plus
         /// one; with 3 rows, for example, ISpec becomes 4. A detail that is passed in is left
-        /// unchanged.
+        /// unchanged. The detail becomes a row of the grid.
         /// </summary>
         private void AddTagDetail(MyTagDetail detail = null)
         {
@@ -155,6 +191,7 @@ namespace Client
                 detail = new MyTagDetail();
                 detail.ISpec = this.dgvTagDetail.RowsCount + 1;
             }
+            this.dgvTagDetail.Rows[this.dgvTagDetail.NewRow(null, detail.Barcode, detail.HisUnitName, detail.TransformQuantity)].Tag = detail;
         }
 
         private ArrayList GetAccessableColors()
@@ -374,6 +411,7 @@ namespace Client
             this.dgvTagDetail.BorderStyle = BorderStyle.None;
             this.dgvTagDetail.ClipboardCopyMode = DataGridViewClipboardCopyMode.Disable;
             this.dgvTagDetail.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.dgvTagDetail.Columns.AddRange(new DataGridViewColumn[] { this.cChanged, this.colBarcode, this.colUnitName, this.colTransform });
             dataGridViewCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle.BackColor = SystemColors.Window;
             dataGridViewCellStyle.Font = new System.Drawing.Font("微软雅黑", 9f);
@@ -392,7 +430,7 @@ namespace Client
             this.dgvTagDetail.RowTemplate.Height = 23;
             this.dgvTagDetail.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgvTagDetail.ShowEditingIcon = false;
-            this.dgvTagDetail.Size = new System.Drawing.Size(724, 0);
+            this.dgvTagDetail.Size = new System.Drawing.Size(724, 120);
             this.dgvTagDetail.SortCustom = null;
             this.dgvTagDetail.SortCustomColumnHeader = null;
             this.dgvTagDetail.SortCustomOrder = ListSortDirection.Ascending;
@@ -457,12 +495,12 @@ namespace Client
                 this.toolStripMenuItem4,
                 this.toolStripMenuItem5
             });
-            this.tbDownMoney.Image = ((Image)resources.GetObject("tbDownMoney.Image"));
+            this.tbDownMoney.Image = new Bitmap(16, 16);
             this.tbDownMoney.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tbDownMoney.Name = "tbDownMoney";
             this.tbDownMoney.Size = new System.Drawing.Size(41, 22);
             this.tbDownMoney.Text = "计算";
-            this.toolStripMenuItem3.Image = ((Image)resources.GetObject("toolStripMenuItem3.Image"));
+            this.toolStripMenuItem3.Image = new Bitmap(16, 16);
             this.toolStripMenuItem3.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripMenuItem3.Name = "toolStripMenuItem3";
             this.toolStripMenuItem3.Size = new System.Drawing.Size(124, 26);
@@ -471,7 +509,7 @@ namespace Client
             this.toolStripMenuItem3.Click += new EventHandler(this.toolStripMenuItem3_Click);
             this.toolStripMenuItem4.Name = "toolStripMenuItem4";
             this.toolStripMenuItem4.Size = new System.Drawing.Size(123, 26);
-            this.toolStripMenuItem5.Image = ((Image)resources.GetObject("toolStripMenuItem5.Image"));
+            this.toolStripMenuItem5.Image = new Bitmap(16, 16);
             this.toolStripMenuItem5.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripMenuItem5.Name = "toolStripMenuItem5";
             this.toolStripMenuItem5.Size = new System.Drawing.Size(124, 26);
@@ -495,6 +533,11 @@ namespace Client
             this.label5.TextAlign = ContentAlignment.MiddleRight;
             this.btnGet.BackColor = Color.WhiteSmoke;
             this.btnGet.FlatStyle = FlatStyle.Flat;
+            this.btnGet.Location = new System.Drawing.Point(637, 212);
+            this.btnGet.Name = "btnGet";
+            this.btnGet.Size = new System.Drawing.Size(75, 26);
+            this.btnGet.Text = "保存";
+            this.btnGet.Click += new EventHandler(this.btnGet_Click);
             this.picLogo.Image = Res.Barcode;
             this.picLogo.Location = new System.Drawing.Point(512, 8);
             this.picLogo.Name = "picLogo";
@@ -508,8 +551,9 @@ namespace Client
             base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 14f);
             base.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.White;
-            base.ClientSize = new System.Drawing.Size(724, 512);
+            base.ClientSize = new System.Drawing.Size(724, 580);
             base.Controls.Add(this.picLogo);
+            base.Controls.Add(this.btnGet);
             base.Controls.Add(this.toolStrip2);
             base.Controls.Add(this.dgvTagDetail);
             base.Controls.Add(this.label3);

@@ -1,0 +1,12 @@
+using DataAgent;
+
+namespace Client
+{
+    /// <summary>
+    /// The program's shared controllers.
+    /// </summary>
+    public static class GlobalObject
+    {
+        public static readonly ProductController ProductController = new ProductController();
+    }
+}
