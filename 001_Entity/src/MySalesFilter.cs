@@ -9,8 +9,6 @@ namespace Entity
 
         public RecordStatus? RecordStatus { get; set; }
 
-        public string ClientID { get; set; }
-
         /// <summary>
         /// Id of the user the slips belong to.
         /// </summary>

@@ -1,3 +1,4 @@
+using System.Drawing;
 using Entity;
 using Newtonsoft.Json;
 
@@ -12,6 +13,7 @@ namespace Client
 
         private const string StockKey = "PrintSettingStock";
         private const string StockRejectKey = "PrintSettingStockReject";
+        private const string SalesKey = "PrintSettingSales";
 
         private static T Load<T>(string key, System.Func<T> defaults)
         {
@@ -62,6 +64,41 @@ namespace Client
         public void SavePrintSettingStockReject(MyPrintSettingStockReject setting)
         {
             Save(StockRejectKey, setting);
+        }
+
+        /// <summary>
+        /// 销售单的默认打印设置
+        /// </summary>
+        private static MyPrintSettingSales DefaultPrintSettingSales()
+        {
+            var setting = new MyPrintSettingSales();
+            var family = SystemFonts.DefaultFont.FontFamily.Name;
+            foreach (var font in new[] { setting.ReportDoctors, setting.ReportIssueId, setting.ReportIssueDate, setting.ReportItem })
+            {
+                font.FontFamily = family;
+                font.FontSize = 10;
+            }
+            setting.ReportHospitalName.FontFamily = family;
+            setting.ReportHospitalName.FontSize = 16;
+            setting.ReportHospitalName.FontStyle = (int)FontStyle.Bold;
+            foreach (var line in new[] { setting.ReportFrame, setting.ReportGrid, setting.ReportLines })
+            {
+                line.LineStyle = 1;
+                line.LineWidth = 1;
+            }
+            setting.Texts[0] = "销售单";
+            setting.Texts[9] = "谢谢惠顾";
+            return setting;
+        }
+
+        public MyPrintSettingSales LoadPrintSettingSales()
+        {
+            return Load(SalesKey, DefaultPrintSettingSales);
+        }
+
+        public void SavePrintSettingSales(MyPrintSettingSales setting)
+        {
+            Save(SalesKey, setting);
         }
     }
 }

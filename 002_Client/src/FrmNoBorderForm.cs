@@ -43,6 +43,10 @@ namespace Client
 		{
 			this.InitializeComponent();
 			this.pnl7.MouseDown += new MouseEventHandler(this.pnl7_MouseDown);
+			this.pnl7.MouseMove += new MouseEventHandler(this.pnl7_MouseMove);
+			this.pnl7.MouseUp += (s, e) => this.dragFrom = null;
+			this.lblText.MouseEnter += new EventHandler(this.Control_MouseChanged);
+			this.lblText.MouseLeave += new EventHandler(this.Control_MouseChanged);
 			// The designer gives the strip a height of 28, so the constructor collapses it and the
 			// strip starts hidden.
 			this.panel6.Height = 0;
@@ -52,8 +56,24 @@ namespace Client
 		{
 			// Capture is released first so that the system move loop can take over the mouse. 274
 			// is WM_SYSCOMMAND, and wParam 61458 is SC_MOVE plus HTCAPTION (61456 + 2).
-			ReleaseCapture();
-			SendMessage(this.Handle, 274, 61458, 0);
+			try
+			{
+				ReleaseCapture();
+				SendMessage(this.Handle, 274, 61458, 0);
+			}
+			catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+			{
+				// No user32 (Mono on Linux): the header drags the window itself.
+				this.dragFrom = e.Location;
+			}
+		}
+
+		private Point? dragFrom;
+
+		private void pnl7_MouseMove(object sender, MouseEventArgs e)
+		{
+			if (this.dragFrom != null && e.Button == MouseButtons.Left)
+				this.Location = new Point(this.Left + e.X - this.dragFrom.Value.X, this.Top + e.Y - this.dragFrom.Value.Y);
 		}
 
         /// <summary>
@@ -104,7 +124,6 @@ namespace Client
 
 		private void InitializeComponent()
 		{
-			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(frmNoBorderForm));
 			this.panel1 = new Panel();
 			this.pnl7 = new Label();
 			this.panel2 = new Panel();
@@ -114,7 +133,7 @@ namespace Client
 			this.panel2.SuspendLayout();
 			this.SuspendLayout();
 			this.panel1.BackColor = Color.FromArgb(64, 0, 192);
-			this.panel1.BackgroundImage = (Image)componentResourceManager.GetObject("panel1.BackgroundImage");
+			this.panel1.BackgroundImage = new Bitmap(1, 1);
 			this.panel1.BackgroundImageLayout = ImageLayout.Stretch;
 			this.panel1.Controls.Add(this.pnl7);
 			this.panel1.Dock = DockStyle.Top;
@@ -155,7 +174,6 @@ namespace Client
 			this.Controls.Add(this.panel1);
 			this.Font = new Font("宋体", 15f, FontStyle.Bold, GraphicsUnit.Pixel, 134);
 			this.ForeColor = Color.Blue;
-			this.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
 			this.MaximizeBox = false;
 			this.Name = "frmNoBorder";
 			this.Padding = new Padding(2);

@@ -55,6 +55,14 @@ namespace Client
 
         private void createFonts()
         {
+            // The saved settings; each button shows its slot's font.
+            this.setting = Config.Instance.LoadPrintSettingSales();
+            Func<MyPrintSettingFont, string> show = f => f.FontFamily + ", " + f.FontSize + (f.FontStyle == 1 ? ", 粗体" : "");
+            this.button1.Text = show(this.setting.ReportHospitalName);
+            this.button2.Text = show(this.setting.ReportIssueId);
+            this.button3.Text = show(this.setting.ReportIssueDate);
+            this.button4.Text = show(this.setting.ReportDoctors);
+            this.label5.Text = "明细: " + show(this.setting.ReportItem);
         }
 
         private void buttonClose_Click(object a, EventArgs b)
@@ -84,6 +92,8 @@ namespace Client
             this.setting.ReportItem.FontFamily = this.Font.FontFamily.Name;
             this.setting.ReportItem.FontSize = 12;
             this.setting.ReportItem.FontStyle = 0;
+            Config.Instance.SavePrintSettingSales(this.setting);
+            this.createFonts();
             // Raised once after all five slots are written, and skipped when no handler is
             // attached.
             if (this.OnChanged != null)
@@ -94,18 +104,43 @@ namespace Client
 
         private void button1_Click(object a, EventArgs b)
         {
+            this.pickFont(this.setting.ReportHospitalName);
         }
 
         private void button2_Click(object a, EventArgs b)
         {
+            this.pickFont(this.setting.ReportIssueId);
         }
 
         private void button3_Click(object a, EventArgs b)
         {
+            this.pickFont(this.setting.ReportIssueDate);
         }
 
         private void button4_Click(object a, EventArgs b)
         {
+            this.pickFont(this.setting.ReportDoctors);
+        }
+
+        /// <summary>
+        /// A font chosen for one slot is saved at once and raises OnChanged.
+        /// </summary>
+        private void pickFont(MyPrintSettingFont slot)
+        {
+            using (var dialog = new FontDialog { Font = new Font(slot.FontFamily ?? this.Font.FontFamily.Name, slot.FontSize > 0 ? slot.FontSize : 10, (FontStyle)slot.FontStyle) })
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                    return;
+                slot.FontFamily = dialog.Font.FontFamily.Name;
+                slot.FontSize = (int)dialog.Font.Size;
+                slot.FontStyle = (int)dialog.Font.Style;
+            }
+            Config.Instance.SavePrintSettingSales(this.setting);
+            this.createFonts();
+            if (this.OnChanged != null)
+            {
+                this.OnChanged(this, new EventArgs());
+            }
         }
 
         protected override void Dispose(bool disposing)
@@ -148,6 +183,42 @@ namespace Client
             this.Controls.Add(this.label4);
             this.Controls.Add(this.button6);
             this.Controls.Add(this.label5);
+            // One row a slot: its name and the button that shows and changes its font.
+            this.flowLayoutPanel1.Dock = DockStyle.Fill;
+            this.flowLayoutPanel1.Padding = new Padding(8);
+            int i = 0;
+            foreach (var pair in new[] { Tuple.Create(this.label1, this.button1, "标题", (EventHandler)this.button1_Click), Tuple.Create(this.label2, this.button2, "单号", (EventHandler)this.button2_Click),
+                Tuple.Create(this.label3, this.button3, "日期", (EventHandler)this.button3_Click), Tuple.Create(this.label4, this.button4, "人员", (EventHandler)this.button4_Click) })
+            {
+                i++;
+                pair.Item1.Name = "label" + i;
+                pair.Item1.Text = pair.Item3;
+                pair.Item1.Size = new Size(60, 30);
+                pair.Item1.TextAlign = ContentAlignment.MiddleLeft;
+                pair.Item2.Name = "button" + i;
+                pair.Item2.Size = new Size(220, 30);
+                pair.Item2.Click += pair.Item4;
+                this.flowLayoutPanel1.Controls.Add(pair.Item1);
+                this.flowLayoutPanel1.Controls.Add(pair.Item2);
+                this.flowLayoutPanel1.SetFlowBreak(pair.Item2, true);
+            }
+            this.label5.Name = "label5";
+            this.label5.Size = new Size(290, 30);
+            this.flowLayoutPanel1.Controls.Add(this.label5);
+            this.flowLayoutPanel1.SetFlowBreak(this.label5, true);
+            this.button5.Name = "button5";
+            this.button5.Text = "默认";
+            this.button5.Size = new Size(100, 30);
+            this.button5.Click += new EventHandler(this.buttonDefault_Click);
+            this.button6.Name = "button6";
+            this.button6.Text = "关闭";
+            this.button6.Size = new Size(100, 30);
+            this.button6.Click += new EventHandler(this.buttonClose_Click);
+            this.flowLayoutPanel1.Controls.Add(this.button5);
+            this.flowLayoutPanel1.Controls.Add(this.button6);
+            this.ClientSize = new Size(320, 250);
+            this.Text = "字体设置";
+            this.StartPosition = FormStartPosition.CenterParent;
             this.Name = "frmPrintSalesFont";
             this.Load += new EventHandler(this.frmPrintSalesFont_Load);
             this.ResumeLayout(false);

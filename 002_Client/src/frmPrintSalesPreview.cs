@@ -7,6 +7,7 @@
 using System;
 using System.ComponentModel;
 using System.Collections;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Entity;
 using Common;
@@ -24,6 +25,8 @@ namespace Client
         /// </summary>
         private bool autoPrint;
         private bool hasPrinted;
+        private bool loading;
+        private System.Drawing.Printing.PrintDocument printDocument;
         private MyPrintSalesModel model;
         private IContainer components;
         private Panel panel1;
@@ -60,7 +63,7 @@ namespace Client
         {
             get
             {
-                return true;
+                return this.hasPrinted;
             }
             private set
             {
@@ -77,6 +80,15 @@ namespace Client
             this.autoPrint = autoPrint;
 
             InitializeComponent();
+            this.model = new MyPrintSalesModel { Sales = entry, Details = entry.Details ?? new System.Collections.Generic.List<MySalesDetail>(), ShopName = Module.Main.CurrentStore.Name };
+            this.loading = true;
+            foreach (string printer in System.Drawing.Printing.PrinterSettings.InstalledPrinters)
+                this.comboBox1.Items.Add(printer);
+            this.comboBox1.Text = new System.Drawing.Printing.PrinterSettings().PrinterName;
+            this.comboBox2.Items.AddRange(this.GetPapersArray().ToArray());
+            this.comboBox2.Text = new System.Drawing.Printing.PrinterSettings().DefaultPageSettings.PaperSize.PaperName;
+            this.setupSettings();
+            this.setupView();
         }
 
         /// <summary>
@@ -85,7 +97,10 @@ namespace Client
         /// <returns></returns>
         public ArrayList GetPapersArray()
         {
-            return null;
+            var papers = new ArrayList();
+            foreach (System.Drawing.Printing.PaperSize size in new System.Drawing.Printing.PrinterSettings { PrinterName = this.comboBox1.Text }.PaperSizes)
+                papers.Add(size.PaperName);
+            return papers;
         }
 
         /// <summary>
@@ -94,6 +109,12 @@ namespace Client
         private void frmPrintSalesPreview_Load(object a, EventArgs b)
         {
             this.printPreviewControl1.Zoom = 0.65;
+            // Printed at once and closed, when opened to print.
+            if (this.autoPrint)
+            {
+                this.buttonPrint_Click(null, null);
+                this.BeginInvoke(new Action(this.Close));
+            }
         }
 
         private void frmPrintSalesPreview_KeyDown(object a, KeyEventArgs b)
@@ -131,50 +152,166 @@ namespace Client
 
         private void printDocument_PrintPage(object a, System.Drawing.Printing.PrintPageEventArgs b)
         {
+            var s = this.model.Setting;
+            var sales = this.model.Sales;
+            var g = b.Graphics;
+            Func<MyPrintSettingFont, System.Drawing.Font> font = f => new System.Drawing.Font(string.IsNullOrEmpty(f.FontFamily) ? this.Font.FontFamily.Name : f.FontFamily,
+                f.FontSize > 0 ? f.FontSize : 10, (System.Drawing.FontStyle)f.FontStyle);
+            // A receipt: at most about 80 mm wide.
+            float x = s.MarginLeft, y = s.MarginTop, width = Math.Min(b.PageBounds.Width - 2 * s.MarginLeft, 300);
+            Action<string, MyPrintSettingFont, bool> line = (text, f, center) =>
+            {
+                using (var ft = font(f))
+                {
+                    var size = g.MeasureString(text, ft);
+                    g.DrawString(text, ft, System.Drawing.Brushes.Black, center ? x + Math.Max(width - size.Width, 0) / 2 : x, y);
+                    y += size.Height + 2;
+                }
+            };
+            if (s.ShowLogo && IO.File.Exists(s.LogoFile))
+                using (var logo = System.Drawing.Image.FromFile(s.LogoFile))
+                {
+                    g.DrawImage(logo, x + (width - s.LogoWidth) / 2, y, s.LogoWidth, s.LogoHeight);
+                    y += s.LogoHeight + 4;
+                }
+            line(string.IsNullOrEmpty(s.Texts[0]) ? this.model.ShopName ?? "销售单" : s.Texts[0], s.ReportHospitalName, true);
+            for (int i = 1; i <= 8; i++)
+                if (!string.IsNullOrEmpty(s.Texts[i]))
+                    line(s.Texts[i], s.ReportItem, true);
+            line("单号: " + sales.Code, s.ReportIssueId, false);
+            line("日期: " + sales.CreateTime.ToString("yyyy-MM-dd HH:mm:ss"), s.ReportIssueDate, false);
+            line("收银员: " + (sales.User == null ? "" : sales.User.Name) + "  会员: " + (sales.Customer == null || sales.Customer.IsSanke == true ? "散客" : sales.Customer.Name), s.ReportDoctors, false);
+            // The lines as a table: frame, row lines and column lines in their widths.
+            float[] cols = { 0, width * 0.46f, width * 0.62f, width * 0.80f, width };
+            float top = y;
+            using (var ft = font(s.ReportItem))
+            {
+                float rowHeight = ft.GetHeight(g) + 6;
+                var rows = new List<string[]> { new[] { "商品", "数量", "单价", "金额" } };
+                foreach (var d in this.model.Details)
+                    rows.Add(new[] { d.Goods == null ? "" : d.Goods.GoodsName, d.Count.ToString("0.##"), d.Price.ToString("F2"), d.Amount.ToString("F2") });
+                foreach (var row in rows)
+                {
+                    for (int c = 0; c < 4; c++)
+                        g.DrawString(row[c], ft, System.Drawing.Brushes.Black, x + cols[c] + 3, y + 3);
+                    y += rowHeight;
+                    if (s.ReportGrid.LineWidth > 0 && row != rows[rows.Count - 1])
+                        using (var pen = new System.Drawing.Pen(System.Drawing.Color.Black, s.ReportGrid.LineWidth))
+                            g.DrawLine(pen, x, y, x + width, y);
+                }
+            }
+            if (s.ReportLines.LineWidth > 0)
+                using (var pen = new System.Drawing.Pen(System.Drawing.Color.Black, s.ReportLines.LineWidth))
+                    for (int c = 1; c < 4; c++)
+                        g.DrawLine(pen, x + cols[c], top, x + cols[c], y);
+            if (s.ReportFrame.LineWidth > 0)
+                using (var pen = new System.Drawing.Pen(System.Drawing.Color.Black, s.ReportFrame.LineWidth))
+                    g.DrawRectangle(pen, x, top, width, y - top);
+            y += 6;
+            line("合计: " + sales.GoodsAmount.ToString("F2") + "  优惠: " + sales.Discount.ToString("F2"), s.ReportItem, false);
+            line("应收: " + sales.Amount.ToString("F2") + "  实收: " + sales.Paid.ToString("F2") + "  找零: " + sales.Change.ToString("F2"), s.ReportItem, false);
+            line("支付方式: " + (sales.PayType == null ? "" : sales.PayType.Name), s.ReportItem, false);
+            for (int i = 9; i <= 15; i++)
+                if (!string.IsNullOrEmpty(s.Texts[i]))
+                    line(s.Texts[i], s.ReportItem, true);
+            if (!string.IsNullOrEmpty(s.Note))
+                line(s.Note, s.ReportItem, false);
+            b.HasMorePages = false;
         }
 
         private void buttonPrint_Click(object a, EventArgs b)
         {
+            int copies;
+            this.printDocument.PrinterSettings.Copies = (short)(int.TryParse(this.textBox3.Text, out copies) && copies > 0 ? copies : 1);
+            this.printDocument.PrintController = new System.Drawing.Printing.StandardPrintController();
+            this.printDocument.Print();
+            this.HasPrinted = true;
         }
 
         private void onAction1(object a, EventArgs b)
         {
+            // Another printer.
+            if (!this.loading)
+                this.setupView();
         }
 
         private void onAction2(object a, EventArgs b)
         {
+            // Another paper.
+            if (!this.loading)
+                this.setupView();
         }
 
         private void onAction3(object a, EventArgs b)
         {
+            using (var form = new frmPrintSalesFont())
+            {
+                form.OnChanged += this.onAction14;
+                form.ShowDialog(this);
+            }
         }
 
         private void onAction4(object a, EventArgs b)
         {
+            using (var form = new frmPrintSalesTable())
+            {
+                form.OnChanged += this.onAction14;
+                form.ShowDialog(this);
+            }
         }
 
         private void onAction5(object a, EventArgs b)
         {
+            using (var form = new frmPrintSalesText())
+            {
+                form.OnChanged += this.onAction14;
+                form.ShowDialog(this);
+            }
         }
 
         private void setupView()
         {
+            this.printDocument = new System.Drawing.Printing.PrintDocument();
+            this.printDocument.DocumentName = "销售单" + this.model.Sales.Code;
+            if (this.comboBox1.Text.Length > 0)
+                this.printDocument.PrinterSettings.PrinterName = this.comboBox1.Text;
+            foreach (System.Drawing.Printing.PaperSize size in this.printDocument.PrinterSettings.PaperSizes)
+                if (size.PaperName == this.comboBox2.Text)
+                    this.printDocument.DefaultPageSettings.PaperSize = size;
+            this.printDocument.PrintPage += this.printDocument_PrintPage;
+            this.printPreviewControl1.Document = this.printDocument;
+            this.printPreviewControl1.InvalidatePreview();
         }
 
         private void setupSettings()
         {
+            this.loading = true;
+            this.model.Setting = Config.Instance.LoadPrintSettingSales();
+            this.textBox1.Text = this.model.Setting.MarginTop.ToString();
+            this.textBox2.Text = this.model.Setting.MarginLeft.ToString();
+            this.loading = false;
         }
 
         private void onAction6(object a, EventArgs b)
         {
+            // The margins, saved with the settings.
+            int top, left;
+            if (this.loading || !int.TryParse(this.textBox1.Text, out top) || !int.TryParse(this.textBox2.Text, out left))
+                return;
+            this.model.Setting.MarginTop = top;
+            this.model.Setting.MarginLeft = left;
+            Config.Instance.SavePrintSettingSales(this.model.Setting);
+            this.setupView();
         }
 
         private void onAction7(object a, EventArgs b)
         {
+            this.printPreviewControl1.Zoom = Math.Min(this.printPreviewControl1.Zoom + 0.1, 3);
         }
 
         private void onAction8(object a, EventArgs b)
         {
+            this.printPreviewControl1.Zoom = Math.Max(this.printPreviewControl1.Zoom - 0.1, 0.1);
         }
 
         /// <summary>
@@ -250,6 +387,54 @@ namespace Client
             this.Controls.Add(this.button7);
             this.Controls.Add(this.button8);
             this.Controls.Add(this.button9);
+            this.panel1.Dock = DockStyle.Right;
+            this.panel1.Width = 230;
+            this.printPreviewControl1.Dock = DockStyle.Fill;
+            this.printPreviewControl1.Name = "printPreviewControl1";
+            // The side panel: printer, paper, margins, copies and zoom, settings, view.
+            System.Action<GroupBox, string, int, Control[]> group = (box, text, height, parts) =>
+            {
+                box.Text = text;
+                box.Dock = DockStyle.Top;
+                box.Height = height;
+                box.Controls.AddRange(parts);
+                this.panel1.Controls.Add(box);
+                box.BringToFront();
+            };
+            System.Func<Control, string, string, int, int, int, Control> at = (c, name, text, left, top, width) =>
+            {
+                c.Name = name;
+                if (text != null)
+                    c.Text = text;
+                c.Location = new System.Drawing.Point(left, top);
+                c.Width = width;
+                return c;
+            };
+            group(this.groupBox1, "打印机", 90, new[] { at(this.comboBox1, "comboBox1", null, 8, 20, 210), at(this.button1, "button1", "打印", 8, 50, 100), at(this.button2, "button2", "关闭", 118, 50, 100) });
+            group(this.groupBox4, "纸张", 52, new[] { at(this.comboBox2, "comboBox2", null, 8, 20, 210) });
+            group(this.groupBox2, "边距 / 份数 / 缩放", 84, new[] { at(this.label1, "label1", "上", 8, 24, 30), at(this.textBox1, "textBox1", null, 40, 20, 60), at(this.label2, "label2", "左", 116, 24, 30), at(this.textBox2, "textBox2", null, 148, 20, 60),
+                at(this.label3, "label3", "份数", 8, 54, 30), at(this.textBox3, "textBox3", "1", 40, 50, 60), at(this.label4, "label4", "缩放", 116, 54, 30), at(this.textBox4, "textBox4", "65", 148, 50, 60) });
+            group(this.groupBox3, "设置", 56, new[] { at(this.button3, "button3", "字体", 8, 20, 66), at(this.button4, "button4", "表格", 78, 20, 66), at(this.button5, "button5", "文字", 148, 20, 66) });
+            group(this.groupBox5, "预览", 90, new[] { at(this.button6, "button6", "放大", 8, 20, 100), at(this.button7, "button7", "缩小", 118, 20, 100), at(this.button8, "button8", "打印4份", 8, 50, 100), at(this.button9, "button9", "还原设置", 118, 50, 100) });
+            this.printPreviewControl1.BringToFront();
+            this.button1.Click += new EventHandler(this.buttonPrint_Click);
+            this.button2.Click += new EventHandler(this.onAction10);
+            this.button3.Click += new EventHandler(this.onAction3);
+            this.button4.Click += new EventHandler(this.onAction4);
+            this.button5.Click += new EventHandler(this.onAction5);
+            this.button6.Click += new EventHandler(this.onAction7);
+            this.button7.Click += new EventHandler(this.onAction8);
+            this.button8.Click += new EventHandler(this.printAll);
+            this.button9.Click += new EventHandler(this.onAction13);
+            this.comboBox1.SelectedIndexChanged += new EventHandler(this.onAction1);
+            this.comboBox2.SelectedIndexChanged += new EventHandler(this.onAction2);
+            this.textBox1.TextChanged += new EventHandler(this.onAction6);
+            this.textBox2.TextChanged += new EventHandler(this.onAction6);
+            this.textBox4.TextChanged += new EventHandler(this.onAction9);
+            this.ClientSize = new System.Drawing.Size(900, 640);
+            this.KeyPreview = true;
+            this.Text = "打印预览";
+            this.StartPosition = FormStartPosition.CenterParent;
             this.Name = "frmPrintSalesPreview";
             this.Load += new EventHandler(this.frmPrintSalesPreview_Load);
             this.KeyDown += new KeyEventHandler(this.frmPrintSalesPreview_KeyDown);
@@ -258,10 +443,15 @@ namespace Client
 
         private void onAction9(object a, EventArgs b)
         {
+            // The zoom in percent.
+            int zoom;
+            if (int.TryParse(this.textBox4.Text, out zoom) && zoom > 0)
+                this.printPreviewControl1.Zoom = zoom / 100.0;
         }
 
         private void onAction10(object a, EventArgs b)
         {
+            this.Close();
         }
 
         private void onAction11(object a, EventArgs b)
@@ -274,10 +464,16 @@ namespace Client
 
         private void onAction13(object a, EventArgs b)
         {
+            // Back to the settings saved.
+            this.setupSettings();
+            this.setupView();
         }
 
         private void onAction14(object a, EventArgs b)
         {
+            // A settings form changed the settings: show them.
+            this.setupSettings();
+            this.setupView();
         }
     }
 }

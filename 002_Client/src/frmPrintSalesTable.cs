@@ -62,6 +62,7 @@ namespace Client
             this.placement.ReportGrid.LineWidth = (int)this.numericUpDown2.Value;
             this.placement.ReportLines.LineStyle = 1;
             this.placement.ReportLines.LineWidth = (int)this.numericUpDown3.Value;
+            Config.Instance.SavePrintSettingSales(this.placement);
             if (this.OnChanged != null)
             {
                 this.OnChanged(this, new EventArgs());
@@ -95,6 +96,29 @@ namespace Client
             this.Controls.Add(this.label3);
             this.Controls.Add(this.numericUpDown3);
             this.Controls.Add(this.label4);
+            // Frame, row and column line widths (0 draws none); label4 puts them back to 1.
+            System.Action<Label, string, NumericUpDown, string, int> row = (label, text, spinner, name, top) =>
+            {
+                label.Text = text;
+                label.Location = new System.Drawing.Point(16, top + 4);
+                label.Size = new System.Drawing.Size(90, 22);
+                spinner.Name = name;
+                spinner.Location = new System.Drawing.Point(110, top);
+                spinner.Size = new System.Drawing.Size(80, 24);
+                spinner.Maximum = 10;
+            };
+            row(this.label1, "外框线宽", this.numericUpDown1, "numericUpDown1", 16);
+            row(this.label2, "行线宽", this.numericUpDown2, "numericUpDown2", 48);
+            row(this.label3, "列线宽", this.numericUpDown3, "numericUpDown3", 80);
+            this.label4.Name = "label4";
+            this.label4.Text = "恢复默认";
+            this.label4.ForeColor = System.Drawing.Color.Blue;
+            this.label4.Location = new System.Drawing.Point(16, 116);
+            this.label4.Size = new System.Drawing.Size(90, 22);
+            this.label4.Click += (s, e) => this.resetValues();
+            this.ClientSize = new System.Drawing.Size(220, 150);
+            this.Text = "表格设置";
+            this.StartPosition = FormStartPosition.CenterParent;
             this.Name = "frmPrintSalesTable";
             this.Load += new EventHandler(this.frmPrintSalesTable_Load);
             this.ResumeLayout(false);
@@ -102,14 +126,29 @@ namespace Client
 
         private void ReportLineWidth_ValueChanged(object a, EventArgs b)
         {
+            if (this.placement != null)
+            {
+                this.applyValues();
+                return;
+            }
+            // At load: the saved widths into the spinners, which apply each change from then on.
+            this.placement = Config.Instance.LoadPrintSettingSales();
+            this.numericUpDown1.Value = this.placement.ReportFrame.LineWidth;
+            this.numericUpDown2.Value = this.placement.ReportGrid.LineWidth;
+            this.numericUpDown3.Value = this.placement.ReportLines.LineWidth;
+            this.numericUpDown1.ValueChanged += new EventHandler(this.ReportLineWidth_ValueChanged);
+            this.numericUpDown2.ValueChanged += new EventHandler(this.numericUpDown2_ValueChanged);
+            this.numericUpDown3.ValueChanged += new EventHandler(this.numericUpDown3_ValueChanged);
         }
 
         private void numericUpDown2_ValueChanged(object a, EventArgs b)
         {
+            this.applyValues();
         }
 
         private void numericUpDown3_ValueChanged(object a, EventArgs b)
         {
+            this.applyValues();
         }
     }
 }

@@ -33,8 +33,8 @@ namespace Client
         }
 
         /// <summary>
-        /// label1 and label2 start with the goods name, so Price and Amount parse to 0 until the
-        /// Price setter runs; label3 starts empty, so Count reads 0.
+        /// The goods name goes to its own label; label1 and label2 start empty, so Price and Amount
+        /// parse to 0 until the Price setter runs; label3 starts empty, so Count reads 0.
         /// </summary>
         public ucGoodsCartItem(MyGoods goods)
         {
@@ -42,8 +42,8 @@ namespace Client
 
             Goods = goods;
 
-            label1.Text = goods.GoodsName;
-            label2.Text = goods.GoodsName;
+            labName.Text = goods.GoodsName;
+            label2.Text = string.Empty;
             label3.Text = string.Empty;
             label4.Text = goods.GoodsUnit + "¯";
         }
@@ -75,12 +75,13 @@ namespace Client
             set
             {
                 this.label3.Text = value.ToString();
+                this.label2.Text = string.Format("{0:F2}", this.Price * value);
             }
         }
 
         /// <summary>
-        /// The setter writes two decimals to both label1 and label2, so 3.5 shows as "3.50" on both
-        /// and Amount equals Price rather than Price times Count.
+        /// The setter writes the price with two decimals to label1 and the amount, Price times
+        /// Count, to label2: 3.5 with a count of 2 shows "3.50" and "7.00".
         /// </summary>
         public Decimal Price
         {
@@ -94,7 +95,7 @@ namespace Client
             set
             {
                 this.label1.Text = string.Format("{0:F2}", value);
-                this.label2.Text = this.label1.Text;
+                this.label2.Text = string.Format("{0:F2}", value * this.Count);
             }
         }
 

@@ -15,9 +15,9 @@ namespace Client
     public partial class ucGoodsOrderItem : UserControl
     {
         /// <summary>
-        /// Receives "Select" from Mouse_Click and "PNum" from Delete.
+        /// Receives "Select" from Mouse_Click and "Delete" from Delete.
         /// </summary>
-        public ControlClickHandle ControlClick;
+        public ControlClickHandler ControlClick;
         public EventHandler Changed;
 
         private System.ComponentModel.IContainer components;
@@ -47,8 +47,8 @@ namespace Client
 
             OrderDetail = detail;
 
-            label5.Text = detail.GoodsNo;
-            label1.Text = detail.GoodsName;
+            label5.Text = detail.Goods.GoodsNo;
+            label1.Text = detail.Goods.GoodsName;
 
             RefreshControl();
         }
@@ -56,6 +56,17 @@ namespace Client
         public ucGoodsOrderItem()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Shows the line's price, unit, count and amount.
+        /// </summary>
+        public void RefreshControl()
+        {
+            label9.Text = OrderDetail.Price.ToString("F" + MyUtils.PointForPrice);
+            comboBox1.Text = OrderDetail.Unit;
+            labelValue1.Text = OrderDetail.Count.ToString("0.##");
+            labelValue2.Text = OrderDetail.Amount.ToString("F2");
         }
 
         public Boolean IsSelected
@@ -117,15 +128,14 @@ namespace Client
         }
 
         /// <summary>
-        /// For an unselected row, hides the highlight and then calls MouseIn, which leaves the row
-        /// in the edit view.
+        /// For an unselected row, hides the highlight and brings the value view back.
         /// </summary>
         public void MouseOut()
         {
             if (!this.IsSelected)
             {
                 this.SelectBKImage.Visible = false;
-                this.MouseIn();
+                this.MouseLeave(this, EventArgs.Empty);
             }
         }
 
@@ -196,12 +206,12 @@ namespace Client
 
         #region Mouse Hover
         /// <summary>
-        /// Raises "PNum" through ControlClick when one is assigned.
+        /// Raises "Delete" through ControlClick when one is assigned.
         /// </summary>
         private void Delete(object sender, EventArgs e)
         {
             if (ControlClick != null)
-                ControlClick("PNum");
+                ControlClick("Delete");
         }
         #endregion
     }
