@@ -6,5 +6,7 @@ namespace Entity
     public class IDandName
     {
         public ulong Id { get; set; }
+
+        public string Name { get; set; }
     }
 }
