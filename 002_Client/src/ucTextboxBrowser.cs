@@ -181,4 +181,20 @@ namespace Common
             box.Value = value;
         }
     }
+
+    /// <summary>
+    /// Short keys of the browser boxes.
+    /// </summary>
+    public static class ShortKeyExtensions
+    {
+        /// <summary>
+        /// Ties the box's browse action (its button) to the handlers given; null ones are skipped.
+        /// </summary>
+        public static void SetupShortKey(this DataAgent.PublicLib lib, ucTextboxBrowser box, ucTextboxBrowser.BrowseHandler first, ucTextboxBrowser.BrowseHandler second, ucTextboxBrowser.BrowseHandler third)
+        {
+            foreach (var handler in new[] { first, second, third })
+                if (handler != null)
+                    box.Browse += handler;
+        }
+    }
 }
