@@ -29,6 +29,14 @@ namespace DataAgent
             }
         }
 
+        /// <summary>
+        /// Keeps the value under the key, as JSON.
+        /// </summary>
+        public void Save<T>(string key, T value)
+        {
+            this[key] = Newtonsoft.Json.JsonConvert.SerializeObject(value);
+        }
+
         public string this[string key]
         {
             get { return Run("SELECT Value FROM Setting WHERE Key = @key", key, null) as string; }

@@ -22,6 +22,8 @@ namespace Entity
 
         public string RecordAccName { get; set; }
 
+        public List<MyCheckDetail> Details { get; set; }
+
         /// <summary>
         /// Takes the ids a save returns: the first one is the id of the record. An empty or null
         /// list leaves Id as it is.

@@ -1,10 +1,13 @@
 namespace Entity
 {
     /// <summary>
-    /// One goods line of a stocktake. The code reads none of its members.
+    /// One goods line of a stocktake: the goods and the counted quantity.
     /// </summary>
     public class MyCheckDetail
     {
+        public string GoodsName { get; set; }
+
+        public decimal Count { get; set; }
 
     }
 }

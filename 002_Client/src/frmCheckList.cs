@@ -82,14 +82,14 @@ namespace Client
 
         private void tbCheckNew_Click(object sender, EventArgs e)
         {
-            using (frmMyCheckAdd frmMyCheckAdd = new frmMyCheckAdd())
+            using (frmCheckAdd frmMyCheckAdd = new frmCheckAdd())
             {
                 if (frmMyCheckAdd.ShowDialog() == DialogResult.OK)
                 {
                     // After adding a record, the list keeps the previously selected row (ID 0 when
                     // none), rather than selecting the new record.
                     MyCheck selected = this.dgvList.SelectedItem as MyCheck;
-                    ulong iD = (selected == null) ? 0uL : selected.ID;
+                    ulong iD = (selected == null) ? 0uL : selected.Id;
                     this.BindData(this.Filter, iD, 1);
                 }
             }
@@ -125,27 +125,27 @@ namespace Client
                 AsyncOp.Execute(delegate
                 {
                     int count = 0;
-                    // count is filled by reference with the total, and 100 matches the page size
-                    // given to the pager below.
-                    List<MyCheck> list = Client.Instance.localDataAgent.检索盘点列表(filter, ref count, -1, 100);
+                    // count is filled by reference with the total; the page pageIndex of 100 rows is
+                    // returned, 100 matching the page size given to the pager below.
+                    List<MyCheck> list = Client.Instance.localDataAgent.检索盘点列表(filter, ref count, pageIndex, 100);
                     int currentIdx = -1;
                     // The search for selectId runs only when records exist. FindIndex returns -1
                     // when no row has that ID, which is always the case for selectId 0 unless a
                     // record's ID is 0.
                     if (count > 0)
                     {
-                        currentIdx = list.FindIndex((MyCheck m) => m.ID == selectId);
+                        currentIdx = list.FindIndex((MyCheck m) => m.Id == selectId);
                     }
                     this.Invoke(delegate
                     {
                         // The scrolling column is read before AddRange and put back if reloading
                         // moved it further right. For example, if it was 3 before and 5 after, it
                         // returns to 3, so the user keeps the horizontal position.
-                        int columnIndex = this.dgvList.ScrollingColumn.ColumnIndex;
+                        int columnIndex = this.dgvList.ScrollingColumn?.Index ?? -1;
                         this.dgvList.AddRange(list);
                         if (columnIndex != -1)
                         {
-                            if (columnIndex < this.dgvList.ScrollingColumn.ColumnIndex)
+                            if (columnIndex < (this.dgvList.ScrollingColumn?.Index ?? -1))
                             {
                                 this.dgvList.ScrollingColumn = this.dgvList.Columns[columnIndex];
                             }
@@ -157,12 +157,12 @@ namespace Client
                             this.dgvList.Rows[currentIdx].Selected = true;
                         }
                         this.dgvList.Count = count;
-                        // The pager callback rebinds, reselecting selectId when it is positive and
-                        // otherwise the row selected at that moment.
+                        // The pager callback rebinds the page chosen (a), reselecting selectId when
+                        // it is positive and otherwise the row selected at that moment.
                         this.winFormPager.Bind(pageIndex, count, 100, delegate(int a, int b)
                         {
                             MyCheck selected = this.dgvList.SelectedItem as MyCheck;
-                            this.BindData(filter, (selectId > 0) ? selectId : ((selected == null) ? 0uL : selected.ID), 1);
+                            this.BindData(filter, (selectId > 0) ? selectId : ((selected == null) ? 0uL : selected.Id), a);
                         });
                         this.dgvList.Focus();
                     });
@@ -182,6 +182,14 @@ namespace Client
                     Msg.ShowInformation("数据加载失败，\r\n 失败原因：" + ex.Message);
                 });
             }
+        }
+
+        /// <summary>
+        /// Empties the list before it is loaded again.
+        /// </summary>
+        private void ClearShow()
+        {
+            this.dgvList.ClearData();
         }
 
         private void tbPlanSelect_Click(object sender, EventArgs e)
@@ -205,7 +213,7 @@ namespace Client
             {
                 if (frmCheckShow.ShowDialog() == DialogResult.OK)
                 {
-                    this.BindData(this.Filter, selectedItem.ID, 1);
+                    this.BindData(this.Filter, selectedItem.Id, 1);
                 }
             }
         }
@@ -223,7 +231,7 @@ namespace Client
             {
                 if (frmMyCheckEdit.ShowDialog() == DialogResult.OK)
                 {
-                    this.BindData(this.Filter, selectedItem.ID, 1);
+                    this.BindData(this.Filter, selectedItem.Id, 1);
                 }
             }
         }
@@ -242,7 +250,7 @@ namespace Client
                 {
                     AsyncOp.Execute(delegate
                     {
-                        Client.Instance.localDataAgent.作废指定盘点单据(selectedItem.ID, true);
+                        Client.Instance.localDataAgent.作废指定盘点单据(selectedItem.Id, true);
                     }, delegate
                     {
                         // After a successful void the list rebinds from page 1 with no selection.

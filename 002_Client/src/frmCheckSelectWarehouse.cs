@@ -41,14 +41,14 @@ namespace Client
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // If SelectedValue is not a MyWarehouse, the handler returns without raising Selected.
-            MyWarehouse myWarehouse = this.txtTarget.SelectedValue as MyWarehouse;
+            // If the selected item is not a MyWarehouse, the handler returns without raising Selected.
+            MyWarehouse myWarehouse = this.txtTarget.SelectedItem as MyWarehouse;
             if (myWarehouse == null)
             {
                 return;
             }
             // Subscribers receive only the warehouse ID, not the object.
-            this.Selected(myWarehouse.ID);
+            this.Selected(myWarehouse.Id);
             base.Close();
         }
 
