@@ -14,6 +14,15 @@ namespace DataAgent
         {
         }
 
+        /// <summary>
+        /// The number in the text, 0 when it holds none.
+        /// </summary>
+        public static decimal ToDecimal(string text)
+        {
+            decimal value;
+            return decimal.TryParse(text, out value) ? value : 0;
+        }
+
         public static string ToJson(object obj)
         {
             return JsonConvert.SerializeObject(obj);

@@ -99,6 +99,22 @@ namespace Common
         public string BoundText => txtValue.Text;
 
         /// <summary>
+        /// The text in the box, as the forms read it.
+        /// </summary>
+        public override string Text
+        {
+            get { return txtValue.Text; }
+            set { txtValue.Text = value; }
+        }
+
+        /// <summary>
+        /// Ends a browse with the result; the box has no drop-down of its own to close.
+        /// </summary>
+        public void Close(DialogResult result)
+        {
+        }
+
+        /// <summary>
         /// The query the browser stands for, and the relation it is limited to.
         /// </summary>
         public string Code { get; set; }
