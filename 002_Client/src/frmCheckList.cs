@@ -63,6 +63,14 @@ namespace Client
 
         private ToolStripButton tbRefresh;
 
+        private ToolStripButton tbSelect;
+
+        private ToolStripButton tbUpdate;
+
+        private ToolStripButton tbDelete;
+
+        private ToolStripButton tbPlanSelect;
+
         public event SelectedHandle Selected;
 
         /// <summary>
@@ -285,6 +293,10 @@ namespace Client
             this.tbFilter = new ToolStripButton();
             this.tbPrintForm = new ToolStripButton();
             this.tbRefresh = new ToolStripButton();
+            this.tbSelect = new ToolStripButton();
+            this.tbUpdate = new ToolStripButton();
+            this.tbDelete = new ToolStripButton();
+            this.tbPlanSelect = new ToolStripButton();
             this.imageList1 = new ImageList(this.components);
             this.dgvList = new DataGridViewSummary();
             this.colAmount = new DataGridViewTextBoxColumn();
@@ -305,11 +317,15 @@ namespace Client
                 this.tbNew,
                 this.tbFilter,
                 this.tbPrintForm,
-                this.tbRefresh
+                this.tbRefresh,
+                this.tbSelect,
+                this.tbUpdate,
+                this.tbDelete,
+                this.tbPlanSelect
             });
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
-            this.toolStrip1.Size = new System.Drawing.Size(286, 25);
+            this.toolStrip1.Size = new System.Drawing.Size(520, 25);
             this.toolStrip1.TabIndex = 0;
             this.tbNew.DisplayStyle = ToolStripItemDisplayStyle.Image;
             this.tbNew.Image = Res.添加;
@@ -340,6 +356,18 @@ namespace Client
             this.tbRefresh.Text = "刷新";
             this.tbRefresh.ToolTipText = "刷新";
             this.tbRefresh.Click += new EventHandler(this.tbRefresh_Click);
+            this.tbSelect.Name = "tbSelect";
+            this.tbSelect.Text = "查看";
+            this.tbSelect.Click += new EventHandler(this.tbSelect_Click);
+            this.tbUpdate.Name = "tbUpdate";
+            this.tbUpdate.Text = "修改";
+            this.tbUpdate.Click += new EventHandler(this.tbUpdate_Click);
+            this.tbDelete.Name = "tbDelete";
+            this.tbDelete.Text = "作废";
+            this.tbDelete.Click += new EventHandler(this.tbDelete_Click);
+            this.tbPlanSelect.Name = "tbPlanSelect";
+            this.tbPlanSelect.Text = "盘点计划";
+            this.tbPlanSelect.Click += new EventHandler(this.tbPlanSelect_Click);
             this.imageList1.ColorDepth = ColorDepth.Depth32Bit;
             this.imageList1.ImageSize = new System.Drawing.Size(16, 16);
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;

@@ -76,12 +76,19 @@ namespace Enterprise.Tests
             WaitFor(() => dgv.Rows.Count == 1);
             dgv.CurrentCell = dgv.Rows[0].Cells[0];
             env.Answers.Enqueue(DialogResult.No);
-            Call(list, "tbDelete_Click", list, EventArgs.Empty);
+            var delete = Find<ToolStrip>(list, "toolStrip1").Items["tbDelete"];
+            delete.PerformClick();
             Assert.Equal("确实要删除引用单位为【V1】的单据吗？", env.Messages.Last());
             Assert.Equal(RecordStatus.初始, env.Store.Get<MyCheck>(check.Id).Status);
-            Call(list, "tbDelete_Click", list, EventArgs.Empty);
+            delete.PerformClick();
             WaitFor(() => env.Messages.Last() == "单据作废成功！");
             Assert.Equal(RecordStatus.Discard, env.Store.Get<MyCheck>(check.Id).Status);
+
+            OnDialog<frmMyCheckEdit>(f => Assert.Equal("V1", Find<TextBox>(f, "textBox1").Text));
+            Find<ToolStrip>(list, "toolStrip1").Items["tbUpdate"].PerformClick();
+            OnDialog<frmMyCheckFilter>(f => { Find<TextBox>(f, "txtOrderNo").Text = "X"; Find<Button>(f, "btnOK").PerformClick(); });
+            Find<ToolStrip>(list, "toolStrip1").Items["tbFilter"].PerformClick();
+            WaitFor(() => dgv.Rows.Count == 0);
         }
 
         [Fact]
