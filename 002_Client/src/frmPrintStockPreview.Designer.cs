@@ -90,7 +90,7 @@ namespace Client
                 PrintPreview.Zoom = zoom / 100.0;
         }
 
-        private void Print()
+        internal void Print()
         {
             int copies;
             document.PrinterSettings.Copies = (short)(int.TryParse(TextBox2.Text, out copies) && copies > 0 ? copies : 1);

@@ -71,12 +71,11 @@ namespace Client
         }
 
         /// <summary>
-        /// Any key whose character lies outside '0' to '9' is discarded, including control
-        /// characters such as Backspace, because they sort below '0'.
+        /// Any key whose character lies outside '0' to '9' is discarded, except Backspace.
         /// </summary>
         private void TxtZoom_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar < '0' || e.KeyChar > '9')
+            if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
@@ -87,7 +86,7 @@ namespace Client
         /// </summary>
         private void TxtCopies_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar < '0' || e.KeyChar > '9')
+            if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }

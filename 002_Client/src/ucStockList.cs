@@ -427,7 +427,11 @@ namespace Client {
         }
 
         public static void Print(MyStock sales) {
-            
+
+            // Prints the document on the default printer, laid out as its preview shows it.
+            using (var preview = new frmPrintStockPreview(sales)) {
+                preview.Print();
+            }
         }
 
         #endregion

@@ -54,6 +54,12 @@ namespace Enterprise.Tests
             Assert.Contains(code, text);
             Assert.Contains("Goods40", text);
             Assert.Contains("3/3", text);
+
+            var other = env.Store.Save(new MyStock { Code = code + "B" });
+            env.Store.Save(new MyStockDetail { Stock = other, Goods = new MyGoods { GoodsName = "Nut" }, Count = 2, Amount = 3 });
+            ucStockList.Print(other);
+            WaitFor(() => Directory.GetFiles(pdfDir, "*.pdf").Where(f => File.GetLastWriteTime(f) >= before).Any(f => (text = PdfText(f)).Contains(code + "B")), 30000);
+            Assert.Contains("Nut", text);
         }
 
         private static string PdfText(string pdf)
