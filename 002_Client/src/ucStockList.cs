@@ -475,9 +475,9 @@ namespace Client {
             #region 父容器
 
             var gridView = this.dgv;
-            var menu = gridView.Parent as ContextMenuStrip;
+            var menu = gridView.ContextMenuStrip;
             var toolStrip = menu.Tag as ToolStrip;
-            toolStrip.Focus();
+            if (toolStrip != null) toolStrip.Focus();
 
             #endregion
         }

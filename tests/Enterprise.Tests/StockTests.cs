@@ -77,8 +77,10 @@ namespace Enterprise.Tests
             Find<RadioButton>(list, "rbAll").Checked = true;
             Rows(list, 3);
             Stock("D");
-            Find<ToolStrip>(list, "toolStrip1").Items["btnReload"].PerformClick();
+            var toolbar = Find<ToolStrip>(list, "toolStrip1");
+            toolbar.Items["btnReload"].PerformClick();
             Rows(list, 4);
+            toolbar.Items["btnExport"].PerformClick();
 
             SelectCode(dgv, "A");
             Call(list, "dgv_CellMouseDoubleClick", dgv, new DataGridViewCellMouseEventArgs(0, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
