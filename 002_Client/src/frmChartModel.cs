@@ -8,7 +8,6 @@
  */
 namespace Client
 {
-	using BarcodeLib;
 	using Common;
 	using DataAgent;
 	using Entity;
@@ -52,7 +51,7 @@ namespace Client
 			this.InitializeComponent();
 			this.cboMonth.SelectionChangeCommitted += new EventHandler(this.cboMonth_SelectionChangeCommitted);
 			this.btnQuery.Click += new EventHandler(this.btnQuery_Click);
-			this.Text = this.lblTitle.Text = Module.Main.CurrentStore.Display + " - " + this.Text;
+			this.Text = this.lblTitle.Text = Module.Main.CurrentStore.Name + " - " + this.Text;
 			this.dgvModels.CellDoubleClick += new DataGridViewCellEventHandler(this.dgvModels_CellDoubleClick);
 			// RefreshQuery runs before FillMonths, so the month combo is still empty at this
 			// point; the first full load comes from InitQuery on the next line.
@@ -70,10 +69,11 @@ namespace Client
 				if (tag != null)
 				{
 					// Only rows tagged with a MyModel open the detail form, which is given this
-					// form's TimeStart and TimeEnd and shown modally over this form.
+					// form's TimeStart and TimeEnd and the row's model, and shown modally over this form.
 					new frmChartSales { 
 						TimeStart = this.TimeStart,
-						TimeEnd = this.TimeEnd
+						TimeEnd = this.TimeEnd,
+						goodsBrowse = { DefaultSelected = new MyGoodsFilter { Code = tag.ModelCode } }
 					}.ShowDialog(this);
 				}
 			}
@@ -83,13 +83,15 @@ namespace Client
 		private void LoadModels(DateTime start, DateTime end)
 		{
 			base.Cursor = Cursors.WaitCursor;
+			this.TimeStart = start;
+			this.TimeEnd = end;
 			this.dgvModels.Rows.Clear();
 			// The wave query filter carries only the store ID; the goods ID and child flag are
 			// explicitly null.
 			ulong? goodsID = null;
 			bool? isChild = null;
 			MyGoodsFilter filter = new MyGoodsFilter {
-				StoreID = Module.Main.CurrentStore.ID
+				StoreID = Module.Main.CurrentStore.Id
 			};
 			filter.ID = goodsID;
 			filter.IsChild = isChild;
@@ -119,7 +121,7 @@ namespace Client
 				cell.Value = model.ModelCode;
 				gridRow.Cells.Add(cell);
 				DataGridViewTextBoxCell cell2 = new DataGridViewTextBoxCell();
-				cell2.Value = model.ModelName;
+				cell2.Value = model.Name;
 				gridRow.Cells.Add(cell2);
 				DataGridViewTextBoxCell cell3 = new DataGridViewTextBoxCell();
 				double num = Module.ToDouble(row[4]);
@@ -167,9 +169,9 @@ namespace Client
 			}
 			else if (Module.Main.IndexMonth == 13)
 			{
-				// Subtracting Day - 1 days lands on the first of the month and keeps the time of
-				// day: on day 17 it steps back 16 days.
-				this.LoadModels(Module.Main.ServerTime.AddDays(0).AddDays((double) -Module.Main.ServerTime.Day + 1.0), Module.Main.ServerTime);
+				// Subtracting Day - 1 days from midnight lands on the first of the month: on day 17 it
+				// steps back 16 days.
+				this.LoadModels(Module.Main.ServerTime.Date.AddDays((double) -Module.Main.ServerTime.Day + 1.0), Module.Main.ServerTime);
 			}
 			else if (Module.Main.IndexMonth == 14)
 			{
@@ -181,10 +183,9 @@ namespace Client
 			}
 			else
 			{
-				this.LoadModels(this.Month(2013, Module.Main.IndexMonth), this.Month(2013, Module.Main.IndexMonth + 1));
+				this.LoadModels(this.Month(Module.Main.lastmonth.Year, Module.Main.lastmonth.Month + Module.Main.IndexMonth - 2), this.Month(Module.Main.lastmonth.Year, Module.Main.lastmonth.Month + Module.Main.IndexMonth - 1));
 			}
-			// TimeStart and TimeEnd are assigned only in InitQuery, so after this handler runs the
-			// title still shows that period.
+			// LoadModels has set TimeStart and TimeEnd, so the title shows the period just loaded.
 			this.Text = "商品波段图" + this.TimeStart.ToString("  -  yyyy-MM-dd") + " ~ " + this.TimeEnd.ToString("yyyy-MM-dd");
 		}
 
@@ -202,7 +203,7 @@ namespace Client
 			}
 			else if (Module.Main.IndexMonth == 13)
 			{
-				this.TimeStart = Module.Main.ServerTime.AddDays(0).AddDays((double) -Module.Main.ServerTime.Day + 1.0);
+				this.TimeStart = Module.Main.ServerTime.Date.AddDays((double) -Module.Main.ServerTime.Day + 1.0);
 				this.TimeEnd = Module.Main.ServerTime;
 			}
 			else if (Module.Main.IndexMonth == 14)
@@ -217,10 +218,10 @@ namespace Client
 			}
 			else
 			{
-				// Month is given a fixed year literal and the combo index; the end uses the next
-				// index, so index 3 covers Month(year, 3) up to Month(year, 4).
-				this.TimeStart = this.Month(0x7dd, Module.Main.IndexMonth);
-				this.TimeEnd = this.Month(0x7dd, Module.Main.IndexMonth + 1);
+				// Month is given the month of the combo entry (FillMonths starts a month before
+				// lastmonth); the end is the next month, so index 3 covers that month whole.
+				this.TimeStart = this.Month(Module.Main.lastmonth.Year, Module.Main.lastmonth.Month + Module.Main.IndexMonth - 2);
+				this.TimeEnd = this.Month(Module.Main.lastmonth.Year, Module.Main.lastmonth.Month + Module.Main.IndexMonth - 1);
 			}
 			this.LoadModels(this.TimeStart, this.TimeEnd);
 			this.Text = "商品波段图" + this.TimeStart.ToString("  -  yyyy-MM-dd") + " ~ " + this.TimeEnd.ToString("yyyy-MM-dd");
@@ -256,7 +257,7 @@ namespace Client
 			}
 			// Indices 13 to 15 must keep this order because the query branches compare against
 			// these exact numbers.
-			this.cboMonth.Items.Insert(13, "今日");
+			this.cboMonth.Items.Insert(13, "本月");
 			this.cboMonth.Items.Insert(14, "一周");
 			this.cboMonth.Items.Insert(15, "一月");
 			// Index 1, the first calendar month entry, becomes the default period.

@@ -9,7 +9,6 @@
  */
 namespace Client
 {
-	using BarcodeLib;
 	using Common;
 	using DataAgent;
 	using Entity;
@@ -29,7 +28,7 @@ namespace Client
 		private ComboBox cboMonth;
 		private Label lblTitle;
 		private ImageList imageList;
-		private ucGoodsBrowse goodsBrowse;
+		internal ucGoodsBrowse goodsBrowse;
 		private DataGridViewSummary dgvSales;
 		private Label lblMonth;
 		private DataGridViewTextBoxColumn colModelCode;
@@ -56,16 +55,18 @@ namespace Client
 		public frmChartSales()
 		{
 			this.InitializeComponent();
-			// Every repaint of the label sets the combo to index 13. Setting SelectedIndex in code
-			// does not raise SelectionChangeCommitted, so this alone does not reload the grid.
+			// A repaint of the label sets the combo to index 13 while no period is chosen. Setting
+			// SelectedIndex in code does not raise SelectionChangeCommitted, so this alone does not
+			// reload the grid.
 			this.lblMonth.Paint += new PaintEventHandler(this.lblMonth_Paint);
 			this.btnQuery.Click += new EventHandler(this.btnQuery_Click);
 			this.cboMonth.SelectionChangeCommitted += new EventHandler(this.cboMonth_SelectionChangeCommitted);
-			this.Text = this.lblTitle.Text = Module.Main.CurrentStore.Display + " - " + this.Text;
+			this.Text = this.lblTitle.Text = Module.Main.CurrentStore.Name + " - " + this.Text;
 			this.goodsBrowse.SelectNodeChanged += new EventHandler<TreeViewEventArgs>(this.goodsBrowse_SelectNodeChanged);
 			this.dgvSales.CellDoubleClick += new DataGridViewCellEventHandler(this.dgvSales_CellDoubleClick);
-			this.cboMonth_SelectionChangeCommitted(this.cboMonth, null);
-			this.btnQuery_Click(this.btnQuery, null);
+			// The first query runs on Load, after a caller's initializer has set the period and the
+			// goods; a preset period is loaded as it is.
+			this.Load += delegate { if (this.TimeStart == default(DateTime)) this.cboMonth_SelectionChangeCommitted(this.cboMonth, null); else this.LoadSales(this.TimeStart, this.TimeEnd, 0UL, false); };
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -77,7 +78,7 @@ namespace Client
 			{
 				if (this.cboMonth.SelectedIndex == 13)
 				{
-					this.LoadSales(Module.Main.ServerTime.AddDays(0).AddDays((double) -Module.Main.ServerTime.Day + 1.0), Module.Main.ServerTime, Convert.ToUInt64(this.TimeStart.ToString("yyyyMMdd")), false);
+					this.LoadSales(Module.Main.ServerTime.Date.AddDays((double) -Module.Main.ServerTime.Day + 1.0), Module.Main.ServerTime, Convert.ToUInt64(this.TimeStart.ToString("yyyyMMdd")), false);
 				}
 				else if (this.cboMonth.SelectedIndex == 14)
 				{
@@ -89,9 +90,8 @@ namespace Client
 				}
 				else
 				{
-					// Other indices use the shared Module.Main.IndexMonth rather than this combo's
-					// own index, so the month follows the last choice made in the model chart.
-					this.LoadSales(this.Month(0x7dd, Module.Main.IndexMonth), this.Month(0x7dd, Module.Main.IndexMonth + 1), Convert.ToUInt64(this.TimeStart.ToString("yyyyMMdd")), false);
+					// Other indices are the months of the period list, as in the model chart.
+					this.LoadSales(this.Month(Module.Main.lastmonth.Year, Module.Main.lastmonth.Month + this.cboMonth.SelectedIndex - 2), this.Month(Module.Main.lastmonth.Year, Module.Main.lastmonth.Month + this.cboMonth.SelectedIndex - 1), Convert.ToUInt64(this.TimeStart.ToString("yyyyMMdd")), false);
 				}
 			}
 		}
@@ -143,7 +143,7 @@ namespace Client
 					// first entry and clears allGoods, so LoadSales matches that single goods id.
 					if ((this.goodsBrowse.SelectIndex == 0) || (this.goodsBrowse.SelectIndex == 12))
 					{
-						goodsId = this.goodsBrowse.SelectedFilterLists[i].ID;
+						goodsId = this.goodsBrowse.SelectedFilterLists[i].Id;
 					}
 					else
 					{
@@ -183,6 +183,8 @@ namespace Client
 			ulong num;
 			bool flag;
 			this.Cursor = Cursors.WaitCursor;
+			this.TimeStart = start;
+			this.TimeEnd = end;
 			this.dgvSales.Rows.Clear();
 			MyGoodsFilter filter = this.GetGoodsFilter(out num, out flag);
 			// When the filter has a child flag, the goods id comes from the browser's filter ID
@@ -209,7 +211,7 @@ namespace Client
 					cell.Value = model.ModelCode;
 					gridRow.Cells.Add(cell);
 					DataGridViewTextBoxCell cell2 = new DataGridViewTextBoxCell();
-					cell2.Value = model.ModelName;
+					cell2.Value = model.Name;
 					gridRow.Cells.Add(cell2);
 					DataGridViewTextBoxCell cell3 = new DataGridViewTextBoxCell();
 					cell3.Value = Module.ToDouble(row["SalesVolume"]).ToString("F" + Module.Main.CurrentPoint.ToString());
@@ -254,7 +256,8 @@ namespace Client
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void lblMonth_Paint(object sender, EventArgs e)
 		{
-			this.cboMonth.SelectedIndex = 13;
+			if (this.cboMonth.SelectedIndex < 0)
+				this.cboMonth.SelectedIndex = 13;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

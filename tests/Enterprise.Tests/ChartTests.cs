@@ -194,5 +194,67 @@ namespace Enterprise.Tests
             bills.Dispose();
             form.Dispose();
         }
+
+        private static List<object[]> GridRows(Form form, string grid) => Find<DataGridView>(form, grid).Rows.Cast<DataGridViewRow>()
+            .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray()).ToList();
+
+        private static readonly DateTime MonthBeforeLast = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-2).AddDays(3);
+
+        [Fact]
+        public void ModelChartGivesThePeriodsSalesPerModelAndOpensItsLines()
+        {
+            Sale(MonthBeforeLast, retail, 1, 15, screw, 3);
+            Sale(MonthBeforeLast.AddDays(1), retail, 1, 5, screw, 1);
+            Sale(MonthBeforeLast, retail, 1, 40, nut, 20, 2);
+            Sale(DateTime.Today, retail, 1, 8, nut, 4);
+            var form = new frmChartModel();
+            form.Show();
+            Assert.Equal(new object[] { "G1", "螺丝", "4", 1m, "4.00", "16.00", "20.00" }, Assert.Single(GridRows(form, "dgvModels")));
+            Find<ComboBox>(form, "cboMonth").SelectedIndex = 13;
+            Call(form, "cboMonth_SelectionChangeCommitted", form, EventArgs.Empty);
+            Assert.Equal("螺母", Assert.Single(GridRows(form, "dgvModels"))[1]);
+
+            Find<ComboBox>(form, "cboMonth").SelectedIndex = 1;
+            Call(form, "cboMonth_SelectionChangeCommitted", form, EventArgs.Empty);
+            List<object[]> lines = null;
+            OnDialog<frmChartSales>(f => lines = GridRows(f, "dgvSales"));
+            Call(form, "dgvModels_CellDoubleClick", form, new DataGridViewCellEventArgs(0, 0));
+            Assert.Equal(2, lines.Count);
+            Assert.All(lines, l => Assert.Equal("G1", l[0]));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void SalesChartShowsTheLinesOfTheGoodsAndPeriodAndOpensAModelsLines()
+        {
+            Sale(DateTime.Today, retail, 1, 8, nut, 4);
+            Sale(DateTime.Today, retail, 1, 9, screw, 2);
+            Sale(MonthBeforeLast, retail, 1, 15, screw, 3);
+            var form = new frmChartSales();
+            form.Show();
+            Assert.Equal(new[] { "G2", "G1" }, GridRows(form, "dgvSales").Select(r => r[0]));
+            var tree = Field<ucGoodsBrowse>(form, "goodsBrowse").treeView1;
+            tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "螺丝");
+            var row = Assert.Single(GridRows(form, "dgvSales"));
+            Assert.Equal(new object[] { "G1", "螺丝", "2.00", "5.0", "1.00", "10.00", "7.00", "2.00" }, row.Take(8));
+            Find<ComboBox>(form, "cboMonth").SelectedIndex = 1;
+            Call(form, "cboMonth_SelectionChangeCommitted", form, EventArgs.Empty);
+            Assert.Equal("15.00", Assert.Single(GridRows(form, "dgvSales"))[5]);
+
+            List<object[]> lines = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (o, e) =>
+            {
+                var inner = Application.OpenForms.OfType<frmChartSales>().FirstOrDefault(f => f != form && f.Visible);
+                if (inner == null) return;
+                timer.Stop();
+                lines = GridRows(inner, "dgvSales");
+                inner.Close();
+            };
+            timer.Start();
+            Call(form, "dgvSales_CellDoubleClick", form, new DataGridViewCellEventArgs(0, 0));
+            Assert.Equal("G1", Assert.Single(lines)[0]);
+            form.Dispose();
+        }
     }
 }
