@@ -78,11 +78,16 @@ namespace Client
         /// One row of the pay-type and user charts: name, then count and amount of stock bills,
         /// stock returns, recycles, sales, sales returns and services.
         /// </summary>
-        internal static object[] DocumentRow(string name, List<MyStock> stocks, List<MyRecycle> recycles, List<MySales> sales)
+        internal static object[] DocumentRow(string name, List<MyStock> stocks, List<MyRecycle> recycles, List<MySales> sales, List<MyService> services)
         {
             return new object[] { name, stocks.Count, stocks.Sum(x => x.Amount).ToString("F2"), 0, "0.00",
                 recycles.Count, recycles.Sum(x => x.Amount).ToString("F2"), sales.Count, sales.Sum(x => x.Amount).ToString("F2"),
-                0, "0.00", 0, "0.00" };
+                0, "0.00", services.Count, services.Sum(x => x.Amount).ToString("F2") };
+        }
+
+        internal static List<MyService> Services(DateTime start, DateTime end)
+        {
+            return new Store().List<MyService>(s => s.CreateTime >= start && s.CreateTime <= end);
         }
     }
 
@@ -139,7 +144,8 @@ namespace Client
             grid.Rows.Add(ChartLists.DocumentRow(payType == null ? "" : payType.Name,
                 ChartLists.Stocks(start, end).Where(x => paid(x.PayType)).ToList(),
                 ChartLists.Recycles(start, end).Where(x => paid(x.PayType)).ToList(),
-                ChartLists.Sales(start, end).Where(x => paid(x.PayType)).ToList()));
+                ChartLists.Sales(start, end).Where(x => paid(x.PayType)).ToList(),
+                ChartLists.Services(start, end).Where(x => paid(x.PayType)).ToList()));
         }
     }
 
@@ -153,7 +159,8 @@ namespace Client
             grid.Rows.Add(ChartLists.DocumentRow(user == null ? "" : user.Name,
                 ChartLists.Stocks(start, end).Where(x => by(x.User)).ToList(),
                 ChartLists.Recycles(start, end).Where(x => by(x.User)).ToList(),
-                ChartLists.Sales(start, end).Where(x => by(x.User)).ToList()));
+                ChartLists.Sales(start, end).Where(x => by(x.User)).ToList(),
+                new List<MyService>()));
         }
     }
 

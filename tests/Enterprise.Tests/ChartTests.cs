@@ -79,11 +79,12 @@ namespace Enterprise.Tests
             Sale(Old, retail, 1, 10);
             Sale(Old, trade, 2, 15);
             env.Store.Save(new MyStock { CreateTime = Old, PayType = new MyPayType { Id = 2 }, Amount = 70 });
+            env.Store.Save(new MyService { CreateTime = Old, PayType = new MyPayType { Id = 2 }, Amount = 25 });
             var form = Open<frmChartPayType>();
             Assert.Equal(new object[] { "现金", 1, "30.00" }, new[] { Rows(form)[0][0], Rows(form)[0][7], Rows(form)[0][8] });
             Query(form, "cbPayType", "银行卡");
             var row = Assert.Single(Rows(form));
-            Assert.Equal(new object[] { "银行卡", 1, "70.00", 1, "15.00" }, new[] { row[0], row[1], row[2], row[7], row[8] });
+            Assert.Equal(new object[] { "银行卡", 1, "70.00", 1, "15.00", 1, "25.00" }, new[] { row[0], row[1], row[2], row[7], row[8], row[11], row[12] });
             form.Dispose();
         }
 
