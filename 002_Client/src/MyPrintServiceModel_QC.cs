@@ -1,19 +1,19 @@
 /*
- * Carries one service order's values as a plain property bag with no logic of its own. Callers
- * fill the properties and readers take them as they are, so nothing is validated, defaulted or
- * computed here.
+ * Carries one service order's values as a property bag with no logic of its own. It is the
+ * preview's document, a PrintDocument whose PrintPage the preview draws. Callers fill the
+ * properties and readers take them as they are, so nothing is validated, defaulted or computed
+ * here.
  */
 using System.Collections.Generic;
 using Entity;
 using System.Collections;
 using System.Windows.Forms;
-using BarcodeLib;
 using System.Drawing.Printing;
 using DataAgent;
 
 namespace Client
 {
-    public class MyPrintServiceModel_QC
+    public class MyPrintServiceModel_QC : PrintDocument
     {
         public ulong Id { get; set; }
 

@@ -34,7 +34,7 @@ namespace Client
         {
             get
             {
-                return true;
+                return this.hasPrint;
             }
             private set
             {
@@ -42,6 +42,7 @@ namespace Client
             }
         }
         public MyService Service;
+        private PrintDocument printDocument;
         private IContainer components;
         private PrintPreviewControl printPreviewControl1;
         private GroupBox groupBox1;
@@ -136,6 +137,7 @@ namespace Client
 
         private void buttonPrint_Click(object a, EventArgs b)
         {
+            this.printDocument.Print();
         }
         #endregion
 
@@ -206,7 +208,7 @@ namespace Client
                 if (item.ContactMethod.Equals(IssueContactMethods.Tel))
                 {
                     x.DrawString("[ご連絡先電話]", font, Brushes.Black, new Point(table.Left + lineX, y + line));
-                    x.DrawString(item.Tel, font, Brushes.Black, new Point(table.Left + col, y + line));
+                    x.DrawString(this.MosaicString(item.Tel, 3, 4), font, Brushes.Black, new Point(table.Left + col, y + line));
                     line = line + 20;
                 }
                 else if (item.ContactMethod.Equals(IssueContactMethods.Email))
@@ -295,12 +297,67 @@ namespace Client
         {
         }
 
+        /// <summary>
+        /// The preview fills the window left of a column with the print, font and close buttons.
+        /// </summary>
         private void setupView()
         {
+            this.Text = "ユーザー対応履歴";
+            this.ClientSize = new Size(800, 600);
+            this.KeyPreview = true;
+            foreach (Control c in this.Controls)
+            {
+                c.Visible = false;
+            }
+            this.printPreviewControl1.Visible = true;
+            this.printPreviewControl1.Location = new Point(0, 0);
+            this.printPreviewControl1.Size = new Size(680, 600);
+            this.printPreviewControl1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            Button[] buttons = { this.button1, this.button2, this.button7 };
+            string[] texts = { "印刷", "フォント", "閉じる" };
+            for (int i = 0; i < buttons.Length; i++)
+            {
+                buttons[i].Visible = true;
+                buttons[i].Text = texts[i];
+                buttons[i].Location = new Point(690, 10 + i * 35);
+                buttons[i].Size = new Size(100, 28);
+                buttons[i].Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            }
+            this.button1.Click += new EventHandler(this.buttonPrint_Click);
+            this.button2.Click += delegate
+            {
+                using (var dialog = new frmPrintProblemFont(this.placement))
+                {
+                    dialog.OnChanged += delegate { this.printPreviewControl1.InvalidatePreview(); };
+                    dialog.ShowDialog(this);
+                }
+            };
+            this.button7.Click += delegate { this.Close(); };
         }
 
+        /// <summary>
+        /// Slots left unset take the defaults of frmPrintProblemFont, and the document is set up.
+        /// </summary>
         private void setupSettings()
         {
+            foreach (var font in new[] { this.placement.ReportDoctors, this.placement.ReportItem, this.placement.ReportServiceInfo, this.placement.ReportHospitalName, this.placement.ReportPatientName })
+            {
+                if (string.IsNullOrEmpty(font.FontFamily))
+                {
+                    font.FontFamily = this.Font.FontFamily.Name;
+                    font.FontSize = font == this.placement.ReportHospitalName ? 22 : font == this.placement.ReportPatientName ? 20 : 12;
+                    font.FontStyle = font.FontSize > 12 ? 1 : 0;
+                }
+            }
+            if (this.placement.ReportServiceInfoTable.Width == 0)
+            {
+                this.placement.ReportServiceInfoTable.Top = 100;
+                this.placement.ReportServiceInfoTable.Left = 50;
+                this.placement.ReportServiceInfoTable.Width = 700;
+            }
+            this.printDocument = new PrintDocument { DocumentName = "Support " + this.Service.PatientId, PrintController = new StandardPrintController() };
+            this.printDocument.PrintPage += new PrintPageEventHandler(this.printDocument_PrintPage);
+            this.printPreviewControl1.Document = this.printDocument;
         }
 
         private void onAction7(object a, EventArgs b)

@@ -9,7 +9,6 @@
  */
 namespace Client
 {
-    using BarcodeLib;
     using Common;
     using DataAgent;
     using Entity;
@@ -79,20 +78,73 @@ namespace Client
         /// </summary>
         public bool HasPrinted { get; private set; }
 
+        private const string SettingKey = "PrintSettingService";
+        private MyPrintSettingService setting;
+        private PrintDocument printDocument;
+        private List<string> printLines;
+        private int printLine;
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public frmPrintServicePreview_new(MyService service, bool autoPrint = false)
         {
+            this.InitializeComponent();
+            this.AttachEventHandlers();
+            this.autoPrint = autoPrint;
+            this.printModel = new MyPrintServiceModel
+            {
+                Id = service.Id,
+                Store = service.Store,
+                No = service.No,
+                CreateTime = service.CreateTime.ToString("yyyy-MM-dd HH:mm"),
+                CustomerName = service.Customer != null ? service.Customer.Name : "",
+                CustomerPhone = service.Customer != null ? service.Customer.Phone : "",
+                Model = service.RGoodsModel != null ? service.RGoodsModel.Name : "",
+                ModelRemark = service.ModelRemark,
+                SN = service.SN,
+                TargetTime = service.TargetTime.HasValue ? service.TargetTime.Value.ToString("yyyy-MM-dd") : "",
+                Remark = service.Remark,
+                Problem = service.DetailsProblem.ConvertAll(p => new DictionaryEntry(p.Problem != null ? p.Problem.Name : p.Remark, p.Amount)),
+                Parts = service.DetailsParts.ConvertAll(p => new DictionaryEntry(p.Goods != null ? p.Goods.GoodsName : p.Remark, p.Count)),
+                DetailsProblem = service.DetailsProblem,
+                DetailsParts = service.DetailsParts,
+                Amount = service.Amount,
+                FreeAmount = service.FreeAmount,
+                User = service.Worker != null ? service.Worker.Name : ""
+            };
+            this.printDocument = new PrintDocument { DocumentName = "Service " + service.No, PrintController = new StandardPrintController() };
+            this.printDocument.BeginPrint += (s, e) => this.printLines = null;
+            this.printDocument.PrintPage += new PrintPageEventHandler(this.PrintDocument_PrintPage);
+            var json = LocalSetting.Settings[SettingKey];
+            this.setting = json == null ? new MyPrintSettingService() : JsonConvert.DeserializeObject<MyPrintSettingService>(json);
+            this.LoadSettings();
+            this.txtTopLeftMargin.TextChanged += new EventHandler(this.OnSettingChanged1);
+            this.txtTopRightMargin.TextChanged += new EventHandler(this.OnSettingChanged1);
+            this.txtBottomLeftMargin.TextChanged += new EventHandler(this.OnSettingChanged1);
+            this.txtBottomRightMargin.TextChanged += new EventHandler(this.OnSettingChanged1);
+            this.cboPrintHPOS.SelectedIndexChanged += new EventHandler(this.OnSettingChanged2);
+            this.cboRollNumber.SelectedIndexChanged += new EventHandler(this.OnSettingChanged3);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ArrayList GetPapersArray()
         {
-            return null;
+            var papers = new ArrayList();
+            foreach (PaperSize paper in this.printDocument.PrinterSettings.PaperSizes)
+            {
+                papers.Add(paper.PaperName);
+            }
+            return papers;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void frmPrintServicePreview_new_Load(object sender, EventArgs e)
         {
+            this.RefreshPreview(sender, e);
+            if (this.autoPrint)
+            {
+                this.btnPaginatePrint_Click(sender, e);
+                this.Close();
+            }
         }
 
         /// <summary>
@@ -102,63 +154,161 @@ namespace Client
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cbo_KeyDown(object sender, KeyEventArgs e)
         {
+            // Page Down / Page Up page through the preview.
+            if (e.KeyCode == Keys.PageDown)
+            {
+                this.ppcPreview.StartPage++;
+            }
+            else if (e.KeyCode == Keys.PageUp && this.ppcPreview.StartPage > 0)
+            {
+                this.ppcPreview.StartPage--;
+            }
         }
 
         /// <summary>
         /// Runs on every size change. pnlMain and ppcPreview are anchored on all four sides and
-        /// stretch on their own, while the group boxes keep the default top-left anchor and stay at
-        /// their fixed offsets.
+        /// stretch on their own; the group boxes keep the default top-left anchor, so this keeps
+        /// them in a column at the right edge and the preview beside them.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void frmPrintServicePreview_new_Resize(object sender, EventArgs e)
         {
+            int left = this.pnlMain.ClientSize.Width - this.grpStub.Width - 4;
+            foreach (Control group in new Control[] { this.grpStub, this.grpPrintType, this.grpRoll, this.grpSaveAndCancel, this.grpTestMode })
+            {
+                group.Left = left;
+            }
+            this.ppcPreview.Width = left - this.ppcPreview.Left - 4;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private Rectangle DrawSection(MyPrintSettingService setting, Graphics graphics, Point location, int width, int height)
         {
-            return Rectangle.Empty;
+            // Draws the ticket's lines from printLine on, as many as fit in the section.
+            using (var font = new Font(this.Font.FontFamily, 10f))
+            {
+                float y = location.Y;
+                float lineHeight = font.GetHeight(graphics) + 2;
+                while (this.printLine < this.printLines.Count && y + lineHeight <= location.Y + height)
+                {
+                    graphics.DrawString(this.printLines[this.printLine], font, Brushes.Black, new RectangleF(location.X, y, width, lineHeight));
+                    this.printLine++;
+                    y += lineHeight;
+                }
+                return new Rectangle(location.X, location.Y, width, (int)(y - location.Y));
+            }
+        }
+
+        /// <summary>
+        /// The ticket as printed lines; text longer than its line width (in characters) is wrapped.
+        /// </summary>
+        private List<string> TicketLines()
+        {
+            var m = this.printModel;
+            var lines = new List<string>();
+            lines.Add(m.Store != null ? m.Store.Name : "");
+            lines.Add("服务单号: " + m.No + "    日期: " + m.CreateTime);
+            lines.Add("客户: " + m.CustomerName + "    电话: " + m.CustomerPhone);
+            lines.Add("型号: " + m.Model + "    " + m.ModelRemark + "    SN: " + m.SN);
+            lines.Add("预计完成: " + m.TargetTime);
+            lines.Add("故障:");
+            foreach (DictionaryEntry item in m.Problem)
+            {
+                lines.AddRange(Wrap("  " + item.Key + "  " + string.Format("{0:0.00}", item.Value), this.setting.PrintDetailsLineWidth));
+            }
+            lines.Add("配件:");
+            foreach (DictionaryEntry item in m.Parts)
+            {
+                lines.AddRange(Wrap("  " + item.Key + "  x" + string.Format("{0:0.##}", item.Value), this.setting.PrintDetailsLineWidth));
+            }
+            lines.Add("金额: " + new string(this.GetAmountChars((double)m.Amount)) + "    优惠: " + new string(this.GetAmountChars((double)m.FreeAmount)));
+            lines.AddRange(Wrap("备注: " + m.Remark, this.setting.PrintRemarks));
+            lines.Add("工程师: " + m.User);
+            lines.Add("客户签名: " + new string('_', this.setting.Signature));
+            return lines;
+        }
+
+        private static IEnumerable<string> Wrap(string text, int width)
+        {
+            text = text ?? "";
+            width = Math.Max(width, 1);
+            for (int i = 0; i == 0 || i < text.Length; i += width)
+            {
+                yield return text.Substring(i, Math.Min(width, text.Length - i));
+            }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void PrintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
+            if (this.printLines == null)
+            {
+                this.printLines = this.TicketLines();
+                this.printLine = 0;
+            }
+            // The stub margins (inches) are added to the page's margins.
+            int top = e.MarginBounds.Top + (int)(Math.Max(this.setting.TopLeftMargin, this.setting.TopRightMargin) * 100);
+            int bottom = e.MarginBounds.Bottom - (int)(Math.Max(this.setting.BottomLeftMargin, this.setting.BottomRightMargin) * 100);
+            this.DrawSection(this.setting, e.Graphics, new Point(e.MarginBounds.Left, top), e.MarginBounds.Width, bottom - top);
+            e.HasMorePages = this.printLine < this.printLines.Count;
+            if (!e.HasMorePages)
+            {
+                this.printLines = null;
+            }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private char[] GetAmountChars(double amount)
         {
-            return null;
+            return amount.ToString("0.00").ToCharArray();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnResetDefault_Click(object sender, EventArgs e)
         {
+            this.setting = new MyPrintSettingService();
+            LocalSetting.Settings[SettingKey] = JsonConvert.SerializeObject(this.setting);
+            this.LoadSettings();
+            this.RefreshPreview(sender, e);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnClosePrintFlow_Click(object sender, EventArgs e)
         {
+            this.Close();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnPaginatePrint_Click(object sender, EventArgs e)
         {
+            this.printDocument.Print();
+            this.HasPrinted = true;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnResetDefaultTestMode_Click(object sender, EventArgs e)
         {
+            LocalSetting.Settings[SettingKey + "TestMode"] = JsonConvert.SerializeObject(new MyPrintSettingService());
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnPrintingSettings_Click(object sender, EventArgs e)
         {
+            using (var dialog = new PageSetupDialog { Document = this.printDocument })
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    this.RefreshPreview(sender, e);
+                }
+            }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RefreshPreview(object sender, EventArgs e)
         {
+            this.printLines = null;
+            this.ppcPreview.Document = this.printDocument;
+            this.ppcPreview.InvalidatePreview();
         }
 
         /// <summary>
@@ -249,7 +399,7 @@ namespace Client
             this.grpPrintType.Controls.Add(this.btnPrintingSettings);
             this.grpPrintType.Location = new Point(0x24b, 0x7a);
             this.grpPrintType.Name = "grpPrintType";
-            this.grpPrintType.Size = new Size(0x2a, 0x90);
+            this.grpPrintType.Size = new Size(0x98, 0x90);
             this.grpPrintType.TabIndex = 6;
             this.grpPrintType.TabStop = false;
             this.grpPrintType.Text = "&PRINT SETTINGS";
@@ -266,7 +416,7 @@ namespace Client
             this.btnPaginatePrint.TabIndex = 0x107;
             this.btnPaginatePrint.Text = "PAGINATE PRINT";
             this.btnPaginatePrint.UseVisualStyleBackColor = true;
-            this.btnPrintingSettings.Location = new Point(0x3b, 0x62);
+            this.btnPrintingSettings.Location = new Point(0x46, 0x62);
             this.btnPrintingSettings.Name = "btnPrintingSettings";
             this.btnPrintingSettings.Size = new Size(0x42, 0x1d);
             this.btnPrintingSettings.TabIndex = 0x10f;
@@ -282,47 +432,47 @@ namespace Client
             this.grpStub.Controls.Add(this.label6);
             this.grpStub.Location = new Point(0x24b, 4);
             this.grpStub.Name = "grpStub";
-            this.grpStub.Size = new Size(0x2a, 0x6c);
+            this.grpStub.Size = new Size(0x98, 0x74);
             this.grpStub.TabIndex = 0x1ec;
             this.grpStub.TabStop = false;
             this.grpStub.Text = "STUB";
             this.label21.AutoSize = true;
-            this.label21.Location = new Point(0x39, 0x5f);
+            this.label21.Location = new Point(0x80, 0x5b);
             this.label21.Name = "label21";
             this.label21.Size = new Size(15, 13);
             this.label21.TabIndex = 0x258;
             this.label21.Text = "in";
-            this.txtBottomRightMargin.Location = new Point(12, 0x5c);
+            this.txtBottomRightMargin.Location = new Point(0x48, 0x58);
             this.txtBottomRightMargin.Name = "txtBottomRightMargin";
             this.txtBottomRightMargin.Size = new Size(0x36, 0x17);
             this.txtBottomRightMargin.TabIndex = 0x110;
             this.txtBottomRightMargin.Text = "0.00";
             this.txtBottomRightMargin.TextAlign = HorizontalAlignment.Right;
-            this.txtTopRightMargin.Location = new Point(12, 0x38);
+            this.txtTopRightMargin.Location = new Point(0x48, 0x30);
             this.txtTopRightMargin.Name = "txtTopRightMargin";
             this.txtTopRightMargin.Size = new Size(0x36, 0x17);
             this.txtTopRightMargin.TabIndex = 0x10d;
             this.txtTopRightMargin.Text = "0.00";
             this.txtTopRightMargin.TextAlign = HorizontalAlignment.Right;
             this.label1.AutoSize = true;
-            this.label1.Location = new Point(7, 90);
+            this.label1.Location = new Point(7, 0x4a);
             this.label1.Name = "label1";
             this.label1.Size = new Size(0x26, 13);
             this.label1.TabIndex = 0x251;
             this.label1.Text = "BOTTOM ";
             this.label2.AutoSize = true;
-            this.label2.Location = new Point(7, 0x25);
+            this.label2.Location = new Point(7, 0x22);
             this.label2.Name = "label2";
             this.label2.Size = new Size(0x19, 13);
             this.label2.TabIndex = 0x24e;
             this.label2.Text = "TOP ";
-            this.txtBottomLeftMargin.Location = new Point(12, 0x4d);
+            this.txtBottomLeftMargin.Location = new Point(12, 0x58);
             this.txtBottomLeftMargin.Name = "txtBottomLeftMargin";
             this.txtBottomLeftMargin.Size = new Size(0x36, 0x17);
             this.txtBottomLeftMargin.TabIndex = 0x10f;
             this.txtBottomLeftMargin.Text = "0.00";
             this.txtBottomLeftMargin.TextAlign = HorizontalAlignment.Right;
-            this.txtTopLeftMargin.Location = new Point(12, 0x2f);
+            this.txtTopLeftMargin.Location = new Point(12, 0x30);
             this.txtTopLeftMargin.Name = "txtTopLeftMargin";
             this.txtTopLeftMargin.Size = new Size(0x36, 0x17);
             this.txtTopLeftMargin.TabIndex = 0x10c;
@@ -339,7 +489,7 @@ namespace Client
             this.grpSaveAndCancel.Controls.Add(this.btnResetDefault);
             this.grpSaveAndCancel.Location = new Point(0x24b, 0x114);
             this.grpSaveAndCancel.Name = "grpSaveAndCancel";
-            this.grpSaveAndCancel.Size = new Size(0x2a, 0x52);
+            this.grpSaveAndCancel.Size = new Size(0x98, 0x52);
             this.grpSaveAndCancel.TabIndex = 3;
             this.grpSaveAndCancel.TabStop = false;
             this.grpSaveAndCancel.Text = "&SAVE AND CANCEL";
@@ -349,7 +499,7 @@ namespace Client
             this.btnClosePrintFlow.TabIndex = 0x111;
             this.btnClosePrintFlow.Text = "CLOSE";
             this.btnClosePrintFlow.UseVisualStyleBackColor = true;
-            this.btnSaveAllSettings.Location = new Point(0x29, 0x10);
+            this.btnSaveAllSettings.Location = new Point(0x46, 0x10);
             this.btnSaveAllSettings.Name = "btnSaveAllSettings";
             this.btnSaveAllSettings.Size = new Size(0x4f, 0x1d);
             this.btnSaveAllSettings.TabIndex = 0x10b;
@@ -364,7 +514,7 @@ namespace Client
             this.grpRoll.Controls.Add(this.cboRollNumber);
             this.grpRoll.Location = new Point(0x24b, 0xde);
             this.grpRoll.Name = "grpRoll";
-            this.grpRoll.Size = new Size(0x2a, 0x2f);
+            this.grpRoll.Size = new Size(0x98, 0x2f);
             this.grpRoll.TabIndex = 4;
             this.grpRoll.TabStop = false;
             this.grpRoll.Text = "ROLL";
@@ -380,24 +530,24 @@ namespace Client
             this.grpTestMode.Controls.Add(this.btnResetDefaultTestMode);
             this.grpTestMode.Location = new Point(0x24d, 0x16c);
             this.grpTestMode.Name = "grpTestMode";
-            this.grpTestMode.Size = new Size(0x2a, 60);
+            this.grpTestMode.Size = new Size(0x98, 0x50);
             this.grpTestMode.TabIndex = 5;
             this.grpTestMode.TabStop = false;
             this.grpTestMode.Text = "TEST MODE";
-            this.btnPrintDiagnostics.Location = new Point(0x2a, 0x10);
+            this.btnPrintDiagnostics.Location = new Point(0x53, 0x10);
             this.btnPrintDiagnostics.Name = "btnPrintDiagnostics";
             this.btnPrintDiagnostics.Size = new Size(0x3b, 40);
             this.btnPrintDiagnostics.TabIndex = 0x109;
             this.btnPrintDiagnostics.Text = "PRINT DIAGNOSTICS";
             this.btnPrintDiagnostics.UseVisualStyleBackColor = true;
-            this.btnSaveAllSettingsTestMode.Location = new Point(2, -22);
+            this.btnSaveAllSettingsTestMode.Location = new Point(2, 0x10);
             this.btnSaveAllSettingsTestMode.Name = "btnSaveAllSettingsTestMode";
             this.btnSaveAllSettingsTestMode.Size = new Size(0x4f, 0x1d);
             this.btnSaveAllSettingsTestMode.TabIndex = 0x10c;
             this.btnSaveAllSettingsTestMode.Text = "SAVE ALL SETTINGS";
             this.btnSaveAllSettingsTestMode.UseVisualStyleBackColor = true;
             this.btnResetDefaultTestMode.Location = new Point(2, 0x2f);
-            this.btnResetDefaultTestMode.Name = "btnResetDefault";
+            this.btnResetDefaultTestMode.Name = "btnResetDefaultTestMode";
             this.btnResetDefaultTestMode.Size = new Size(0x42, 0x1d);
             this.btnResetDefaultTestMode.TabIndex = 0x20e;
             this.btnResetDefaultTestMode.Text = "RESET DEFAULT";
@@ -441,26 +591,66 @@ namespace Client
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LoadSettings()
         {
+            this.loading = true;
+            this.txtTopLeftMargin.Text = this.setting.TopLeftMargin.ToString("0.00");
+            this.txtTopRightMargin.Text = this.setting.TopRightMargin.ToString("0.00");
+            this.txtBottomLeftMargin.Text = this.setting.BottomLeftMargin.ToString("0.00");
+            this.txtBottomRightMargin.Text = this.setting.BottomRightMargin.ToString("0.00");
+            this.cboPrintHPOS.SelectedIndex = this.setting.HPOS ? 1 : 0;
+            this.cboRollNumber.SelectedIndex = this.setting.RollNumber == 2 ? 1 : 0;
+            this.loading = false;
         }
 
+        private bool loading;
+
+        private static decimal ParseMargin(string text, decimal old)
+        {
+            decimal value;
+            return decimal.TryParse(text, out value) ? value : old;
+        }
+
+        /// <summary>
+        /// A stub margin box changed.
+        /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnSettingChanged1(object sender, EventArgs e)
         {
+            if (this.loading)
+            {
+                return;
+            }
+            this.setting.TopLeftMargin = ParseMargin(this.txtTopLeftMargin.Text, this.setting.TopLeftMargin);
+            this.setting.TopRightMargin = ParseMargin(this.txtTopRightMargin.Text, this.setting.TopRightMargin);
+            this.setting.BottomLeftMargin = ParseMargin(this.txtBottomLeftMargin.Text, this.setting.BottomLeftMargin);
+            this.setting.BottomRightMargin = ParseMargin(this.txtBottomRightMargin.Text, this.setting.BottomRightMargin);
+            this.RefreshPreview(sender, e);
         }
 
+        /// <summary>
+        /// The HPOS choice changed.
+        /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnSettingChanged2(object sender, EventArgs e)
         {
+            this.setting.HPOS = this.cboPrintHPOS.SelectedIndex == 1;
         }
 
+        /// <summary>
+        /// The roll changed.
+        /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnSettingChanged3(object sender, EventArgs e)
         {
+            this.setting.RollNumber = this.cboRollNumber.SelectedIndex + 1;
         }
 
+        /// <summary>
+        /// The line widths changed (frmPrintServiceLineWidth.OnChanged).
+        /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnSettingChanged4(object sender, EventArgs e)
         {
+            this.RefreshPreview(sender, e);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -476,16 +666,32 @@ namespace Client
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnSaveAllSettingsTestMode_Click(object sender, EventArgs e)
         {
+            LocalSetting.Settings[SettingKey + "TestMode"] = JsonConvert.SerializeObject(this.setting);
         }
 
+        /// <summary>
+        /// Prints one page with the printer and the settings in use.
+        /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnPrintDiagnostics_Click(object sender, EventArgs e)
         {
+            using (var document = new PrintDocument { DocumentName = "Print Diagnostics " + this.printModel.No, PrintController = new StandardPrintController() })
+            {
+                document.PrintPage += (s, p) =>
+                {
+                    using (var font = new Font(this.Font.FontFamily, 10f))
+                    {
+                        p.Graphics.DrawString("PRINT DIAGNOSTICS\n" + document.PrinterSettings.PrinterName + "\n" + JsonConvert.SerializeObject(this.setting), font, Brushes.Black, p.MarginBounds);
+                    }
+                };
+                document.Print();
+            }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnSaveAllSettings_Click(object sender, EventArgs e)
         {
+            LocalSetting.Settings[SettingKey] = JsonConvert.SerializeObject(this.setting);
         }
     }
 }

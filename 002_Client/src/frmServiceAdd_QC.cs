@@ -134,6 +134,11 @@ namespace Client
         private DataGridViewTextBoxColumn colParts8;
         private DataGridViewTextBoxColumn colParts9;
         private Label label31;
+        private ucTextboxBrowser ucTextBarcode1;
+        private ucTextboxBrowser ucTextBrowserCustomer;
+        private ucTextboxBrowser ucTextBrowserWorker;
+        private ucTextboxBrowser ucTextBrowserPayType;
+        private ucTextboxBrowser ucTextBrowserServiceLeader;
 
         /// <summary>
         /// Always returns true, whatever the order holds.
@@ -235,8 +240,40 @@ namespace Client
         {
         }
 
+        /// <summary>
+        /// Saves the order with the chosen customer, engineer, charge item and provider, and its
+        /// fault and part lines; its amount is the sum of the lines.
+        /// </summary>
         private void SubmitAction(ActionButtonType a)
         {
+            m_Mas.Customer = ucTextBrowserCustomer.Row.Tag as MyCustomer;
+            m_Mas.Worker = ucTextBrowserWorker.Row.Tag as MyUser;
+            m_Mas.PayType = ucTextBrowserPayType.Row.Tag as MyPayType;
+            m_Mas.Process = ucTextBrowserServiceLeader.Row.Tag as MyProcess;
+            m_Mas.DetailsProblem = new List<MyServiceDetailProblem>();
+            foreach (DataGridViewRow row in dgvProblem.Rows)
+            {
+                var line = (MyServiceDetailProblem)row.Tag;
+                line.Amount = Convert.ToDecimal(row.Cells[colProblem3.Index].Value ?? 0m);
+                line.Remark = Convert.ToString(row.Cells[colProblem4.Index].Value);
+                m_Mas.DetailsProblem.Add(line);
+            }
+            m_Mas.DetailsParts = new List<MyServiceDetailParts>();
+            foreach (DataGridViewRow row in dgvFlow.Rows)
+            {
+                m_Mas.DetailsParts.Add((MyServiceDetailParts)row.Tag);
+            }
+            m_Mas.Amount = 0;
+            m_Mas.DetailsProblem.ForEach(p => m_Mas.Amount += p.Amount);
+            m_Mas.DetailsParts.ForEach(p => m_Mas.Amount += p.Amount);
+            m_Mas.CreateTime = DateTime.Now;
+            m_Mas.Status = ServiceBillStatus.Greated;
+            if (string.IsNullOrEmpty(m_Mas.No))
+            {
+                m_Mas.No = "FW" + m_Mas.CreateTime.ToString("yyyyMMddHHmmssfff");
+            }
+            Data = new Store().Save(m_Mas);
+            DialogResult = DialogResult.OK;
         }
 
         private void InitializeDataGridViewEnity()
@@ -249,10 +286,16 @@ namespace Client
 
         private void tlsDelGoods_Click(object sender, EventArgs e)
         {
+            if (dgvFlow.CurrentRow != null)
+            {
+                dgvFlow.Rows.Remove(dgvFlow.CurrentRow);
+            }
         }
 
         private void AddNewProblem(MyServiceDetailProblem a)
         {
+            int i = dgvProblem.Rows.Add(a.Problem.Name, a.Problem.Category, a.Amount, a.Remark);
+            dgvProblem.Rows[i].Tag = a;
         }
 
         private void AddNewPart(MyServiceDetailParts a)
@@ -272,11 +315,11 @@ namespace Client
             // selected, does nothing.
             if (cbQueryMode.SelectedIndex == 0)
             {
-                ClientCommonFunction.BrowserProblemInfo(a, m_Mas.RGoodsModel.ID);
+                ClientCommonFunction.BrowserProblemInfo(a, m_Mas.RGoodsModel.Id);
             }
             else if (cbQueryMode.SelectedIndex == 1)
             {
-                ClientCommonFunction.BrowserProblemInfoFuzzy(a, m_Mas.RGoodsModel.ID);
+                ClientCommonFunction.BrowserProblemInfoFuzzy(a, m_Mas.RGoodsModel.Id);
             }
             else if (cbQueryMode.SelectedIndex == 2)
             {
@@ -287,7 +330,7 @@ namespace Client
         //客户查找
         private void ucTxtBtnCustomer_Browser(ucTextboxBrowser a)
         {
-            QueryUserBrowser f = new QueryUserBrowser();
+            QueryCustomerBrowser f = new QueryCustomerBrowser();
             f.ParentForm = this.ParentForm;
             f.QuerySet = new QuerySet();
             // Only records whose Abandon value is 0 are offered.
@@ -315,9 +358,9 @@ namespace Client
             f.SelectCallBack += delegate(MyUser item)
             {
                 a.Row.Tag = item;
-                // Engineers are shown as UserName followed by LoginName in brackets, not by Name
-                // and Number.
-                a.Row.Cells[ucTextBrowserWorker.CellVText].Value = item.UserName + "(" + item.LoginName + ")";
+                // Engineers are shown as the user's name followed by the login id in brackets, not by
+                // Name and Number.
+                a.Row.Cells[ucTextBrowserWorker.CellVText].Value = item.Name + "(" + item.UserId + ")";
             };
             a.CallBackForForm = f.ShowDialog;
         }
@@ -376,18 +419,148 @@ namespace Client
 
         private void tsbAddProblem_Click(object sender, EventArgs e)
         {
+            var f = new QueryBrowser<MyProblem>();
+            f.SelectCallBack += delegate(MyProblem item)
+            {
+                AddNewProblem(new MyServiceDetailProblem { Problem = item });
+            };
+            f.ShowDialog(this);
         }
 
         private void tsbDelProblem_Click(object sender, EventArgs e)
         {
+            if (dgvProblem.CurrentRow != null)
+            {
+                dgvProblem.Rows.Remove(dgvProblem.CurrentRow);
+            }
         }
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
         {
+            this.components = new Container();
+            this.label1 = new Label();
+            this.label2 = new Label();
+            this.label3 = new Label();
+            this.label4 = new Label();
+            this.label5 = new Label();
+            this.ucTextBrowserCustomer = new ucTextboxBrowser();
+            this.ucTextBrowserWorker = new ucTextboxBrowser();
+            this.ucTextBrowserPayType = new ucTextboxBrowser();
+            this.ucTextBrowserServiceLeader = new ucTextboxBrowser();
+            this.label18 = new Label();
+            this.cbQueryMode = new ComboBox();
+            this.ucTextBarcode1 = new ucTextboxBrowser();
+            this.panelProblem = new Panel();
+            this.dgvProblem = new DataGridViewSummary();
+            this.colProblem1 = new DataGridViewTextBoxColumn();
+            this.colProblem2 = new DataGridViewTextBoxColumn();
+            this.colProblem3 = new DataGridViewTextBoxColumn();
+            this.colProblem4 = new DataGridViewTextBoxColumn();
+            this.toolStripProblem = new ToolStrip();
+            this.tsbAddProblem = new ToolStripButton();
+            this.tsbDelProblem = new ToolStripButton();
+            this.panelFlow = new Panel();
+            this.dgvFlow = new DataGridViewSummary();
+            this.colParts1 = new DataGridViewTextBoxColumn();
+            this.colParts2 = new DataGridViewTextBoxColumn();
+            this.colParts3 = new DataGridViewTextBoxColumn();
+            this.colParts4 = new DataGridViewTextBoxColumn();
+            this.colParts5 = new DataGridViewTextBoxColumn();
+            this.toolStripFlow = new ToolStrip();
+            this.tsbDelGoods = new ToolStripButton();
+            this.btnAction = new ucSubmitButtons();
+            this.SuspendLayout();
+            Label[] labels = { label1, label2, label3, label4, label18, label5 };
+            string[] texts = { "客户", "保外工程师", "收费项目", "服务商", "故障配件", "查找方式" };
+            Control[] inputs = { ucTextBrowserCustomer, ucTextBrowserWorker, ucTextBrowserPayType, ucTextBrowserServiceLeader, ucTextBarcode1, cbQueryMode };
+            string[] names = { "ucTextBrowserCustomer", "ucTextBrowserWorker", "ucTextBrowserPayType", "ucTextBrowserServiceLeader", "ucTextBarcode1", "cbQueryMode" };
+            for (int i = 0; i < labels.Length; i++)
+            {
+                labels[i].AutoSize = true;
+                labels[i].Location = new System.Drawing.Point(12 + (i % 2) * 330, 15 + (i / 2) * 30);
+                labels[i].Text = texts[i];
+                inputs[i].Location = new System.Drawing.Point(100 + (i % 2) * 330, 12 + (i / 2) * 30);
+                inputs[i].Name = names[i];
+                inputs[i].Size = new System.Drawing.Size(220, 21);
+                inputs[i].TabIndex = i;
+            }
+            this.ucTextBrowserCustomer.Browse += this.ucTxtBtnCustomer_Browser;
+            this.ucTextBrowserWorker.Browse += this.ucTxtBtnWorker_Browser;
+            this.ucTextBrowserPayType.Browse += this.ucTxtBtnPayType_Browser;
+            this.ucTextBrowserServiceLeader.Browse += this.ucTxtBtnServiceLeader_Browser;
+            this.ucTextBarcode1.Browse += this.ucTextBarcode1_Browser;
+            this.cbQueryMode.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cbQueryMode.Items.AddRange(new object[] { "按型号精确", "按型号模糊", "不限型号" });
+            this.cbQueryMode.SelectedIndex = 2;
+            // faults
+            this.tsbAddProblem.Name = "tsbAddProblem";
+            this.tsbAddProblem.Text = "增加故障";
+            this.tsbAddProblem.Click += new EventHandler(this.tsbAddProblem_Click);
+            this.tsbDelProblem.Name = "tsbDelProblem";
+            this.tsbDelProblem.Text = "删除故障";
+            this.tsbDelProblem.Click += new EventHandler(this.tsbDelProblem_Click);
+            this.toolStripProblem.Items.AddRange(new ToolStripItem[] { this.tsbAddProblem, this.tsbDelProblem });
+            this.toolStripProblem.Name = "toolStripProblem";
+            this.colProblem1.HeaderText = "故障";
+            this.colProblem1.ReadOnly = true;
+            this.colProblem2.HeaderText = "分类";
+            this.colProblem2.ReadOnly = true;
+            this.colProblem3.HeaderText = "服务费用";
+            this.colProblem4.HeaderText = "备注";
+            this.dgvProblem.AllowUserToAddRows = false;
+            this.dgvProblem.Columns.AddRange(new DataGridViewColumn[] { this.colProblem1, this.colProblem2, this.colProblem3, this.colProblem4 });
+            this.dgvProblem.Dock = DockStyle.Fill;
+            this.dgvProblem.Name = "dgvProblem";
+            this.panelProblem.Controls.Add(this.dgvProblem);
+            this.panelProblem.Controls.Add(this.toolStripProblem);
+            this.panelProblem.Location = new System.Drawing.Point(12, 105);
+            this.panelProblem.Size = new System.Drawing.Size(640, 150);
+            // parts
+            this.tsbDelGoods.Name = "tsbDelGoods";
+            this.tsbDelGoods.Text = "删除配件";
+            this.tsbDelGoods.Click += new EventHandler(this.tlsDelGoods_Click);
+            this.toolStripFlow.Items.Add(this.tsbDelGoods);
+            this.toolStripFlow.Name = "toolStripFlow";
+            this.colParts1.HeaderText = "配件";
+            this.colParts2.HeaderText = "单位";
+            this.colParts3.HeaderText = "数量";
+            this.colParts3.DataPropertyName = "Count";
+            this.colParts4.HeaderText = "单价";
+            this.colParts5.HeaderText = "金额";
+            this.dgvFlow.AllowUserToAddRows = false;
+            this.dgvFlow.ReadOnly = true;
+            this.dgvFlow.Columns.AddRange(new DataGridViewColumn[] { this.colParts1, this.colParts2, this.colParts3, this.colParts4, this.colParts5 });
+            this.dgvFlow.Dock = DockStyle.Fill;
+            this.dgvFlow.Name = "dgvFlow";
+            this.panelFlow.Controls.Add(this.dgvFlow);
+            this.panelFlow.Controls.Add(this.toolStripFlow);
+            this.panelFlow.Location = new System.Drawing.Point(12, 265);
+            this.panelFlow.Size = new System.Drawing.Size(640, 150);
+            this.btnAction.Location = new System.Drawing.Point(452, 425);
+            this.btnAction.Name = "btnAction";
+            this.btnAction.Size = new System.Drawing.Size(200, 30);
+            this.btnAction.Submit += this.SubmitAction;
+            this.ClientSize = new System.Drawing.Size(664, 465);
+            this.Controls.AddRange(labels);
+            this.Controls.AddRange(inputs);
+            this.Controls.Add(this.panelProblem);
+            this.Controls.Add(this.panelFlow);
+            this.Controls.Add(this.btnAction);
+            this.Name = "frmServiceAdd_QC";
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "保外质检单";
+            this.Load += new EventHandler(this.frmServiceAdd_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }

@@ -56,6 +56,61 @@ namespace Enterprise.Tests
         private static void Browse(Control form, string browser) => Find<Button>(Find<ucTextboxBrowser>(form, browser), "btnBrowse").PerformClick();
 
         [Fact]
+        public void NewServiceIsSavedWithItsChoicesAndLines()
+        {
+            env.Store.Save(new MyCustomer { Name = "张三", Number = "C01" });
+            env.Store.Save(new MyUser { UserId = "li", Name = "李工" });
+            env.Store.Save(new MyProcess { Name = "一号站", Number = "P1" });
+            env.Store.Save(new MyProblem { Name = "漏水", Category = "管路" });
+            env.Store.Save(new MyGoods { GoodsName = "水管", GoodsUnit = "根" });
+            var form = new frmServiceAdd_QC();
+            form.Show();
+            PickInBrowser<QueryCustomerBrowser>("张三");
+            Browse(form, "ucTextBrowserCustomer");
+            Assert.Equal("张三(C01)", Find<ucTextboxBrowser>(form, "ucTextBrowserCustomer").BoundText);
+            PickInBrowser<QueryUserBrowser>("li");
+            Browse(form, "ucTextBrowserWorker");
+            Assert.Equal("李工(li)", Find<ucTextboxBrowser>(form, "ucTextBrowserWorker").BoundText);
+            PickInBrowser<QueryPayTypeBrowser>("微信");
+            Browse(form, "ucTextBrowserPayType");
+            PickInBrowser<QueryProcessBrowser>("一号站");
+            Browse(form, "ucTextBrowserServiceLeader");
+
+            PickInBrowser<QueryBrowser<MyProblem>>("漏水");
+            Find<ToolStrip>(form, "toolStripProblem").Items["tsbAddProblem"].PerformClick();
+            var faults = Find<DataGridView>(form, "dgvProblem");
+            faults.Rows[0].Cells[2].Value = 50m;
+
+            PickInBrowser<QueryBrowser<MyGoods>>("水管");
+            OnDialog<frmInventoryPartSelectNew>(f => { f.nudCount.Value = 2; f.nudPrice.Value = 12.5m; f.btnOK.PerformClick(); });
+            Browse(form, "ucTextBarcode1");
+            var parts = Find<DataGridView>(form, "dgvFlow");
+            Assert.Equal("水管", parts.Rows[0].Cells[0].Value);
+
+            Find<Button>(Find<ucSubmitButtons>(form, "btnAction"), "btnSave").PerformClick();
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            var s = Assert.Single(env.Store.List<MyService>());
+            Assert.Equal(("张三", "li", "微信", "一号站"), (s.Customer.Name, s.Worker.UserId, s.PayType.Name, s.Process.Name));
+            Assert.Equal(("漏水", 50m), (Assert.Single(s.DetailsProblem).Problem.Name, s.DetailsProblem[0].Amount));
+            Assert.Equal(("水管", 2m, 25m), (Assert.Single(s.DetailsParts).Goods.GoodsName, s.DetailsParts[0].Count, s.DetailsParts[0].Amount));
+            Assert.Equal(75m, s.Amount);
+            Assert.Equal(ServiceBillStatus.Greated, s.Status);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void PartLookupWithNothingChosenAddsNoPart()
+        {
+            var form = new frmServiceAdd_QC();
+            form.Show();
+            OnDialog<QueryBrowser<MyGoods>>(f => f.Close());
+            Browse(form, "ucTextBarcode1");
+            Assert.Empty(Find<DataGridView>(form, "dgvFlow").Rows.Cast<DataGridViewRow>());
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is frmInventoryPartSelectNew);
+            form.Dispose();
+        }
+
+        [Fact]
         public void FilterTakesEachControlAsMappedAndClearEmptiesIt()
         {
             env.Store.Save(new MyModel { Name = "M1" });
