@@ -1,3 +1,5 @@
+using System;
+
 namespace Entity
 {
     /// <summary>
@@ -10,5 +12,23 @@ namespace Entity
         public string Title { get; set; }
 
         public RecordStatus RecordStatus { get; set; }
+
+        public string Code { get; set; }
+
+        public DateTime CreateTime { get; set; }
+
+        public MyCustomer Customer { get; set; }
+
+        public MyUser User { get; set; }
+
+        public string Remark { get; set; }
+
+        /// <summary>
+        /// The slip as a printed line: number, title and status.
+        /// </summary>
+        public override string ToString()
+        {
+            return Code + "  " + Title + "  " + RecordStatus;
+        }
     }
 }

@@ -22,5 +22,26 @@ namespace Client
         {
             return control.ClientRectangle.Contains(control.PointToClient(Control.MousePosition));
         }
+
+        /// <summary>
+        /// Cells of the columns whose Tag is a property path ("Goods.GoodsName") show that value of
+        /// the row's item.
+        /// </summary>
+        public static void ShowPropertyPaths(this DataGridView grid)
+        {
+            grid.CellFormatting += (s, e) =>
+            {
+                var path = e.ColumnIndex < 0 || e.RowIndex < 0 ? null : grid.Columns[e.ColumnIndex].Tag as string;
+                if (path == null)
+                    return;
+                object value = grid.Rows[e.RowIndex].DataBoundItem;
+                foreach (var name in path.Split('.'))
+                {
+                    var property = value == null ? null : value.GetType().GetProperty(name);
+                    value = property == null ? null : property.GetValue(value, null);
+                }
+                e.Value = value;
+            };
+        }
     }
 }

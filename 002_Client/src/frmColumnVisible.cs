@@ -6,6 +6,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Client
@@ -51,14 +52,40 @@ namespace Client
             }
             AllColumns.Sort((small, big) =>
             {
-                return 0;
+                return small.DisplayIndex.CompareTo(big.DisplayIndex);
             });
+            foreach (var col in AllColumns)
+                dgvColumns.Rows[dgvColumns.Rows.Add(col.HeaderText, col.Visible)].Tag = col;
+            chkAll.Checked = AllColumns.TrueForAll(c => c.Visible);
+        }
+
+        /// <summary>
+        /// Moves the current row one place up (-1) or down (1).
+        /// </summary>
+        private void MoveRow(int step)
+        {
+            var row = dgvColumns.CurrentRow;
+            if (row == null || row.Index + step < 0 || row.Index + step >= dgvColumns.Rows.Count)
+                return;
+            var other = dgvColumns.Rows[row.Index + step];
+            dgvColumns.EndEdit();
+            foreach (var pair in new[] { 0, 1 }.Select(i => new { i, value = row.Cells[i].Value }).ToList())
+            {
+                row.Cells[pair.i].Value = other.Cells[pair.i].Value;
+                other.Cells[pair.i].Value = pair.value;
+            }
+            var tag = row.Tag;
+            row.Tag = other.Tag;
+            other.Tag = tag;
+            dgvColumns.CurrentCell = other.Cells[0];
         }        
         #endregion
 
         #region 全部选择
         private void bAll_Click(object sender, EventArgs e)
         {
+            foreach (DataGridViewRow row in dgvColumns.Rows)
+                row.Cells[1].Value = chkAll.Checked;
         }
         #endregion
 
@@ -66,6 +93,8 @@ namespace Client
 
         private void bCancel_Click(object sender, EventArgs e)
         {
+            foreach (DataGridViewRow row in dgvColumns.Rows)
+                row.Cells[1].Value = false;
         }
 
         #endregion
@@ -73,28 +102,51 @@ namespace Client
         #region 上移
         private void bUp_Click(object sender, EventArgs e)
         {
+            MoveRow(-1);
         }
         #endregion
 
         #region 下移
         private void bDown_Click(object sender, EventArgs e)
         {
+            MoveRow(1);
         }
         #endregion
 
         #region 确定
         private void bSure_Click(object sender, EventArgs e)
         {
+            // The rows' order becomes the columns' display order, their checks the visibility.
+            dgvColumns.EndEdit();
+            for (int i = 0; i < dgvColumns.Rows.Count; i++)
+            {
+                var col = (DataGridViewColumn)dgvColumns.Rows[i].Tag;
+                var grid = col.DataGridView;
+                col.Visible = (bool)dgvColumns.Rows[i].Cells[1].Value;
+                // Put at the end in turn (Mono shows columns in their collection order).
+                grid.Columns.Remove(col);
+                grid.Columns.Add(col);
+                col.DisplayIndex = grid.Columns.Count - 1;
+            }
+            if (OnChanged != null)
+                OnChanged(this, EventArgs.Empty);
+            this.DialogResult = DialogResult.OK;
+            this.Close();
         }
         #endregion
 
         #region 取消
         private void bExit_Click(object sender, EventArgs e)
         {
+            this.DialogResult = DialogResult.Cancel;
+            this.Close();
         }
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
         }
         #endregion
     }

@@ -17,8 +17,6 @@ using Entity;
 
 using Common;
 
-using BarcodeLib;
-
 using log4net;
 
 namespace Client
@@ -141,6 +139,122 @@ namespace Client
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.splitContainer1 = new SplitContainer();
+            this.toolStrip1 = new ToolStrip();
+            this.toolStripLabel1 = new ToolStripLabel("状态");
+            this.cmbRecordStatus = new ToolStripComboBox();
+            this.toolStripButton1 = new ToolStripButton("查询");
+            this.toolStripButton2 = new ToolStripButton("刷新");
+            this.toolStripButton3 = new ToolStripButton("打印");
+            this.toolStripButton4 = new ToolStripButton("列设置");
+            this.dgvMySales = new DataGridViewSummary();
+            this.winFormPager1 = new WinFormPager();
+            this.label1 = new Label();
+            this.toolStrip2 = new ToolStrip();
+            this.toolStripLabel2 = new ToolStripLabel("明细");
+            this.toolStripButton5 = new ToolStripButton("列设置");
+            this.dgvMySalesDetail = new DataGridViewSummary();
+            this.splitContainer1.Panel1.SuspendLayout();
+            this.splitContainer1.Panel2.SuspendLayout();
+            this.SuspendLayout();
+            // toolStrip1: the status to list by, search, refresh, print and the column chooser
+            this.cmbRecordStatus.Name = "cmbRecordStatus";
+            this.cmbRecordStatus.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cmbRecordStatus.Items.AddRange(new object[] {
+                new RecordStatusTTSService.RecordStatusItem { Text = "全部", Value = null },
+                new RecordStatusTTSService.RecordStatusItem { Text = "已结账", Value = RecordStatus.Valid },
+                new RecordStatusTTSService.RecordStatusItem { Text = "挂单", Value = RecordStatus.Draft } });
+            this.cmbRecordStatus.SelectedIndex = 0;
+            this.cmbRecordStatus.SelectedIndexChanged += new EventHandler(this.cmbRecordStatus_SelectedIndexChanged);
+            this.toolStripButton1.Name = "toolStripButton1";
+            this.toolStripButton1.Click += new EventHandler(this.btnSearch_Click);
+            this.toolStripButton2.Name = "toolStripButton2";
+            this.toolStripButton2.Click += new EventHandler(this._btnRefresh_Click);
+            this.toolStripButton3.Name = "toolStripButton3";
+            this.toolStripButton3.Click += new EventHandler(this.toolStripItem1_Click);
+            this.toolStripButton4.Name = "toolStripButton4";
+            this.toolStripButton4.Click += new EventHandler(this.toolStripItem2_Click);
+            this.toolStrip1.Items.AddRange(new ToolStripItem[] { this.toolStripLabel1, this.cmbRecordStatus, this.toolStripButton1, this.toolStripButton2, this.toolStripButton3, this.toolStripButton4 });
+            this.toolStrip1.Name = "toolStrip1";
+            // dgvMySales: the slips
+            System.Func<DataGridViewTextBoxColumn, string, string, string, DataGridViewTextBoxColumn> column = (c, name, header, path) =>
+            {
+                c.Name = name;
+                c.HeaderText = header;
+                c.DataPropertyName = path.Contains(".") ? "" : path;
+                c.Tag = path.Contains(".") ? path : null;
+                return c;
+            };
+            this.dgvMySales.Name = "dgvMySales";
+            this.dgvMySales.Dock = DockStyle.Fill;
+            this.dgvMySales.AutoGenerateColumns = false;
+            this.dgvMySales.ReadOnly = true;
+            this.dgvMySales.AllowUserToAddRows = false;
+            this.dgvMySales.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.dgvMySales.Columns.AddRange(new DataGridViewColumn[] {
+                column(this.dataGridViewTextBoxColumn1 = new DataGridViewTextBoxColumn(), "colCode", "单号", "Code"),
+                column(this.dataGridViewTextBoxColumn2 = new DataGridViewTextBoxColumn(), "colCreateTime", "时间", "CreateTime"),
+                column(this.dataGridViewTextBoxColumn3 = new DataGridViewTextBoxColumn(), "colCustomer", "会员", "Customer.Name"),
+                column(this.dataGridViewTextBoxColumn4 = new DataGridViewTextBoxColumn(), "colCount", "数量", "Count"),
+                column(this.dataGridViewTextBoxColumn5 = new DataGridViewTextBoxColumn(), "colGoodsAmount", "商品金额", "GoodsAmount"),
+                column(this.dataGridViewTextBoxColumn6 = new DataGridViewTextBoxColumn(), "colDiscount", "优惠", "Discount"),
+                column(this.dataGridViewTextBoxColumn7 = new DataGridViewTextBoxColumn(), "colAmount", "应收", "Amount"),
+                column(this.dataGridViewTextBoxColumn8 = new DataGridViewTextBoxColumn(), "colPaid", "实收", "Paid"),
+                column(this.dataGridViewTextBoxColumn9 = new DataGridViewTextBoxColumn(), "colChange", "找零", "Change"),
+                column(this.dataGridViewTextBoxColumn10 = new DataGridViewTextBoxColumn(), "colPayType", "支付方式", "PayType.Name"),
+                column(this.dataGridViewTextBoxColumn11 = new DataGridViewTextBoxColumn(), "colUser", "收银员", "User.Name"),
+                column(this.dataGridViewTextBoxColumn12 = new DataGridViewTextBoxColumn(), "colStatus", "状态", "RecordStatus"),
+                column(this.dataGridViewTextBoxColumn13 = new DataGridViewTextBoxColumn(), "colRemark", "备注", "Remark") });
+            this.dgvMySales.ShowPropertyPaths();
+            this.dgvMySales.CellMouseClick += new DataGridViewCellMouseEventHandler(this.dgvMySales_CellMouseClick);
+            this.dgvMySales.CellDoubleClick += new DataGridViewCellEventHandler(this.dgvMySales_CellDoubleClick);
+            this.winFormPager1.Name = "winFormPager1";
+            this.winFormPager1.Dock = DockStyle.Bottom;
+            this.label1.Name = "label1";
+            this.label1.Dock = DockStyle.Bottom;
+            this.label1.Height = 22;
+            this.splitContainer1.Panel1.Controls.Add(this.dgvMySales);
+            this.splitContainer1.Panel1.Controls.Add(this.toolStrip1);
+            this.splitContainer1.Panel1.Controls.Add(this.label1);
+            this.splitContainer1.Panel1.Controls.Add(this.winFormPager1);
+            // dgvMySalesDetail: the lines of the slip chosen
+            this.toolStripButton5.Name = "toolStripButton5";
+            this.toolStripButton5.Click += new EventHandler(this.toolStripItem3_Click);
+            this.toolStrip2.Items.AddRange(new ToolStripItem[] { this.toolStripLabel2, this.toolStripButton5 });
+            this.toolStrip2.Name = "toolStrip2";
+            this.dgvMySalesDetail.Name = "dgvMySalesDetail";
+            this.dgvMySalesDetail.Dock = DockStyle.Fill;
+            this.dgvMySalesDetail.AutoGenerateColumns = false;
+            this.dgvMySalesDetail.ReadOnly = true;
+            this.dgvMySalesDetail.AllowUserToAddRows = false;
+            this.dgvMySalesDetail.Columns.AddRange(new DataGridViewColumn[] {
+                column(this.dataGridViewTextBoxColumn14 = new DataGridViewTextBoxColumn(), "colGoodsNo", "编号", "Goods.GoodsNo"),
+                column(this.dataGridViewTextBoxColumn15 = new DataGridViewTextBoxColumn(), "colGoodsName", "商品", "Goods.GoodsName"),
+                column(this.dataGridViewTextBoxColumn16 = new DataGridViewTextBoxColumn(), "colGoodsSpec", "规格", "Goods.GoodsSpec"),
+                column(this.dataGridViewTextBoxColumn17 = new DataGridViewTextBoxColumn(), "colUnit", "单位", "Unit"),
+                column(this.dataGridViewTextBoxColumn18 = new DataGridViewTextBoxColumn(), "colUnitCount", "单位数量", "UnitCount"),
+                column(this.dataGridViewTextBoxColumn19 = new DataGridViewTextBoxColumn(), "colDetailCount", "数量", "Count"),
+                column(this.dataGridViewTextBoxColumn20 = new DataGridViewTextBoxColumn(), "colPrice", "单价", "Price"),
+                column(this.dataGridViewTextBoxColumn21 = new DataGridViewTextBoxColumn(), "colDetailAmount", "金额", "Amount"),
+                column(this.dataGridViewTextBoxColumn22 = new DataGridViewTextBoxColumn(), "colCost", "成本", "Cost"),
+                column(this.dataGridViewTextBoxColumn23 = new DataGridViewTextBoxColumn(), "colWarehouse", "仓库", "Warehouse.Name"),
+                column(this.dataGridViewTextBoxColumn24 = new DataGridViewTextBoxColumn(), "colSN", "序列号", "SN"),
+                column(this.dataGridViewTextBoxColumn25 = new DataGridViewTextBoxColumn(), "colDetailRemark", "备注", "Remark"),
+                column(this.dataGridViewTextBoxColumn26 = new DataGridViewTextBoxColumn(), "colDetailTime", "时间", "CreateTime") });
+            this.dgvMySalesDetail.ShowPropertyPaths();
+            this.splitContainer1.Panel2.Controls.Add(this.dgvMySalesDetail);
+            this.splitContainer1.Panel2.Controls.Add(this.toolStrip2);
+            this.splitContainer1.Dock = DockStyle.Fill;
+            this.splitContainer1.Orientation = Orientation.Horizontal;
+            this.splitContainer1.Name = "splitContainer1";
+            this.splitContainer1.Panel1.ResumeLayout(false);
+            this.splitContainer1.Panel2.ResumeLayout(false);
+            this.Controls.Add(this.splitContainer1);
+            this.Name = "ucSalesList";
+            this.Size = new System.Drawing.Size(900, 600);
+            this.Load += (s, e) => this.LoadData();
+            this.ResumeLayout(false);
         }
 
         #endregion 构造方法
@@ -157,6 +271,9 @@ namespace Client
 
         public void LoadData()
         {
+            var item = this.cmbRecordStatus.SelectedItem as RecordStatusTTSService.RecordStatusItem;
+            SetRecordStatus(item == null ? null : item.Value);
+            _LoadData(GetFilter());
         }
 
         /// <summary>
@@ -170,16 +287,23 @@ namespace Client
 
         void dgvMySales_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            var sales = dgvMySales.DataBoundItem<MySales>();
+            if (sales != null)
+                Print(sales);
         }
 
         void dgvMySales_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            var sales = dgvMySales.DataBoundItem<MySales>();
+            if (sales != null)
+                _LoadSalesDetailData(new MySalesDetailFilter { Sales = sales });
         }
 
         #endregion  控件事件
 
         public void HideInventoryAmount()
         {
+            this.dataGridViewTextBoxColumn22.Visible = false;
         }
 
         #region 獲取查詢表單
@@ -229,17 +353,18 @@ namespace Client
 
         /// <summary>
         /// Copies ConstantFieldValue.ClientID into ClientID and the current user's ID into SubID.
-        /// It reads LoginTTSService.CurrentUser directly, so it must run after login has set that
+        /// It reads ClientContent.CurrentUser directly, so it must run after login has set that
         /// user.
         /// </summary>
         private void fillOtherFilter(MySalesFilter filter)
         {
             filter.ClientID = ConstantFieldValue.ClientID;
-            filter.SubID = LoginTTSService.CurrentUser.ID;
+            filter.SubID = ClientContent.CurrentUser.Id;
         }
 
         private void SetRecordStatus(RecordStatus? status)
         {
+            GetFilter().RecordStatus = status;
         }
         #endregion  獲取查詢表單
 
@@ -247,24 +372,47 @@ namespace Client
 
         void _LoadData(MySalesFilter filter, ulong selectId = 0, int pageIndex = 1)
         {
+            try
+            {
+                _LoadDataPaging(filter, selectId, pageIndex);
+            }
+            catch (Exception ex)
+            {
+                _log.Error(ex.Message);
+                MessageBoxEx.Show(ex.Message);
+            }
         }
 
         void _LoadDataPaging(MySalesFilter filter, ulong selectId = 0, int pageIndex = 1)
         {
+            // The slips of the status chosen, of this installation and user, a page at a time.
+            int total;
+            var list = new Store().Page<MySales>(pageIndex, filter.PageSize, s => (filter.RecordStatus == null || s.RecordStatus == filter.RecordStatus)
+                && (string.IsNullOrEmpty(filter.ClientID) || s.ClientID == filter.ClientID)
+                && (filter.SubID == 0 || (s.User != null && s.User.Id == filter.SubID)), out total);
+            dgvMySales.SetDataSource(list, Math.Max(list.FindIndex(s => s.Id == selectId), 0));
+            winFormPager1.Bind(pageIndex, total, filter.PageSize, OnPageChanged);
+            label1.Text = "共 " + total + " 单";
+            var sales = dgvMySales.DataBoundItem<MySales>();
+            _LoadSalesDetailData(new MySalesDetailFilter { Sales = sales });
         }
 
         private void OnPageChanged(int pageIndex, int pageSize)
         {
+            _LoadData(GetFilter(), 0, pageIndex);
         }
 
         #region 获取销售单明细
 
         private void _LoadSalesDetailData(MySalesDetailFilter filter)
         {
+            _LoadSalesDetailDataPaging(filter);
         }
 
         private void _LoadSalesDetailDataPaging(MySalesDetailFilter filter)
         {
+            var sales = filter.Sales == null ? null : new Store().Get<MySales>(filter.Sales.Id);
+            dgvMySalesDetail.SetDataSource(sales == null || sales.Details == null ? new System.Collections.Generic.List<MySalesDetail>() : sales.Details);
         }
 
         #endregion 获取销售单明细
@@ -283,6 +431,8 @@ namespace Client
             var templateId = SalesBillPrintHelper.CurrentPrintId;
             
             if (templateId == null) return;
+            using (var preview = new frmPrintSalesPreview(sales))
+                preview.ShowDialog();
         }
 
         /// <summary>
@@ -293,6 +443,8 @@ namespace Client
         {
             var templateId = SalesBillPrintHelper.CurrentPrintId;
             if (templateId == null) return;
+            using (var preview = new frmPrintSalesPreview(sales, true))
+                preview.ShowDialog();
         }
 
         #endregion 打印
@@ -346,14 +498,28 @@ namespace Client
 
         private void toolStripItem1_Click(object sender, EventArgs e)
         {
+            // Print the slip chosen.
+            var sales = dgvMySales.DataBoundItem<MySales>();
+            if (sales == null)
+            {
+                MessageBoxEx.Show("请选择销售单");
+                return;
+            }
+            Print(sales);
         }
 
         private void toolStripItem2_Click(object sender, EventArgs e)
         {
+            // The columns of the slips.
+            using (var form = new frmColumnVisible(dgvMySales.Columns))
+                form.ShowDialog(this);
         }
 
         private void toolStripItem3_Click(object sender, EventArgs e)
         {
+            // The columns of the lines.
+            using (var form = new frmColumnVisible(dgvMySalesDetail.Columns))
+                form.ShowDialog(this);
         }
 
         private void toolStripItem4_Click(object sender, EventArgs e)

@@ -16,14 +16,10 @@ using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using BarcodeLib;
 using Common;
-using Common.Service;
+using DataAgent;
 using Entity;
 using log4net;
-using Entity.Wrapper;
-using Audit.Entity;
-using Common.Helpers;
 
 #endregion
 
@@ -167,7 +163,7 @@ public partial class ucSalesRejectList : UserControl
             {
                 var sales = (MySalesReject)dgvOutProdList.CurrentRow.DataBoundItem;
 
-                ShowDetailPage(new MySalesRejectDetailFilter { SalesRejectId = sales.Id });
+                ShowDetailPage(new MySalesRejectDetailFilter { SalesReject = sales });
             }
         }
         catch (Exception ex)
@@ -293,7 +289,7 @@ public partial class ucSalesRejectList : UserControl
     /// </summary>
     public static void Print(MySalesReject sales)
     {
-        var filter = new MySalesRejectFilter { Id = sales.Id.ToString() };
+        var filter = new MySalesRejectFilter { Id = sales.Id };
         var list = PostBusinessData.GetSalesRejectListPart(filter);
         var printTitle = "";
         // The title comes from the first slip returned; an empty result leaves the title empty,
@@ -302,7 +298,7 @@ public partial class ucSalesRejectList : UserControl
         if (it != null ) 
             printTitle = it.Title;
 
-        if (printTitle.IsNullOrWhiteSpace())
+        if (string.IsNullOrWhiteSpace(printTitle))
             printTitle = "驻地药库退货出库单";
 
         Printer.Common.Printer.Print(printTitle, list);
@@ -319,6 +315,20 @@ public partial class ucSalesRejectList : UserControl
         {
             MessageBox.Show(ex.Message);
         }
+    }
+
+    /// <summary>
+    /// Null adds a new return slip in Default status; the list then shows the slip, selected, with
+    /// its lines.
+    /// </summary>
+    private void EditData(MySalesReject reject)
+    {
+        if (reject == null)
+        {
+            reject = new MySalesReject { Code = "XT" + DateTime.Now.ToString("yyyyMMddHHmmss"), Title = "销售退货单", CreateTime = DateTime.Now, User = ClientContent.CurrentUser, RecordStatus = RecordStatus.Default };
+            new Store().Save(reject);
+        }
+        ShowPage(GetFilter(), reject.Id);
     }
 
     private void dgvOutProdList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
