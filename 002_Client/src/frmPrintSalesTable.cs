@@ -43,8 +43,8 @@ namespace Client
 		}
 
         /// <summary>
-        /// Only the spinners change here; the settings object is not touched and OnChanged is not
-        /// raised until applyValues runs.
+        /// Only the spinners are set here; their change events then apply and save the widths and
+        /// raise OnChanged.
         /// </summary>
         private void resetValues()
         {

@@ -77,7 +77,12 @@ partial class ucSalesRejectList
             column(this.Id = new DataGridViewTextBoxColumn(), "Id", "Id", "Id") });
         this.Id.Visible = false;
         this.dgvOutProdList.ShowPropertyPaths();
-        this.dgvOutProdList.SelectionChanged += new System.EventHandler(this.dgvOutProdList_SelectionChanged);
+        // Not while the list goes: the lines would be loaded into a grid already gone.
+        this.dgvOutProdList.SelectionChanged += (s, e) =>
+        {
+            if (!this.Disposing && !this.IsDisposed && this.dgvOutProdList.IsHandleCreated)
+                this.dgvOutProdList_SelectionChanged(s, e);
+        };
         this.dgvOutProdList.CellDoubleClick += new DataGridViewCellEventHandler(this.dgvOutProdList_CellDoubleClick);
         this.pageController.Name = "pageController";
         this.pageController.Dock = DockStyle.Bottom;

@@ -43,6 +43,10 @@ namespace Enterprise.Tests
             return form;
         }
 
+        /// <summary>Whether a load of the list is still running (its overlay is up).</summary>
+        private static bool Loading(Control control) =>
+            control.Controls.Cast<Control>().Any(c => c is ucLoading || Loading(c));
+
         private static string[] Column(DataGridView grid, string column) =>
             grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].FormattedValue)).ToArray();
 
@@ -113,6 +117,7 @@ namespace Enterprise.Tests
             Field<ToolStripButton>(list, "BtnSearch").PerformClick();
             WaitFor(() => Column(grid, "VouchCode").SequenceEqual(new[] { "T4" }));
             WaitFor(() => Column(lines, "ProductName").SequenceEqual(new[] { "货T4" }));
+            WaitFor(() => !Loading(list));
             host.Close();
         }
 
