@@ -15,7 +15,7 @@ namespace DataAgent
         /// </summary>
         public List<MyChartGoodsSumItem> GetSupplierGoodsSalesSummaryTop10(DateTime start, DateTime end, ulong storeId)
         {
-            return new Store().List<MySales>(s => s.CreateTime >= start && s.CreateTime <= end && s.Store != null && s.Store.Id == storeId)
+            return new Store().List<MySales>(s => s.RecordStatus != RecordStatus.Draft && s.CreateTime >= start && s.CreateTime <= end && s.Store != null && s.Store.Id == storeId)
                 .SelectMany(s => s.Details ?? new List<MySalesDetail>())
                 .Where(l => l.Goods != null)
                 .GroupBy(l => l.Goods.Id)

@@ -61,7 +61,7 @@ namespace Client
 
         internal static List<MySales> Sales(DateTime start, DateTime end)
         {
-            return new Store().List<MySales>(s => s.CreateTime >= start && s.CreateTime <= end);
+            return new Store().List<MySales>(s => s.RecordStatus != RecordStatus.Draft && s.CreateTime >= start && s.CreateTime <= end);
         }
 
         internal static List<MyStock> Stocks(DateTime start, DateTime end)

@@ -231,6 +231,8 @@ namespace Enterprise.Tests
             Sale(DateTime.Today, retail, 1, 8, nut, 4);
             Sale(DateTime.Today, retail, 1, 9, screw, 2);
             Sale(MonthBeforeLast, retail, 1, 15, screw, 3);
+            env.Store.Save(new MySales { CreateTime = DateTime.Today, RecordStatus = RecordStatus.Draft, Store = new MyStore { Id = 1 },
+                Details = new List<MySalesDetail> { new MySalesDetail { Goods = screw, Count = 6, Amount = 60 } } });
             var form = new frmChartSales();
             form.Show();
             Assert.Equal(new[] { "G2", "G1" }, GridRows(form, "dgvSales").Select(r => r[0]));
