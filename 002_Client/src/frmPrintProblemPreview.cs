@@ -137,6 +137,9 @@ namespace Client
 
         private void buttonPrint_Click(object a, EventArgs b)
         {
+            // The preview leaves its own controller on the document.
+            this.printDocument.PrinterSettings.Copies = 1;
+            this.printDocument.PrintController = new StandardPrintController();
             this.printDocument.Print();
         }
         #endregion

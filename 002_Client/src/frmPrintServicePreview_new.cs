@@ -191,7 +191,7 @@ namespace Client
                 float lineHeight = font.GetHeight(graphics) + 2;
                 while (this.printLine < this.printLines.Count && y + lineHeight <= location.Y + height)
                 {
-                    graphics.DrawString(this.printLines[this.printLine], font, Brushes.Black, new RectangleF(location.X, y, width, lineHeight));
+                    graphics.DrawString(this.printLines[this.printLine], font, Brushes.Black, location.X, y);
                     this.printLine++;
                     y += lineHeight;
                 }
@@ -281,6 +281,9 @@ namespace Client
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnPaginatePrint_Click(object sender, EventArgs e)
         {
+            // The preview leaves its own controller on the document.
+            this.printDocument.PrinterSettings.Copies = 1;
+            this.printDocument.PrintController = new StandardPrintController();
             this.printDocument.Print();
             this.HasPrinted = true;
         }
