@@ -139,6 +139,7 @@ namespace Client
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void frmPrintServicePreview_new_Load(object sender, EventArgs e)
         {
+            this.frmPrintServicePreview_new_Resize(sender, e);
             this.RefreshPreview(sender, e);
             if (this.autoPrint)
             {
@@ -393,6 +394,8 @@ namespace Client
             this.pnlMain.TabIndex = 0;
             this.ppcPreview.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.ppcPreview.AutoZoom = false;
+            // Zoom is set to its Windows default: Mono starts it at 0, and a zero-size page cannot be previewed.
+            this.ppcPreview.Zoom = 0.3;
             this.ppcPreview.Location = new Point(8, 8);
             this.ppcPreview.Name = "ppcPreview";
             this.ppcPreview.Size = new Size(0x23f, 0x198);
