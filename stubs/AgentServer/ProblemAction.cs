@@ -1,3 +1,7 @@
+/*
+ * Part of the stand-in server: the problem action. Add and Update store the problem and answer it,
+ * Delete removes it, and GetCategory answers the categories under a big category.
+ */
 using System;
 using System.Linq;
 using DataAgent;

@@ -1,3 +1,7 @@
+/*
+ * Part of the stand-in server: its start. Opens the shop's database and serves the actions on the
+ * given port until the process ends.
+ */
 using System;
 using DataAgent;
 

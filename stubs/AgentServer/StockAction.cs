@@ -1,3 +1,7 @@
+/*
+ * Part of the stand-in server: the stock action. UpdateMultipleEx writes the given settings onto
+ * every given stock slip.
+ */
 using System.Collections.Generic;
 using DataAgent;
 using Entity;
