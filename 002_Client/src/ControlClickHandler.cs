@@ -24,6 +24,19 @@ namespace Client
         }
 
         /// <summary>
+        /// Names and heads a column bound to a property path: a plain property binds directly, a
+        /// dotted path ("Customer.Name") goes into the Tag for ShowPropertyPaths.
+        /// </summary>
+        public static DataGridViewTextBoxColumn PathColumn(DataGridViewTextBoxColumn c, string name, string header, string path)
+        {
+            c.Name = name;
+            c.HeaderText = header;
+            c.DataPropertyName = path.Contains(".") ? "" : path;
+            c.Tag = path.Contains(".") ? path : null;
+            return c;
+        }
+
+        /// <summary>
         /// Cells of the columns whose Tag is a property path ("Goods.GoodsName") show that value of
         /// the row's item.
         /// </summary>

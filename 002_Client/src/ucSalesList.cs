@@ -178,14 +178,7 @@ namespace Client
             this.toolStrip1.Items.AddRange(new ToolStripItem[] { this.toolStripLabel1, this.cmbRecordStatus, this.toolStripButton1, this.toolStripButton2, this.toolStripButton3, this.toolStripButton4 });
             this.toolStrip1.Name = "toolStrip1";
             // dgvMySales: the slips
-            System.Func<DataGridViewTextBoxColumn, string, string, string, DataGridViewTextBoxColumn> column = (c, name, header, path) =>
-            {
-                c.Name = name;
-                c.HeaderText = header;
-                c.DataPropertyName = path.Contains(".") ? "" : path;
-                c.Tag = path.Contains(".") ? path : null;
-                return c;
-            };
+            System.Func<DataGridViewTextBoxColumn, string, string, string, DataGridViewTextBoxColumn> column = ControlExtensions.PathColumn;
             this.dgvMySales.Name = "dgvMySales";
             this.dgvMySales.Dock = DockStyle.Fill;
             this.dgvMySales.AutoGenerateColumns = false;

@@ -51,14 +51,7 @@ partial class ucSalesRejectList
         // 
         // dgvOutProdList: the slips
         // 
-        System.Func<DataGridViewTextBoxColumn, string, string, string, DataGridViewTextBoxColumn> column = (c, name, header, path) =>
-        {
-            c.Name = name;
-            c.HeaderText = header;
-            c.DataPropertyName = path.Contains(".") ? "" : path;
-            c.Tag = path.Contains(".") ? path : null;
-            return c;
-        };
+        System.Func<DataGridViewTextBoxColumn, string, string, string, DataGridViewTextBoxColumn> column = ControlExtensions.PathColumn;
         this.dgvOutProdList.Name = "dgvOutProdList";
         this.dgvOutProdList.Dock = DockStyle.Fill;
         this.dgvOutProdList.AutoGenerateColumns = false;
