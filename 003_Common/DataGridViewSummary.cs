@@ -113,8 +113,7 @@ namespace Common
         /// </summary>
         public void SetDataSource<T>(List<T> list, int currentIndex = -1)
         {
-            this.DataSource = null;
-            this.DataSource = list;
+            this.AddRange(list);
             if (currentIndex >= 0 && currentIndex < this.Rows.Count && this.ColumnCount > 0)
                 this.CurrentCell = this.Rows[currentIndex].Cells[0];
         }

@@ -16,7 +16,7 @@ namespace Common
 
         public static void ShowTips(string message)
         {
-            MessageBoxEx.Show(message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBoxEx.Show(message);
         }
 
         public static void ShowWarning(string message)

@@ -9,7 +9,7 @@ namespace Common
     {
         public static void ShowInformation(string message)
         {
-            MessageBoxEx.Show(message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBoxEx.Show(message);
         }
 
         public static bool AskQuestion(string message)

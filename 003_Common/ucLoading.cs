@@ -27,11 +27,6 @@ namespace Common
 
         public bool ShowProgress { get; private set; }
 
-        /// <summary>
-        /// The text shown, with the progress when there is one.
-        /// </summary>
-        public string Message => lblText.Text;
-
         public void Progress(int done, int total)
         {
             if (ShowProgress)

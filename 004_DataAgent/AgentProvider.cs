@@ -27,7 +27,7 @@ namespace DataAgent
         /// </summary>
         public List<MyPayType> ValidAppPayTypes
         {
-            get { return new Store().List<MyPayType>(); }
+            get { return BasicInfo.PayTypes; }
         }
 
         /// <summary>

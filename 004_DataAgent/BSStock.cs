@@ -14,7 +14,7 @@ namespace DataAgent
 
         public int Count(MyStockFilter filter)
         {
-            return Query(filter).Count;
+            return store.List(Where(filter)).Count;
         }
 
         /// <summary>
@@ -22,7 +22,8 @@ namespace DataAgent
         /// </summary>
         public List<MyStock> GetList(MyStockFilter filter, int pageIndex, int pageSize)
         {
-            return Query(filter).Skip(Math.Max(pageIndex - 1, 0) * pageSize).Take(pageSize).ToList();
+            int total;
+            return store.Page(pageIndex, pageSize, Where(filter), out total);
         }
 
         public void ChangeStatus(ulong id, RecordStatus status)
@@ -44,10 +45,11 @@ namespace DataAgent
             }
         }
 
-        private List<MyStock> Query(MyStockFilter f)
+        private Func<MyStock, bool> Where(MyStockFilter f)
         {
-            var details = (f.Priority & StockFilterPriority.GoodsName) != 0 ? store.List<MyStockDetail>() : null;
-            return store.List<MyStock>(s => Match(s, f, details));
+            var details = (f.Priority & StockFilterPriority.GoodsName) != 0
+                ? store.List<MyStockDetail>().Where(d => d.Stock != null).ToLookup(d => d.Stock.Id) : null;
+            return s => Match(s, f, details);
         }
 
         private static bool Has(MyStockFilter f, StockFilterPriority flag)
@@ -60,7 +62,7 @@ namespace DataAgent
             return text != null && text.Contains(part);
         }
 
-        private static bool Match(MyStock s, MyStockFilter f, List<MyStockDetail> details)
+        private static bool Match(MyStock s, MyStockFilter f, ILookup<ulong, MyStockDetail> details)
         {
             if (f.Status != null && s.Status != f.Status)
                 return false;
@@ -72,7 +74,7 @@ namespace DataAgent
                 return false;
             if (f.StockEndTime != DateTime.MinValue && s.CreateTime > f.StockEndTime)
                 return false;
-            if (Has(f, StockFilterPriority.GoodsName) && !details.Any(d => d.Stock != null && d.Stock.Id == s.Id && d.Goods != null && Contains(d.Goods.GoodsName, f.GoodsName)))
+            if (Has(f, StockFilterPriority.GoodsName) && !details[s.Id].Any(d => d.Goods != null && Contains(d.Goods.GoodsName, f.GoodsName)))
                 return false;
             if (Has(f, StockFilterPriority.No) && !Contains(s.Code, f.No))
                 return false;
@@ -103,19 +105,20 @@ namespace DataAgent
     /// </summary>
     public class BSStockDetail
     {
-        private List<MyStockDetail> Query(MyStockDetailFilter filter)
+        private static Func<MyStockDetail, bool> Where(MyStockDetailFilter filter)
         {
-            return new Store().List<MyStockDetail>(d => filter.Stock == null || (d.Stock != null && d.Stock.Id == filter.Stock.Id));
+            return d => filter.Stock == null || (d.Stock != null && d.Stock.Id == filter.Stock.Id);
         }
 
         public int GetCount(MyStockDetailFilter filter)
         {
-            return Query(filter).Count;
+            return new Store().List(Where(filter)).Count;
         }
 
         public List<MyStockDetail> GetList(MyStockDetailFilter filter)
         {
-            return Query(filter).Skip(Math.Max(filter.PageIndex - 1, 0) * filter.PageSize).Take(filter.PageSize).ToList();
+            int total;
+            return new Store().Page(filter.PageIndex, filter.PageSize, Where(filter), out total);
         }
     }
 

@@ -14,12 +14,10 @@ namespace DataAgent
         /// </summary>
         public static List<MyCheck> 检索盘点列表(this LocalDataAgent agent, MyCheckFilter filter, ref int count, int pageIndex, int pageSize)
         {
-            var list = new Store().List<MyCheck>(c => filter == null
+            return new Store().Page<MyCheck>(pageIndex, pageSize, c => filter == null
                 || ((string.IsNullOrEmpty(filter.OrderNo) || (c.OrderNo ?? "").Contains(filter.OrderNo))
                     && (filter.WarehouseId == 0 || c.WarehouseId == filter.WarehouseId)
-                    && (filter.Status == null || c.Status == filter.Status)));
-            count = list.Count;
-            return list.Skip(System.Math.Max(pageIndex - 1, 0) * pageSize).Take(pageSize).ToList();
+                    && (filter.Status == null || c.Status == filter.Status)), out count);
         }
 
         /// <summary>

@@ -54,10 +54,11 @@ namespace DataAgent
         public DataUtil.ReturnDataSourceList<MyExpendProject> DeleteData(List<MyExpendProject> list)
         {
             var store = new Store();
+            var expends = store.List<MyExpend>();
             foreach (var item in list)
             {
                 store.Delete<MyExpendProject>(item.Id);
-                foreach (var expend in store.List<MyExpend>(e => e.Project != null && e.Project.Id == item.Id))
+                foreach (var expend in expends.Where(e => e.Project != null && e.Project.Id == item.Id))
                     store.Delete<MyExpend>(expend.Id);
             }
             return new DataUtil.ReturnDataSourceList<MyExpendProject> { DataSource = list };
@@ -68,9 +69,7 @@ namespace DataAgent
         /// </summary>
         public void DeleteChildData(string name)
         {
-            var store = new Store();
-            foreach (var child in store.List<MyExpendProject>(p => p.ItemGroup == name))
-                this.DeleteData(new List<MyExpendProject> { child });
+            this.DeleteData(new Store().List<MyExpendProject>(p => p.ItemGroup == name));
         }
     }
 }

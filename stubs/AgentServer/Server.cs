@@ -17,11 +17,8 @@ namespace AgentServer
     {
         private readonly HttpListener listener = new HttpListener();
 
-        public int Port { get; private set; }
-
         public Server(int port)
         {
-            Port = port;
             listener.Prefixes.Add("http://localhost:" + port + "/");
         }
 
