@@ -11,11 +11,19 @@ namespace DataAgent
     public class ExportReceipt
     {
         /// <summary>
+        /// The sales the reports count, of those matching: held orders (draft sales) are left out.
+        /// </summary>
+        public static List<MySales> Sales(Func<MySales, bool> where)
+        {
+            return new Store().List<MySales>(s => s.RecordStatus != RecordStatus.Draft && where(s));
+        }
+
+        /// <summary>
         /// The ten goods with the largest sales amount in the store in [start, end].
         /// </summary>
         public List<MyChartGoodsSumItem> GetSupplierGoodsSalesSummaryTop10(DateTime start, DateTime end, ulong storeId)
         {
-            return new Store().List<MySales>(s => s.RecordStatus != RecordStatus.Draft && s.CreateTime >= start && s.CreateTime <= end && s.Store != null && s.Store.Id == storeId)
+            return Sales(s => s.CreateTime >= start && s.CreateTime <= end && s.Store != null && s.Store.Id == storeId)
                 .SelectMany(s => s.Details ?? new List<MySalesDetail>())
                 .Where(l => l.Goods != null)
                 .GroupBy(l => l.Goods.Id)

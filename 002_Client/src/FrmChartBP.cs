@@ -26,11 +26,16 @@ namespace Client
         }
 
         /// <summary>
+        /// The five roots (categories) of the expense projects.
+        /// </summary>
+        public static readonly string[] ExpendRoots = { "其它", "客户损失", "品质事故", "费用", "过滤条件" };
+
+        /// <summary>
         /// The five roots of the expense projects (ids from 1).
         /// </summary>
         public static ExpendCategory[] ExpendCategories()
         {
-            return new[] { "其它", "客户损失", "品质事故", "费用", "过滤条件" }
+            return ExpendRoots
                 .Select((n, i) => new ExpendCategory { ExpendCategoryId = i + 1, Name = n }).ToArray();
         }
 
@@ -61,7 +66,7 @@ namespace Client
 
         internal static List<MySales> Sales(DateTime start, DateTime end)
         {
-            return new Store().List<MySales>(s => s.RecordStatus != RecordStatus.Draft && s.CreateTime >= start && s.CreateTime <= end);
+            return ExportReceipt.Sales(s => s.CreateTime >= start && s.CreateTime <= end);
         }
 
         internal static List<MyStock> Stocks(DateTime start, DateTime end)

@@ -161,7 +161,7 @@ namespace Client
             table.Columns.Add("SalesDiscound", typeof(decimal));
             table.Columns.Add("SalesMoney", typeof(decimal));
             table.Columns.Add("SalesPurchase", typeof(decimal));
-            foreach (var sales in new Store().List<MySales>(s => s.RecordStatus != RecordStatus.Draft && s.CreateTime >= start && s.CreateTime < end && OfStore(s, filter)))
+            foreach (var sales in ExportReceipt.Sales(s => s.CreateTime >= start && s.CreateTime < end && OfStore(s, filter)))
             {
                 foreach (var line in sales.Details ?? new List<MySalesDetail>())
                 {
@@ -196,7 +196,7 @@ namespace Client
             table.Columns.Add("Turnover", typeof(decimal));
             table.Columns.Add("Volume", typeof(decimal));
             table.Columns.Add("ModelCode", typeof(string));
-            var lines = new Store().List<MySales>(s => s.RecordStatus != RecordStatus.Draft && s.CreateTime >= start && s.CreateTime < end && OfStore(s, filter))
+            var lines = ExportReceipt.Sales(s => s.CreateTime >= start && s.CreateTime < end && OfStore(s, filter))
                 .SelectMany(s => s.Details ?? new List<MySalesDetail>())
                 .Where(l => l.Goods != null && Matches(l.Goods, filter));
             foreach (var g in lines.GroupBy(l => l.Goods.GoodsNo))

@@ -244,9 +244,22 @@ namespace Client
             Calculate();
         }
 
+        /// <summary>
+        /// The cart's lines in the order they were added.
+        /// </summary>
+        private List<ucGoodsCartItem> CartItems()
+        {
+            return panel6.Controls.OfType<ucGoodsCartItem>().Reverse().ToList();
+        }
+
+        private static List<MySalesDetail> Details(List<ucGoodsCartItem> items)
+        {
+            return items.Select(i => new MySalesDetail { Goods = i.Goods, Unit = i.Goods.GoodsUnit, UnitCount = i.Count, Count = i.Count, Amount = i.Amount }).ToList();
+        }
+
         private void Calculate()
         {
-            var items = panel6.Controls.OfType<ucGoodsCartItem>().Reverse().ToList();
+            var items = CartItems();
             decimal goodsAmount = items.Sum(i => i.Amount);
             decimal memberDiscount = useMemberPrice && customer != null
                 ? items.Where(i => i.Goods.MemberPrice1 > 0 && i.Goods.MemberPrice1 < i.Price).Sum(i => (i.Price - i.Goods.MemberPrice1) * i.Count) : 0;
@@ -262,7 +275,7 @@ namespace Client
 
         private void btnCash_Click(object sender, EventArgs e)
         {
-            var items = panel6.Controls.OfType<ucGoodsCartItem>().Reverse().ToList();
+            var items = CartItems();
             if (items.Count == 0)
             {
                 MessageBoxEx.Show("请先添加商品");
@@ -280,7 +293,7 @@ namespace Client
                 sales.Change = cash.Paid - cash.Amount;
                 sales.PayType = cash.PayType;
                 sales.Remark = cash.Remark;
-                SaveSales(sales, items.Select(i => new MySalesDetail { Goods = i.Goods, Unit = i.Goods.GoodsUnit, UnitCount = i.Count, Count = i.Count, Amount = i.Amount }).ToList());
+                SaveSales(sales, Details(items));
                 lastSales = sales;
                 if (cash.IsPrintPos)
                     using (var preview = new frmPrintSalesPreview(sales, true))
@@ -339,13 +352,13 @@ namespace Client
 
         private void btnOrder_Click(object sender, EventArgs e)
         {
-            var items = panel6.Controls.OfType<ucGoodsCartItem>().Reverse().ToList();
+            var items = CartItems();
             if (items.Count == 0)
             {
                 MessageBoxEx.Show("请先添加商品");
                 return;
             }
-            var details = items.Select(i => new MySalesDetail { Goods = i.Goods, Unit = i.Goods.GoodsUnit, UnitCount = i.Count, Count = i.Count, Amount = i.Amount }).ToList();
+            var details = Details(items);
             using (var order = new frmOrderAdd(details, customer))
                 if (order.ShowDialog(this) == DialogResult.OK)
                     ClearCart();
@@ -841,7 +854,7 @@ namespace Client
             txtAmount.Text = amount.ToString("F2");
             txtPay.Text = amount.ToString("F2");
             txtRemark.Text = remark;
-            this.FormText = "会员: " + (member == null || member.IsSanke == true ? "散客" : member.Name);
+            this.FormText = ucCustomerInfo.MemberText(member);
         }
 
         /// <summary>
@@ -1162,7 +1175,7 @@ namespace Client
             InitializeComponent();
             listOrderDetail = listOrderDetails;
             this.member = member;
-            buttonX1.Text = "会员: " + (member == null || member.IsSanke == true ? "散客" : member.Name);
+            buttonX1.Text = ucCustomerInfo.MemberText(member);
             BindOrderDetails();
         }
 

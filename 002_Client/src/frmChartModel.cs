@@ -240,26 +240,9 @@ namespace Client
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void FillMonths()
 		{
-			// Items are inserted rather than replaced, and only InitQuery calls this.
-			for (int i = 0; i < 13; i++)
-			{
-				// time is one month before lastmonth, so i = 1 passes time.Month and i = 12 passes
-				// time.Month + 11; when time is in February that is 2 through 13.
-				DateTime time = Module.Main.lastmonth.AddMonths(-1);
-				if (i == 0)
-				{
-					this.cboMonth.Items.Insert(0, "上月");
-				}
-				else
-				{
-					this.cboMonth.Items.Insert(i, this.Month(time.Year, (time.Month + i) - 1));
-				}
-			}
-			// Indices 13 to 15 must keep this order because the query branches compare against
-			// these exact numbers.
-			this.cboMonth.Items.Insert(13, "本月");
-			this.cboMonth.Items.Insert(14, "一周");
-			this.cboMonth.Items.Insert(15, "一月");
+			// Only InitQuery calls this. Indices 13 to 15 (本月, 一周, 一月) must keep their order because
+			// the query branches compare against these exact numbers.
+			this.cboMonth.Items.AddRange(this.Periods());
 			// Index 1, the first calendar month entry, becomes the default period.
 			this.cboMonth.SelectedIndex = 1;
 		}

@@ -19,9 +19,8 @@ namespace Client
             foreach (DataGridViewRow row in grdMain.Rows)
             {
                 var goods = row.IsNewRow ? null : row.Cells[0].Value as string;
-                decimal count;
                 if (!string.IsNullOrWhiteSpace(goods))
-                    _ListDetail.Add(new MyCheckDetail { GoodsName = goods.Trim(), Count = decimal.TryParse(Convert.ToString(row.Cells[1].Value), out count) ? count : 0 });
+                    _ListDetail.Add(new MyCheckDetail { GoodsName = goods.Trim(), Count = PublicLib.ToDecimal(Convert.ToString(row.Cells[1].Value)) });
             }
         }
 
@@ -148,7 +147,7 @@ namespace Client
             if (this.comboBox1.Items.Count > 0)
                 this.comboBox1.SelectedIndex = 0;
             this.comboBox2.DisplayMember = "Name";
-            this.comboBox2.Items.AddRange(new Store().List<MyUser>().ToArray());
+            this.comboBox2.Items.AddRange(ChartLists.Users());
             this.comboBox2.SelectedItem = this.comboBox2.Items.Cast<MyUser>().FirstOrDefault(u => ClientContent.CurrentUser != null && u.Id == ClientContent.CurrentUser.Id);
         }
     }

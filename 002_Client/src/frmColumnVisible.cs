@@ -93,8 +93,6 @@ namespace Client
 
         private void bCancel_Click(object sender, EventArgs e)
         {
-            foreach (DataGridViewRow row in dgvColumns.Rows)
-                row.Cells[1].Value = false;
         }
 
         #endregion

@@ -5,6 +5,7 @@
  * prefills from it and updates that same object.
  */
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Common;
 using Entity;
@@ -114,12 +115,8 @@ namespace Client
             this.txtParentName.DropDownStyle = ComboBoxStyle.DropDownList;
             this.txtParentName.DisplayMember = "Value";
             this.txtParentName.ValueMember = "Key";
-            this.txtParentName.DataSource = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, string>> {
-                new System.Collections.Generic.KeyValuePair<string, string>("0", "其它"),
-                new System.Collections.Generic.KeyValuePair<string, string>("1", "客户损失"),
-                new System.Collections.Generic.KeyValuePair<string, string>("2", "品质事故"),
-                new System.Collections.Generic.KeyValuePair<string, string>("3", "费用"),
-                new System.Collections.Generic.KeyValuePair<string, string>("4", "过滤条件")};
+            this.txtParentName.DataSource = ChartLists.ExpendRoots
+                .Select((name, i) => new System.Collections.Generic.KeyValuePair<string, string>(i.ToString(), name)).ToList();
             this.txtParentName.Location = new System.Drawing.Point(70, 12);
             this.txtParentName.Name = "txtParentName";
             this.txtParentName.Size = new System.Drawing.Size(180, 20);

@@ -231,7 +231,7 @@ namespace Client
         private void InitProjectTree()
         {
             treeView1.Nodes.Clear();
-            var project = new[] { "其它", "客户损失", "品质事故", "费用", "过滤条件" };
+            var project = ChartLists.ExpendRoots;
             Array.ForEach(project, x =>
             {
                 var _node = new TreeNode(x);

@@ -239,10 +239,10 @@ namespace Client
         /// </summary>
         private void LoadGoods(Entity.MyGoodsFilter filter, bool selectFirst = false)
         {
-            var flows = Warehouse == null ? null : new Store().List<Entity.MyInventoryFlowItem>(i => i.WarehouseId == Warehouse.Id);
+            var flows = Warehouse == null ? null : new Store().List<Entity.MyInventoryFlowItem>(i => i.WarehouseId == Warehouse.Id).ToLookup(i => i.GoodsId);
             found = MyGoodsList.GetList(filter)
                 .Where(g => string.IsNullOrEmpty(Keyword) || new[] { g.GoodsNo, g.GoodsName, g.GoodsPinyin, g.Barcode1 }.Any(t => t != null && t.Contains(Keyword)))
-                .Select(g => new KeyValuePair<Entity.MyGoods, decimal>(g, flows == null ? g.Stock : flows.Where(i => i.GoodsId == g.Id).Sum(i => i.Count)))
+                .Select(g => new KeyValuePair<Entity.MyGoods, decimal>(g, flows == null ? g.Stock : flows[g.Id].Sum(i => i.Count)))
                 .Where(p => !SelectHasInventory || p.Value > 0)
                 .ToList();
             pager.Bind(1, found.Count, pager.PageSize, null);

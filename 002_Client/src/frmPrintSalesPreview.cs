@@ -180,7 +180,7 @@ namespace Client
                     line(s.Texts[i], s.ReportItem, true);
             line("单号: " + sales.Code, s.ReportIssueId, false);
             line("日期: " + sales.CreateTime.ToString("yyyy-MM-dd HH:mm:ss"), s.ReportIssueDate, false);
-            line("收银员: " + (sales.User == null ? "" : sales.User.Name) + "  会员: " + (sales.Customer == null || sales.Customer.IsSanke == true ? "散客" : sales.Customer.Name), s.ReportDoctors, false);
+            line("收银员: " + (sales.User == null ? "" : sales.User.Name) + "  " + ucCustomerInfo.MemberText(sales.Customer), s.ReportDoctors, false);
             // The lines as a table: frame, row lines and column lines in their widths.
             float[] cols = { 0, width * 0.46f, width * 0.62f, width * 0.80f, width };
             float top = y;

@@ -21,13 +21,21 @@ namespace Client
             this.Customer = null;
         }
 
+        /// <summary>
+        /// "会员: " and the member's name, 散客 for a walk-in customer or none.
+        /// </summary>
+        public static string MemberText(MyCustomer customer)
+        {
+            return "会员: " + (customer == null || customer.IsSanke == true ? "散客" : customer.Name);
+        }
+
         public MyCustomer Customer
         {
             get { return customer; }
             set
             {
                 customer = value;
-                lblName.Text = "会员: " + (value == null || value.IsSanke == true ? "散客" : value.Name);
+                lblName.Text = MemberText(value);
                 lblPhone.Text = value == null ? "" : value.Phone;
             }
         }
