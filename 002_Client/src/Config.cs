@@ -15,13 +15,13 @@ namespace Client
         private const string StockRejectKey = "PrintSettingStockReject";
         private const string SalesKey = "PrintSettingSales";
 
-        private static T Load<T>(string key, System.Func<T> defaults)
+        internal static T Load<T>(string key, System.Func<T> defaults)
         {
             var json = LocalSetting.Settings[key];
             return json == null ? defaults() : JsonConvert.DeserializeObject<T>(json);
         }
 
-        private static void Save(string key, object value)
+        internal static void Save(string key, object value)
         {
             if (value != null)
                 LocalSetting.Settings[key] = JsonConvert.SerializeObject(value);

@@ -49,18 +49,26 @@ namespace Client
     }
 
     /// <summary>
-    /// 选择仓库: the enabled warehouses.
+    /// A picker that hands the item chosen to Selected.
     /// </summary>
-    public class frmMyWarehouseFilter : frmPicker
+    public class frmPicker<T> : frmPicker
     {
-        public event Action<MyWarehouse> Selected;
+        public event Action<T> Selected;
 
-        public frmMyWarehouseFilter() : base("选择仓库", new Store().List<MyWarehouse>(w => w.IsEnabled == 1), "Name") { }
+        public frmPicker(string title, IEnumerable items, string displayMember) : base(title, items, displayMember) { }
 
         protected override void OnChosen(List<object> items)
         {
-            Selected?.Invoke((MyWarehouse)items[0]);
+            Selected?.Invoke((T)items[0]);
         }
+    }
+
+    /// <summary>
+    /// 选择仓库: the enabled warehouses.
+    /// </summary>
+    public class frmMyWarehouseFilter : frmPicker<MyWarehouse>
+    {
+        public frmMyWarehouseFilter() : base("选择仓库", new Store().List<MyWarehouse>(w => w.IsEnabled == 1), "Name") { }
     }
 
     /// <summary>
@@ -85,46 +93,25 @@ namespace Client
     /// <summary>
     /// 选择分类: the goods categories.
     /// </summary>
-    public class frmMyGoodsCateFilter : frmPicker
+    public class frmMyGoodsCateFilter : frmPicker<MyGoodsCate>
     {
-        public event Action<MyGoodsCate> Selected;
-
         public frmMyGoodsCateFilter() : base("选择分类", new Store().List<MyGoodsCate>(), "CateName") { }
-
-        protected override void OnChosen(List<object> items)
-        {
-            Selected?.Invoke((MyGoodsCate)items[0]);
-        }
     }
 
     /// <summary>
     /// 选择客户: the customers.
     /// </summary>
-    public class frmMyCustomerFilter : frmPicker
+    public class frmMyCustomerFilter : frmPicker<MyCustomer>
     {
-        public event Action<MyCustomer> Selected;
-
         public frmMyCustomerFilter() : base("选择客户", new Store().List<MyCustomer>(), "Name") { }
-
-        protected override void OnChosen(List<object> items)
-        {
-            Selected?.Invoke((MyCustomer)items[0]);
-        }
     }
 
     /// <summary>
     /// 选择数值: the numbers given, each as a goods item carrying it in SalePrice1.
     /// </summary>
-    public class frmMyGoodsNumberFilter : frmPicker
+    public class frmMyGoodsNumberFilter : frmPicker<MyGoods>
     {
-        public event Action<MyGoods> Selected;
-
         public frmMyGoodsNumberFilter(List<MyGoods> numbers) : base("选择数值", numbers, "SalePrice1") { }
-
-        protected override void OnChosen(List<object> items)
-        {
-            Selected?.Invoke((MyGoods)items[0]);
-        }
     }
 
     /// <summary>

@@ -50,13 +50,13 @@ namespace Client
 
         private void frmPrintSalesFont_Load(object a, EventArgs b)
         {
+            this.setting = Config.Instance.LoadPrintSettingSales();
             createFonts();
         }
 
         private void createFonts()
         {
-            // The saved settings; each button shows its slot's font.
-            this.setting = Config.Instance.LoadPrintSettingSales();
+            // Each button shows its slot's font.
             Func<MyPrintSettingFont, string> show = f => f.FontFamily + ", " + f.FontSize + (f.FontStyle == 1 ? ", 粗体" : "");
             this.button1.Text = show(this.setting.ReportHospitalName);
             this.button2.Text = show(this.setting.ReportIssueId);

@@ -301,7 +301,7 @@ namespace Client
             this.model.Setting.MarginTop = top;
             this.model.Setting.MarginLeft = left;
             Config.Instance.SavePrintSettingSales(this.model.Setting);
-            this.setupView();
+            this.printPreviewControl1.InvalidatePreview();
         }
 
         private void onAction7(object a, EventArgs b)
@@ -466,14 +466,14 @@ namespace Client
         {
             // Back to the settings saved.
             this.setupSettings();
-            this.setupView();
+            this.printPreviewControl1.InvalidatePreview();
         }
 
         private void onAction14(object a, EventArgs b)
         {
             // A settings form changed the settings: show them.
             this.setupSettings();
-            this.setupView();
+            this.printPreviewControl1.InvalidatePreview();
         }
     }
 }

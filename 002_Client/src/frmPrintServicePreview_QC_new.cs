@@ -121,8 +121,7 @@ namespace Client
             };
             this.printModel.BeginPrint += (s, e) => this.printLines = null;
             this.printModel.PrintPage += new PrintPageEventHandler(this.PrintDocument_PrintPage);
-            var json = LocalSetting.Settings[SettingKey];
-            this.setting = json == null ? new MyPrintSettingService_QC() : JsonConvert.DeserializeObject<MyPrintSettingService_QC>(json);
+            this.setting = Config.Load(SettingKey, () => new MyPrintSettingService_QC());
             this.LoadSettings();
             this.txtTopLeftMargin.TextChanged += new EventHandler(this.OnSettingChanged1);
             this.txtTopRightMargin.TextChanged += new EventHandler(this.OnSettingChanged1);
@@ -285,7 +284,7 @@ namespace Client
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnSaveAllSettings_Click(object sender, EventArgs e)
         {
-            LocalSetting.Settings[SettingKey] = JsonConvert.SerializeObject(this.setting);
+            Config.Save(SettingKey, this.setting);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -653,7 +652,7 @@ namespace Client
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnResetDefaultTestMode_Click(object sender, EventArgs e)
         {
-            LocalSetting.Settings[SettingKey + "TestMode"] = JsonConvert.SerializeObject(new MyPrintSettingService_QC());
+            Config.Save(SettingKey + "TestMode", new MyPrintSettingService_QC());
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -676,14 +675,14 @@ namespace Client
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnSaveAllSettingsTestMode_Click(object sender, EventArgs e)
         {
-            LocalSetting.Settings[SettingKey + "TestMode"] = JsonConvert.SerializeObject(this.setting);
+            Config.Save(SettingKey + "TestMode", this.setting);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnResetDefault_Click(object sender, EventArgs e)
         {
             this.setting = new MyPrintSettingService_QC();
-            LocalSetting.Settings[SettingKey] = JsonConvert.SerializeObject(this.setting);
+            Config.Save(SettingKey, this.setting);
             this.LoadSettings();
             this.RefreshPreview(sender, e);
         }

@@ -114,8 +114,7 @@ namespace Client
             this.printDocument = new PrintDocument { DocumentName = "Service " + service.No, PrintController = new StandardPrintController() };
             this.printDocument.BeginPrint += (s, e) => this.printLines = null;
             this.printDocument.PrintPage += new PrintPageEventHandler(this.PrintDocument_PrintPage);
-            var json = LocalSetting.Settings[SettingKey];
-            this.setting = json == null ? new MyPrintSettingService() : JsonConvert.DeserializeObject<MyPrintSettingService>(json);
+            this.setting = Config.Load(SettingKey, () => new MyPrintSettingService());
             this.LoadSettings();
             this.txtTopLeftMargin.TextChanged += new EventHandler(this.OnSettingChanged1);
             this.txtTopRightMargin.TextChanged += new EventHandler(this.OnSettingChanged1);
@@ -268,7 +267,7 @@ namespace Client
         private void btnResetDefault_Click(object sender, EventArgs e)
         {
             this.setting = new MyPrintSettingService();
-            LocalSetting.Settings[SettingKey] = JsonConvert.SerializeObject(this.setting);
+            Config.Save(SettingKey, this.setting);
             this.LoadSettings();
             this.RefreshPreview(sender, e);
         }
@@ -292,7 +291,7 @@ namespace Client
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnResetDefaultTestMode_Click(object sender, EventArgs e)
         {
-            LocalSetting.Settings[SettingKey + "TestMode"] = JsonConvert.SerializeObject(new MyPrintSettingService());
+            Config.Save(SettingKey + "TestMode", new MyPrintSettingService());
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -672,7 +671,7 @@ namespace Client
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnSaveAllSettingsTestMode_Click(object sender, EventArgs e)
         {
-            LocalSetting.Settings[SettingKey + "TestMode"] = JsonConvert.SerializeObject(this.setting);
+            Config.Save(SettingKey + "TestMode", this.setting);
         }
 
         /// <summary>
@@ -697,7 +696,7 @@ namespace Client
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnSaveAllSettings_Click(object sender, EventArgs e)
         {
-            LocalSetting.Settings[SettingKey] = JsonConvert.SerializeObject(this.setting);
+            Config.Save(SettingKey, this.setting);
         }
     }
 }

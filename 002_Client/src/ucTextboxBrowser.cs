@@ -143,13 +143,10 @@ namespace Common
         }
 
         /// <summary>
-        /// The form whose dialogs the browser opens.
+        /// The browser opens no dialogs of its own, so it keeps no owner form.
         /// </summary>
-        public Form ParentOwner { get; private set; }
-
         public void SetParentForm(Form form)
         {
-            ParentOwner = form;
         }
 
         public void SetLabelFilter(Label label)
