@@ -157,14 +157,14 @@ namespace Entity
         /// Total2NeedRpAmount 账款总数
         /// </summary>
         public decimal Total2NeedRpAmount { 
-            get { return this.NeedReceiveAmount + this.NeedPayAmount; }
+            get { return this.TotalNeedAmount; }
         }
 
         /// <summary>
         /// 已操作账款总数
         /// </summary>
         public decimal Total2RpAmount { 
-            get { return this.ReceiveAmount + this.PayAmount; }
+            get { return this.TotalRpAmount; }
         }
 
         /// <summary>
@@ -178,7 +178,7 @@ namespace Entity
         /// 本期收入额
         /// </summary>
         public decimal Current2Amount { 
-            get { return this.Init2Amount + this.ReceiveAmount - this.ReceiveWoAmount - this.PayAmount + this.PayWoAmount; }
+            get { return this.Init2Amount + this.CurrentAmount; }
         }
         #endregion
 

@@ -106,19 +106,7 @@ namespace Entity
         /// <summary>
         /// 账单退款金额 = 钱包流水金额*方向系数
         /// </summary>
-        public virtual decimal? Bill_WoAmount
-        {
-            get
-            {
-                if (!this.JournalType.Equals(Entity.JournalType.退款))
-                    return decimal.Zero;
-
-                decimal? rate = GetFundsDirection();
-                if (rate == null)
-                    return null;
-                return this.Amount * rate.Value * -1;
-            }
-        }
+        public virtual decimal? Bill_WoAmount { get { return this.Bill2_WoAmount; } }
         /// <summary>
         /// 当前账单金额 = 账单确认金额>0 && 退款金额>0 退款金额 : 账单确认金额
         /// </summary>

@@ -17,31 +17,6 @@ namespace Enterprise.Tests
 
         public void Dispose() => env.Dispose();
 
-        /// <summary>
-        /// The text of the PDF printed in the last minutes that carries the key (Mono names every
-        /// print job "Untitled", so the PDFs are told apart by their text).
-        /// </summary>
-        public static string PrintedPdf(string key)
-        {
-            var dir = System.IO.Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
-            string found = null;
-            WaitFor(() =>
-            {
-                foreach (var file in System.IO.Directory.Exists(dir) ? System.IO.Directory.GetFiles(dir, "*.pdf") : new string[0])
-                {
-                    if (System.IO.File.GetLastWriteTime(file) < DateTime.Now.AddMinutes(-5))
-                        continue;
-                    var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + file + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
-                    var text = p.StandardOutput.ReadToEnd();
-                    p.WaitForExit();
-                    if (text.Contains(key))
-                        found = text;
-                }
-                return found != null;
-            }, 30000);
-            return found;
-        }
-
         private frmCashier OpenCashier()
         {
             ClientContent.CurrentUser = env.Store.Get<MyUser>(1);
@@ -95,7 +70,7 @@ namespace Enterprise.Tests
                 change = Find<TextBox>(cash, "txtChange").Text;
                 Find<Button>(cash, "btnCash").PerformClick();
             });
-            Call(Find<Label>(form, "btnCash"), "OnClick", EventArgs.Empty);
+            var pdf = PdfText(PrintedPdf("螺丝", () => Call(Find<Label>(form, "btnCash"), "OnClick", EventArgs.Empty)));
             Assert.Equal("15.00", change);
             var sales = Assert.Single(env.Store.List<MySales>());
             Assert.Equal(RecordStatus.Valid, sales.RecordStatus);
@@ -105,8 +80,7 @@ namespace Enterprise.Tests
             Assert.Equal(("G1", 2m, 5m), (line.Goods.GoodsNo, line.Count, line.Amount));
             Assert.Empty(Cart(form));
             Assert.Equal("0.00", amount.Text);
-            var pdf = PrintedPdf(sales.Code);
-            Assert.Contains("螺丝", pdf);
+            Assert.Contains(sales.Code, pdf);
             Assert.Contains("20.00", pdf);
 
             Scan(form, "6902");

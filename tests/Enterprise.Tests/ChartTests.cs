@@ -43,8 +43,7 @@ namespace Enterprise.Tests
             return form;
         }
 
-        private static List<object[]> Rows(Form form) => Find<DataGridView>(form, "dataGridView1").Rows.Cast<DataGridViewRow>()
-            .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray()).ToList();
+        private static List<object[]> Rows(Form form) => GridRows(form, "dataGridView1");
 
         /// <summary>Sets the range to January 2025 and the choice box to the item named, then queries.</summary>
         private static void Query(Form form, string box, string item)
@@ -182,14 +181,13 @@ namespace Enterprise.Tests
             env.Store.Save(new MyStock { Code = "S2", CreateTime = DateTime.Now.AddMonths(-5) });
             var form = new frmChartProblem();
             form.Show();
-            var grid = Find<DataGridView>(form, "dgvProblems");
-            Func<List<object[]>> rows = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray()).ToList();
+            Func<List<object[]>> rows = () => GridRows(form, "dgvProblems");
             Assert.Equal(new object[] { "屏幕", 2, 4m, 100m }, rows()[0]);
             Assert.Equal(new[] { "屏幕", "电池" }, rows().Select(r => r[0]));
             Find<ComboBox>(form, "cboType").SelectedIndex = 1;
             Call(form, "cboType_SelectionChangeCommitted", form, EventArgs.Empty);
             Assert.Equal(new[] { "华为", "小米" }, rows().Select(r => r[0]));
-            Call(form, "dgvProblems_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, 0));
+            Call(form, "dgvProblems_CellDoubleClick", Find<DataGridView>(form, "dgvProblems"), new DataGridViewCellEventArgs(0, 0));
             var bills = Application.OpenForms.OfType<frmStockBill>().Single();
             Assert.Equal("S1", Assert.Single(Find<DataGridView>(bills, "dgvBills").Rows.Cast<DataGridViewRow>()).Cells[0].Value);
             bills.Dispose();

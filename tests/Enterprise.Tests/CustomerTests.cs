@@ -15,7 +15,6 @@ namespace Enterprise.Tests
 
         public void Dispose() => env.Dispose();
 
-        private static void Click(Form form, string button) => Field<ToolStripButton>(form, button).PerformClick();
 
         private static frmCustomerAdd OpenAdd(Form list, string button)
         {

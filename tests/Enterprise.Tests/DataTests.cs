@@ -18,30 +18,10 @@ namespace Enterprise.Tests
     {
         private readonly TestEnv env = new TestEnv();
 
-        /// <summary>The texts of the plain message boxes closed by CloseMessageBoxes.</summary>
-        private readonly List<string> boxes = new List<string>();
-        private Timer boxTimer;
+        /// <summary>The texts of the plain message boxes closed since the test began catching them.</summary>
+        private List<string> boxes = new List<string>();
 
-        public void Dispose()
-        {
-            boxTimer?.Stop();
-            env.Dispose();
-        }
-
-        /// <summary>Closes each plain MessageBox as it opens, keeping its text.</summary>
-        private void CloseMessageBoxes()
-        {
-            boxTimer = new Timer { Interval = 50 };
-            boxTimer.Tick += (s, e) =>
-            {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                {
-                    boxes.Add(Field<string>(box, "msgbox_text"));
-                    box.Close();
-                }
-            };
-            boxTimer.Start();
-        }
+        public void Dispose() => env.Dispose();
 
         private static string[] Names(ListView list) => list.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(n => n).ToArray();
 
@@ -78,7 +58,7 @@ namespace Enterprise.Tests
             env.Store.Save(new MyGoods { GoodsNo = "G1" });
             env.Store.Save(new MyService());
             LogIn("+ADD_SERVICE_PROBLEM_BOOK");
-            CloseMessageBoxes();
+            boxes = env.CatchMessageBoxes();
             var list = new frmBookList();
             list.Show();
             var lv = Find<ListView>(list, "lvBooks");
@@ -117,7 +97,7 @@ namespace Enterprise.Tests
             env.Store.Save(new MyGoods { GoodsNo = "G1" });
             env.Store.Save(new MyService());
             LogIn();
-            CloseMessageBoxes();
+            boxes = env.CatchMessageBoxes();
             var form = new frmBookAdd { BookName = "a.bak" };
             form.Show();
             AddBook(form, true);
@@ -133,7 +113,7 @@ namespace Enterprise.Tests
             LogIn();
             File.WriteAllText(Path.Combine(env.Dir, "file"), "");
             LocalSetting.Settings["业务数据"] = Path.Combine(env.Dir, "file");
-            CloseMessageBoxes();
+            boxes = env.CatchMessageBoxes();
             var form = new frmBookAdd { BookName = "a.bak" };
             form.Show();
             AddBook(form, false);
@@ -149,7 +129,7 @@ namespace Enterprise.Tests
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "a.bak"), "");
             File.WriteAllText(Path.Combine(folder, "b.bak"), "");
-            CloseMessageBoxes();
+            boxes = env.CatchMessageBoxes();
             var list = new frmBookList();
             list.Show();
             var lv = Find<ListView>(list, "lvBooks");
@@ -246,31 +226,16 @@ namespace Enterprise.Tests
         public void PrintTestPagePrintsTheTextAndTheBarcode()
         {
             string token = "PT" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             var form = new frmPrintTest();
             form.Show();
             Find<TextBox>(form, "textBox1").Text = "测试页 " + token;
             Find<NumericUpDown>(form, "numericUpDown1").Value = 4711;
             Assert.NotNull(Find<PictureBox>(form, "pictureBox1").Image);
-            var before = DateTime.Now.AddSeconds(-2);
-            Find<Button>(form, "bPrint").PerformClick();
-            // Mono's print jobs reach CUPS untitled, so the PDF is known by the token in its text.
-            string pdf = null;
-            WaitFor(() => (pdf = Directory.GetFiles(pdfs, "*.pdf").Where(f => File.GetLastWriteTime(f) >= before)
-                .FirstOrDefault(f => Run("pdftotext", f, "-").Contains(token))) != null, 30000);
-            Assert.Contains("测试页 " + token, Run("pdftotext", pdf, "-"));
-            Assert.Contains("4711", Run("pdftotext", pdf, "-"));
+            string pdf = PrintedPdf(token, () => Find<Button>(form, "bPrint").PerformClick());
+            Assert.Contains("测试页 " + token, PdfText(pdf));
+            Assert.Contains("4711", PdfText(pdf));
             Assert.Matches(@"image\s+320\s+80\s", Run("pdfimages", "-list", pdf));
             form.Dispose();
-        }
-
-        private static string Run(string tool, params string[] args)
-        {
-            var run = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(tool, string.Join(" ", args.Select(a => "\"" + a + "\"")))
-                { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false, StandardOutputEncoding = System.Text.Encoding.UTF8 });
-            string text = run.StandardOutput.ReadToEnd();
-            run.WaitForExit();
-            return text;
         }
 
         [Fact]

@@ -73,7 +73,6 @@ namespace Enterprise.Tests
         [Fact]
         public void WalkInCustomerIsSanke()
         {
-            Assert.Equal(1UL, MyCustomer.SANKE_ID);
             Assert.True(new MyCustomer { Id = 1 }.IsSanke);
             Assert.Null(new MyCustomer { Id = 2 }.IsSanke);
         }

@@ -16,23 +16,6 @@ namespace Enterprise.Tests
 
         public void Dispose() => env.Dispose();
 
-        /// <summary>Answers the next plain MessageBox with OK and gives its text.</summary>
-        private static Func<string> OnMessageBox()
-        {
-            string text = null;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
-                if (box == null) return;
-                timer.Stop();
-                text = Field<string>(box, "msgbox_text");
-                box.Close();
-            };
-            timer.Start();
-            return () => text;
-        }
-
         private static List<string> Column(DataGridView grid, int column)
         {
             return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells[column].Value)).ToList();
@@ -166,14 +149,13 @@ namespace Enterprise.Tests
         {
             var form = new frmModelAdd();
             form.Show();
-            var text = OnMessageBox();
+            var boxes = env.CatchMessageBoxes();
             Find<Button>(form, "btnOK").PerformClick();
-            Assert.Equal("分类不能为空", text());
+            Assert.Equal("分类不能为空", boxes.Last());
             Find<ComboBox>(form, "cmbCategory").Text = "手机";
             Find<TextBox>(form, "txtName").Text = "  ";
-            text = OnMessageBox();
             Find<Button>(form, "btnOK").PerformClick();
-            Assert.Equal("名称不能为空", text());
+            Assert.Equal("名称不能为空", boxes.Last());
             Assert.Empty(env.Store.List<MyModel>());
         }
 

@@ -143,9 +143,8 @@ namespace Enterprise.Tests
             Find<Button>(preview, "button3").PerformClick();
             Assert.Equal((22, 1), (setting().ReportHospitalName.FontSize, setting().ReportHospitalName.FontStyle));
 
-            Find<Button>(preview, "button1").PerformClick();
+            var pdf = PdfText(PrintedPdf(sales.Code, () => Find<Button>(preview, "button1").PerformClick()));
             Assert.True(preview.HasPrinted);
-            var pdf = CashierTests.PrintedPdf(sales.Code);
             Assert.Contains("五金店小票", pdf);
             Assert.Contains("扳手", pdf);
             Assert.Contains("7.00", pdf);

@@ -19,32 +19,6 @@ namespace Enterprise.Tests
 
         public void Dispose() => env.Dispose();
 
-        private static string Run(string tool, string args)
-        {
-            var p = Process.Start(new ProcessStartInfo(tool, args) { RedirectStandardOutput = true, UseShellExecute = false });
-            var text = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
-            return text;
-        }
-
-        /// <summary>
-        /// Prints and gives the PDF the printer made of it: the printer names every job "Untitled",
-        /// so the job is the new PDF whose text carries the token.
-        /// </summary>
-        private static string PrintedPdf(string token, Action print)
-        {
-            var dir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
-            Directory.CreateDirectory(dir);
-            var before = new HashSet<string>(Directory.GetFiles(dir, "*.pdf"));
-            print();
-            string found = null;
-            WaitFor(() => (found = Directory.GetFiles(dir, "*.pdf").Where(f => !before.Contains(f))
-                .FirstOrDefault(f => { try { return Text(f).Contains(token); } catch (IOException) { return false; } })) != null, 90000);
-            return found;
-        }
-
-        private static string Text(string pdf) => Run("pdftotext", "-layout \"" + pdf + "\" -");
-
         private MyService Service(int parts)
         {
             var service = new MyService
@@ -71,7 +45,7 @@ namespace Enterprise.Tests
             Assert.Equal(1, preview.StartPage);
             var pdf = PrintedPdf(unique, () => Find<Button>(form, "btnPaginatePrint").PerformClick());
             Assert.True(form.HasPrinted);
-            var text = Text(pdf);
+            var text = PdfText(pdf);
             foreach (var part in new[] { unique, "Zhang", "13800001111", "Model-X9", "SN778", "Leak", "80.00", "Part0", "Part79", "123.50", "3.50", "Li" })
                 Assert.Contains(part, text);
             Assert.True(text.Count(c => c == '\f') >= 2);
@@ -89,7 +63,7 @@ namespace Enterprise.Tests
             widths.Show();
             Find<NumericUpDown>(widths, "nudPrintRemarks").Value = 10;
             Assert.True(changed);
-            var text = Text(PrintedPdf(unique, () => Find<Button>(form, "btnPaginatePrint").PerformClick()));
+            var text = PdfText(PrintedPdf(unique, () => Find<Button>(form, "btnPaginatePrint").PerformClick()));
             Assert.Contains("GHIJKLMNOP", text);
             Assert.DoesNotContain("ABCDEFGHIJKLMNOP", text);
             widths.Dispose();
@@ -124,7 +98,7 @@ namespace Enterprise.Tests
             Assert.IsType<MyPrintServiceModel_QC>(preview.Document);
             Call(form, "cbo_KeyDown", null, new KeyEventArgs(Keys.PageDown));
             Assert.Equal(1, preview.StartPage);
-            var text = Text(PrintedPdf(unique, () => Find<Button>(form, "btnPaginatePrint").PerformClick()));
+            var text = PdfText(PrintedPdf(unique, () => Find<Button>(form, "btnPaginatePrint").PerformClick()));
             Assert.True(form.HasPrinted);
             foreach (var part in new[] { unique, "Zhang", "13800001111", "A12345", "Model-X9", "Leak", "Part79", "123.50", "3.50", "Li" })
                 Assert.Contains(part, text);
@@ -158,7 +132,7 @@ namespace Enterprise.Tests
 
         private static double WordHeight(string pdf, string word)
         {
-            var m = Regex.Match(Run("pdftotext", "-bbox \"" + pdf + "\" -"), "yMin=\"([0-9.]+)\" xMax=\"[0-9.]+\" yMax=\"([0-9.]+)\">" + word + "<");
+            var m = Regex.Match(Run("pdftotext", "-bbox", pdf, "-"), "yMin=\"([0-9.]+)\" xMax=\"[0-9.]+\" yMax=\"([0-9.]+)\">" + word + "<");
             return double.Parse(m.Groups[2].Value, System.Globalization.CultureInfo.InvariantCulture) - double.Parse(m.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -170,7 +144,7 @@ namespace Enterprise.Tests
             form.Show();
             var pdf = PrintedPdf(unique, () => Field<Button>(form, "button1").PerformClick());
             Assert.True(form.HasPrinted);
-            var text = Text(pdf);
+            var text = PdfText(pdf);
             foreach (var part in new[] { "ShopName", "Tanaka", unique, "2026-05-01", "090****5678", "Called" })
                 Assert.Contains(part, text);
             Assert.DoesNotContain("09012345678", text);

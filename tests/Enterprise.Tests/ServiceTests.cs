@@ -16,30 +16,7 @@ namespace Enterprise.Tests
     {
         private readonly TestEnv env = new TestEnv();
 
-        private Timer timer;
-
-        public void Dispose()
-        {
-            timer?.Dispose();
-            env.Dispose();
-        }
-
-        /// <summary>Closes the plain MessageBoxes the code shows and keeps their texts.</summary>
-        private List<string> CatchMessageBoxes()
-        {
-            var texts = new List<string>();
-            timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox") && f.Visible).ToList())
-                {
-                    texts.Add(Field<string>(box, "msgbox_text"));
-                    box.Close();
-                }
-            };
-            timer.Start();
-            return texts;
-        }
+        public void Dispose() => env.Dispose();
 
         /// <summary>Picks the row of a lookup list whose cell shows the text, once the list opens.</summary>
         private static void PickInBrowser<T>(string text) where T : Form
@@ -245,7 +222,7 @@ namespace Enterprise.Tests
         [Fact]
         public void ProblemNeedsBigCategoryCategoryAndName()
         {
-            var texts = CatchMessageBoxes();
+            var texts = env.CatchMessageBoxes();
             var form = new frmProblemAdd();
             form.Show();
             foreach (var (big, cat, name, message) in new[] { ("", "线路", "短路", "大类不能为空"), ("电气", " ", "短路", "分类不能为空"), ("电气", "线路", "", "名称不能为空") })

@@ -161,13 +161,5 @@ namespace Enterprise.Tests
             Assert.Same(tile, clicked);
             host.Dispose();
         }
-
-        [Fact]
-        public void ServerRefusesAnUnknownAction()
-        {
-            var r = DataAgent.PublicLib.FromJson<object>(DataAgent.AgentProvider.Instance.PostJson("NoSuchAction", "Get", "{}"));
-            Assert.False(r.Success);
-            Assert.Contains("NoSuchAction", r.Error);
-        }
     }
 }

@@ -15,35 +15,7 @@ namespace Enterprise.Tests
     {
         private readonly TestEnv env = new TestEnv();
 
-        public void Dispose()
-        {
-            foreach (var f in Application.OpenForms.Cast<Form>().ToList())
-                f.Dispose();
-            env.Dispose();
-        }
-
-        /// <summary>
-        /// Runs the action; the plain message box it shows is closed, and its texts are returned.
-        /// </summary>
-        private static string MessageBoxText(Action act)
-        {
-            string text = null;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
-                if (box == null)
-                    return;
-                timer.Stop();
-                text = string.Join("|", box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box) as string));
-                box.Close();
-            };
-            timer.Start();
-            act();
-            timer.Stop();
-            return text;
-        }
+        public void Dispose() => env.Dispose();
 
         [Fact]
         public void FilterSetsEachFilledConditionAndTheListShowsOnlyMatches()
@@ -92,12 +64,16 @@ namespace Enterprise.Tests
             var txtInspector = Find<ucTextboxBrowser>(form, "txtVerifyUser");
             var ok = Find<Button>(form, "btnOK");
 
-            Assert.Contains("设置的内容不能全部为空", MessageBoxText(ok.PerformClick));
+            var boxes = env.CatchMessageBoxes();
+            ok.PerformClick();
+            Assert.Contains("设置的内容不能全部为空", boxes.Last());
             UCTB<MyWarehouse[]>.Instance.FromView(txtGroup, new[] { group, env.Store.Get<MyWarehouse>(1) });
-            Assert.Contains("只能选择一个小组", MessageBoxText(ok.PerformClick));
+            ok.PerformClick();
+            Assert.Contains("只能选择一个小组", boxes.Last());
             UCTB<MyWarehouse[]>.Instance.FromView(txtGroup, new[] { group });
             UCTB<MyUser[]>.Instance.FromView(txtInspector, new[] { inspector, inspector });
-            Assert.Contains("只能选择一个验货员", MessageBoxText(ok.PerformClick));
+            ok.PerformClick();
+            Assert.Contains("只能选择一个验货员", boxes.Last());
             Assert.Null(env.Store.Get<MyStock>(ids[0]).Warehouse);
 
             UCTB<MyUser[]>.Instance.FromView(txtInspector, new[] { inspector });

@@ -15,12 +15,7 @@ namespace Enterprise.Tests
     {
         private readonly TestEnv env = new TestEnv();
 
-        public void Dispose()
-        {
-            foreach (var f in Application.OpenForms.Cast<Form>().ToList())
-                f.Dispose();
-            env.Dispose();
-        }
+        public void Dispose() => env.Dispose();
 
         [Fact]
         public void PreviewPagesThroughTheDocumentAndPrintsIt()
@@ -46,28 +41,15 @@ namespace Enterprise.Tests
             click("Button9", 2);
             Assert.Equal("3/3", Find<TextBox>(form, "TextBox3").Text);
 
-            var pdfDir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
-            var before = DateTime.Now.AddSeconds(-1);
-            Find<Button>(form, "Button1").PerformClick();
-            string text = "";
-            WaitFor(() => Directory.GetFiles(pdfDir, "*.pdf").Where(f => File.GetLastWriteTime(f) >= before).Any(f => (text = PdfText(f)).Contains(code)), 30000);
+            string text = PdfText(PrintedPdf(code, () => Find<Button>(form, "Button1").PerformClick()));
             Assert.Contains(code, text);
             Assert.Contains("Goods40", text);
             Assert.Contains("3/3", text);
 
             var other = env.Store.Save(new MyStock { Code = code + "B" });
             env.Store.Save(new MyStockDetail { Stock = other, Goods = new MyGoods { GoodsName = "Nut" }, Count = 2, Amount = 3 });
-            ucStockList.Print(other);
-            WaitFor(() => Directory.GetFiles(pdfDir, "*.pdf").Where(f => File.GetLastWriteTime(f) >= before).Any(f => (text = PdfText(f)).Contains(code + "B")), 30000);
+            text = PdfText(PrintedPdf(code + "B", () => ucStockList.Print(other)));
             Assert.Contains("Nut", text);
-        }
-
-        private static string PdfText(string pdf)
-        {
-            var p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
-            var text = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
-            return text;
         }
 
         private static MyPrintSettingStock Stored()

@@ -13,12 +13,7 @@ namespace Enterprise.Tests
     {
         private readonly TestEnv env = new TestEnv();
 
-        public void Dispose()
-        {
-            foreach (var f in Application.OpenForms.Cast<Form>().ToList())
-                f.Dispose();
-            env.Dispose();
-        }
+        public void Dispose() => env.Dispose();
 
         private static frmCheckList ShowList()
         {

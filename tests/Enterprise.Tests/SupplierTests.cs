@@ -14,25 +14,6 @@ namespace Enterprise.Tests
 
         public void Dispose() => env.Dispose();
 
-        private static void Click(Form form, string button) => Field<ToolStripButton>(form, button).PerformClick();
-
-        /// <summary>Closes the next plain message box; the function hands its text.</summary>
-        private static Func<string> CatchMessageBox()
-        {
-            string text = null;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
-                if (box == null) return;
-                timer.Stop();
-                text = Field<string>(box, "msgbox_text");
-                box.Close();
-            };
-            timer.Start();
-            return () => text;
-        }
-
         private static string[] Names(DataGridView grid) => grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[2].Value).ToArray();
 
         private static void Edit(frmSupplierList form, int row, Action<frmSupplierAdd> act)
@@ -108,20 +89,18 @@ namespace Enterprise.Tests
         {
             var list = new frmSupplierList();
             list.Show();
-            var text = CatchMessageBox();
+            var boxes = env.CatchMessageBoxes();
             Click(list, "tsb_SearchNo");
-            Assert.Equal("请填写查询条件", text());
+            Assert.Equal("请填写查询条件", boxes.Last());
 
             var form = new frmSupplierAdd();
             form.Show();
-            text = CatchMessageBox();
             Find<Button>(form, "btnOK").PerformClick();
-            Assert.Equal("编号不能为空", text());
+            Assert.Equal("编号不能为空", boxes.Last());
             Find<TextBox>(form, "txtNo").Text = "S09";
             Find<TextBox>(form, "txtName").Text = "  ";
-            text = CatchMessageBox();
             Find<Button>(form, "btnOK").PerformClick();
-            Assert.Equal("名称不能为空", text());
+            Assert.Equal("名称不能为空", boxes.Last());
             Assert.Empty(env.Store.List<MySupplier>());
             Assert.True(form.Visible);
             form.Dispose();

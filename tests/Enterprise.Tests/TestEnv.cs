@@ -63,11 +63,74 @@ namespace Enterprise.Tests
 
         public void Dispose()
         {
+            boxTimer?.Dispose();
+            foreach (var f in Application.OpenForms.Cast<Form>().ToList())
+                f.Dispose();
             MessageBoxEx.Handler = null;
             Server.Stop();
             ClientContent.MainDataBaseFile = null;
             try { Directory.Delete(Dir, true); } catch (IOException) { }
         }
+
+        private System.Windows.Forms.Timer boxTimer;
+
+        /// <summary>Closes each plain MessageBox as it opens; the list returned gets their texts.</summary>
+        public List<string> CatchMessageBoxes()
+        {
+            var texts = new List<string>();
+            boxTimer = new System.Windows.Forms.Timer { Interval = 50 };
+            boxTimer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox") && f.Visible).ToList())
+                {
+                    texts.Add(Field<string>(box, "msgbox_text"));
+                    box.Close();
+                }
+            };
+            boxTimer.Start();
+            return texts;
+        }
+
+        /// <summary>Runs a tool and gives what it writes.</summary>
+        public static string Run(string tool, params string[] args)
+        {
+            var run = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(tool, string.Join(" ", args.Select(a => "\"" + a + "\"")))
+                { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false, StandardOutputEncoding = System.Text.Encoding.UTF8 });
+            string text = run.StandardOutput.ReadToEnd();
+            run.WaitForExit();
+            return text;
+        }
+
+        public static string PdfText(string pdf) => Run("pdftotext", "-layout", pdf, "-");
+
+        /// <summary>
+        /// Prints and gives the PDF the printer made of it: Mono names every job "Untitled", so the
+        /// job is the new PDF whose text carries the token. Now and then the PDF printer embeds a
+        /// glyph without its text, so a print whose PDF lacks the token is tried twice more.
+        /// </summary>
+        public static string PrintedPdf(string token, Action print)
+        {
+            var dir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            Directory.CreateDirectory(dir);
+            var before = new HashSet<string>(Directory.GetFiles(dir, "*.pdf"));
+            string found = null;
+            for (int attempt = 0; attempt < 3 && found == null; attempt++)
+            {
+                print();
+                var end = DateTime.Now.AddSeconds(30);
+                while (found == null && DateTime.Now < end)
+                {
+                    found = Directory.GetFiles(dir, "*.pdf").Where(f => !before.Contains(f))
+                        .FirstOrDefault(f => { try { return PdfText(f).Contains(token); } catch (IOException) { return false; } });
+                    Pump(20);
+                }
+            }
+            Assert.True(found != null, "no PDF printed with " + token);
+            return found;
+        }
+
+        /// <summary>Clicks a tool strip button a form keeps.</summary>
+        public static void Click(Form form, string button) => Field<ToolStripButton>(form, button).PerformClick();
 
         /// <summary>A control of a form by name, searched through all its children.</summary>
         public static T Find<T>(Control root, string name) where T : Control

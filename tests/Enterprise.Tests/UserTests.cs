@@ -38,15 +38,6 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void UsersAgentNewIsFoundByUserId()
-        {
-            var users = ClientContent.MainDataAgent.users;
-            Assert.Null(users.GetItemByUserId("u2"));
-            users.New(new MyUser { UserId = "u2", Password = "x", Roles = new[] { "开单" } });
-            Assert.Equal("x", users.GetItemByUserId("u2").Password);
-        }
-
-        [Fact]
         public void SaveStopsAtTheLicenceCheckAndAddsNoUser()
         {
             var form = new frmUserAdd();

@@ -14,7 +14,6 @@ namespace Enterprise.Tests
 
         public void Dispose() => env.Dispose();
 
-        private static void Click(Form form, string button) => Field<ToolStripButton>(form, button).PerformClick();
 
         private static object[] Cells(DataGridView grid, int row) => grid.Rows[row].Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray();
 
