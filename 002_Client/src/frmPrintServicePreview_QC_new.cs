@@ -245,8 +245,9 @@ namespace Client
             // The stub margins (inches) are added to the page's margins.
             int top = e.MarginBounds.Top + (int)(Math.Max(this.setting.TopLeftMargin, this.setting.TopRightMargin) * 100);
             int bottom = e.MarginBounds.Bottom - (int)(Math.Max(this.setting.BottomLeftMargin, this.setting.BottomRightMargin) * 100);
-            this.DrawSection(this.setting, e.Graphics, new Point(e.MarginBounds.Left, top), e.MarginBounds.Width, bottom - top);
-            e.HasMorePages = this.printLine < this.printLines.Count;
+            var drawn = this.DrawSection(this.setting, e.Graphics, new Point(e.MarginBounds.Left, top), e.MarginBounds.Width, bottom - top);
+            // Margins that leave no room for a line end the document; it would never end otherwise.
+            e.HasMorePages = drawn.Height > 0 && this.printLine < this.printLines.Count;
             if (!e.HasMorePages)
             {
                 this.printLines = null;

@@ -83,6 +83,14 @@ namespace Enterprise.Tests
             again.Show();
             Assert.Equal("0.50", Find<TextBox>(again, "txtTopLeftMargin").Text);
             Assert.Equal(1, Find<ComboBox>(again, "cboRollNumber").SelectedIndex);
+            // Margins that leave no room for a line give one page, not endless ones.
+            Find<TextBox>(again, "txtTopLeftMargin").Text = "6";
+            Find<TextBox>(again, "txtBottomLeftMargin").Text = "6";
+            var pages = new System.Drawing.Printing.PreviewPrintController();
+            var document = Field<System.Drawing.Printing.PrintDocument>(again, "printDocument");
+            document.PrintController = pages;
+            document.Print();
+            Assert.Single(pages.GetPreviewPageInfo());
             Find<Button>(again, "btnResetDefault").PerformClick();
             Assert.Equal("0.00", Find<TextBox>(again, "txtTopLeftMargin").Text);
             Assert.Contains("\"TopLeftMargin\":0.0", LocalSetting.Settings["PrintSettingService"]);
