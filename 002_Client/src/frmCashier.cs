@@ -939,7 +939,7 @@ namespace Client
             this.Controls.Add(body);
             body.BringToFront();
             this.AcceptButton = this.btnCash;
-            this.ClientSize = new Size(360, 330);
+            this.ClientSize = new Size(360, 360);
             this.Name = "frmCash";
             this.Text = "收款";
             this.Shown += new EventHandler(this.frmCash_Shown);

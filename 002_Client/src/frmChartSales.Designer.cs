@@ -91,6 +91,7 @@ namespace Client
             this.splitContainer.Name = "splitContainer";
             this.splitContainer.Panel1.Controls.Add(this.goodsBrowse);
             this.splitContainer.Panel2.Controls.Add(this.dgvSales);
+            this.splitContainer.Size = new System.Drawing.Size(900, 462);
             this.splitContainer.SplitterDistance = 200;
             this.ClientSize = new System.Drawing.Size(900, 500);
             this.Controls.Add(this.splitContainer);

@@ -84,6 +84,7 @@ namespace Client
             // splitContainer1: 商品分类 | 盘点单
             // 
             this.splitContainer1.Dock = DockStyle.Fill;
+            this.splitContainer1.Size = new Size(860, 520);
             this.splitContainer1.SplitterDistance = 200;
             this.splitContainer1.Panel1.Controls.Add(this.ucGoodsBrowse1);
             this.splitContainer1.Panel2.Controls.Add(this.panel1);

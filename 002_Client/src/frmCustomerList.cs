@@ -267,6 +267,7 @@ namespace Client
             this.splitContainer1.Panel1.Controls.Add(this.treeView1);
             this.splitContainer1.Panel2.Controls.Add(this.dataGridView1);
             this.splitContainer1.Panel2.Controls.Add(this.winFormPager1);
+            this.splitContainer1.Size = new System.Drawing.Size(900, 475);
             this.splitContainer1.SplitterDistance = 200;
 
             this.treeView1.Dock = DockStyle.Fill;

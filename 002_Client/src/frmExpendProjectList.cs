@@ -335,6 +335,7 @@ namespace Client
             this.splitContainer1.Panel1.Controls.Add(this.treeView1);
             this.splitContainer1.Panel2.Controls.Add(this.dgvMain);
             this.splitContainer1.Panel2.Controls.Add(this.label1);
+            this.splitContainer1.Size = new System.Drawing.Size(700, 425);
             this.splitContainer1.SplitterDistance = 200;
 
             this.treeView1.Dock = DockStyle.Fill;

@@ -77,8 +77,10 @@ namespace Client
                 using (Image barcode = Barcode(number, 320, 80))
                 {
                     e.Graphics.DrawString(this.textBox1.Text, font, Brushes.Black, x, y);
-                    e.Graphics.DrawImage(barcode, x, y + 40, 320, 80);
-                    e.Graphics.DrawString(number, font, Brushes.Black, x, y + 125);
+                    // Under Mono text lands about 1.39 times further from the page corner than
+                    // pictures, so the barcode leaves room below the text either way.
+                    e.Graphics.DrawImage(barcode, x, y + 80, 320, 80);
+                    e.Graphics.DrawString(number, font, Brushes.Black, x, y + 165);
                 }
                 e.HasMorePages = false;
             };

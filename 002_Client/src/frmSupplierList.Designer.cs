@@ -71,6 +71,8 @@ namespace Client
             this.tsb_Filter.Text = "查询";
             this.tsb_Filter.Click += new System.EventHandler(this.tsb_Filter_Click);
             this.txtSearch.Name = "txtSearch";
+            // Mono sizes a tool-strip text box by its text, so an empty one would get no width.
+            this.txtSearch.TextBox.MinimumSize = new System.Drawing.Size(120, 0);
             this.txtSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSearch_KeyDown);
             this.txtSearch.Click += new System.EventHandler(this.txtSearch_Click);
             this.tsb_SearchNo.Name = "tsb_SearchNo";

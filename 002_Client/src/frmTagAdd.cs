@@ -275,7 +275,7 @@ namespace Client
             this.txtRemark.Location = new System.Drawing.Point(72, 244);
             this.txtRemark.Multiline = true;
             this.txtRemark.Name = "txtRemark";
-            this.txtRemark.Size = new System.Drawing.Size(640, 210);
+            this.txtRemark.Size = new System.Drawing.Size(640, 180);
             this.txtRemark.TabIndex = 30;
             this.txtRemark.Tag = "备注";
             this.panel4.Controls.Add(this.txtPrice2);
@@ -287,7 +287,7 @@ namespace Client
             this.panel4.Controls.Add(this.label3);
             this.panel4.Location = new System.Drawing.Point(184, 120);
             this.panel4.Name = "panel4";
-            this.panel4.Size = new System.Drawing.Size(312, 72);
+            this.panel4.Size = new System.Drawing.Size(312, 100);
             this.panel4.TabIndex = 25;
             this.txtPrice2.DecimalPlaces = 2;
             this.txtPrice2.Location = new System.Drawing.Point(160, 36);
@@ -308,7 +308,8 @@ namespace Client
             this.txtPrice2.Name = "txtPrice2";
             this.txtPrice2.Size = new System.Drawing.Size(128, 23);
             this.txtPrice2.TabIndex = 31;
-            this.txtPrice2.TextAlign = HorizontalAlignment.Right;
+            // Left: Mono draws a right-aligned NumericUpDown blank once its value changes.
+            this.txtPrice2.TextAlign = HorizontalAlignment.Left;
             this.label20.Font = new System.Drawing.Font("微软雅黑", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.label20.Location = new System.Drawing.Point(0, 32);
             this.label20.Name = "label20";
@@ -317,7 +318,7 @@ namespace Client
             this.label20.Text = "*5折以下销售警示底线:";
             this.label20.TextAlign = ContentAlignment.MiddleRight;
             this.txtPrice3.DecimalPlaces = 2;
-            this.txtPrice3.Location = new System.Drawing.Point(160, 56);
+            this.txtPrice3.Location = new System.Drawing.Point(160, 68);
             this.txtPrice3.Maximum = new decimal(new int[]
             {
                 999999999,
@@ -335,7 +336,7 @@ namespace Client
             this.txtPrice3.Name = "txtPrice3";
             this.txtPrice3.Size = new System.Drawing.Size(128, 23);
             this.txtPrice3.TabIndex = 32;
-            this.txtPrice3.TextAlign = HorizontalAlignment.Right;
+            this.txtPrice3.TextAlign = HorizontalAlignment.Left;
             this.label14.Font = new System.Drawing.Font("黑体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.label14.Location = new System.Drawing.Point(0, 0);
             this.label14.Name = "label14";
@@ -361,10 +362,10 @@ namespace Client
             this.txtPrice.Name = "txtPrice";
             this.txtPrice.Size = new System.Drawing.Size(128, 23);
             this.txtPrice.TabIndex = 0;
-            this.txtPrice.TextAlign = HorizontalAlignment.Right;
+            this.txtPrice.TextAlign = HorizontalAlignment.Left;
             this.label2.AutoSize = true;
             this.label2.Font = new System.Drawing.Font("微软雅黑", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-            this.label2.Location = new System.Drawing.Point(8, 62);
+            this.label2.Location = new System.Drawing.Point(8, 72);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(148, 14);
             this.label2.TabIndex = 4;
@@ -374,7 +375,7 @@ namespace Client
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(312, 72);
             this.label3.TabIndex = 0;
-            this.tbSelectTagDetail.DisplayStyle = ToolStripItemDisplayStyle.Image;
+            this.tbSelectTagDetail.DisplayStyle = ToolStripItemDisplayStyle.Text;
             this.tbSelectTagDetail.Image = Res.Search;
             this.tbSelectTagDetail.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tbSelectTagDetail.Name = "tbSelectTagDetail";
@@ -427,7 +428,7 @@ namespace Client
             this.dgvTagDetail.MinimumSize = new System.Drawing.Size(400, 0);
             this.dgvTagDetail.Name = "dgvTagDetail";
             this.dgvTagDetail.RowHeadersVisible = false;
-            this.dgvTagDetail.RowTemplate.Height = 23;
+            this.dgvTagDetail.RowTemplate.Height = 28;
             this.dgvTagDetail.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgvTagDetail.ShowEditingIcon = false;
             this.dgvTagDetail.Size = new System.Drawing.Size(724, 120);
@@ -446,7 +447,7 @@ namespace Client
             this.cChanged.ReadOnly = true;
             this.cChanged.Resizable = DataGridViewTriState.False;
             this.cChanged.Width = 30;
-            this.colBarcode.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+            this.colBarcode.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             this.colBarcode.HeaderText = "条码";
             this.colBarcode.Name = "colBarcode";
             this.colBarcode.ReadOnly = true;
@@ -469,11 +470,11 @@ namespace Client
                 this.tbDelTagDetail,
                 this.tbDownMoney
             });
-            this.toolStrip2.Location = new System.Drawing.Point(0, 0);
+            this.toolStrip2.Location = new System.Drawing.Point(0, 430);
             this.toolStrip2.Name = "toolStrip2";
             this.toolStrip2.Size = new System.Drawing.Size(128, 25);
             this.toolStrip2.TabIndex = 35;
-            this.toolStripButton1.DisplayStyle = ToolStripItemDisplayStyle.Image;
+            this.toolStripButton1.DisplayStyle = ToolStripItemDisplayStyle.Text;
             this.toolStripButton1.Image = Res.添加;
             this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton1.Name = "toolStripButton1";
@@ -481,14 +482,14 @@ namespace Client
             this.toolStripButton1.Text = "新增";
             this.toolStripButton1.ToolTipText = "新增标签";
             this.toolStripButton1.Click += new EventHandler(this.ToolStripButton_Click);
-            this.tbDelTagDetail.DisplayStyle = ToolStripItemDisplayStyle.Image;
+            this.tbDelTagDetail.DisplayStyle = ToolStripItemDisplayStyle.Text;
             this.tbDelTagDetail.Image = Res.Delete;
             this.tbDelTagDetail.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tbDelTagDetail.Name = "tbDelTagDetail";
             this.tbDelTagDetail.Size = new System.Drawing.Size(23, 22);
             this.tbDelTagDetail.Text = "删除";
             this.tbDelTagDetail.ToolTipText = "删除标签";
-            this.tbDownMoney.DisplayStyle = ToolStripItemDisplayStyle.Image;
+            this.tbDownMoney.DisplayStyle = ToolStripItemDisplayStyle.Text;
             this.tbDownMoney.DropDownItems.AddRange(new ToolStripItem[]
             {
                 this.toolStripMenuItem3,

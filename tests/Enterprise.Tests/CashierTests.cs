@@ -107,6 +107,8 @@ namespace Enterprise.Tests
 
             var cash = new frmCash(18m, null, "");
             cash.Show();
+            var confirm = Find<Button>(cash, "btnCash");
+            Assert.True(cash.PointToClient(confirm.PointToScreen(new System.Drawing.Point(0, confirm.Height))).Y <= cash.ClientSize.Height);
             Find<TextBox>(cash, "txtPay").Text = "10";
             Find<Button>(cash, "btnCash").PerformClick();
             Assert.Equal("付款金额不足", env.Messages.Last());

@@ -233,6 +233,7 @@ namespace Enterprise.Tests
                 Details = new List<MySalesDetail> { new MySalesDetail { Goods = screw, Count = 6, Amount = 60 } } });
             var form = new frmChartSales();
             form.Show();
+            Assert.Equal(200, Field<SplitContainer>(form, "splitContainer").SplitterDistance);
             Assert.Equal(new[] { "G2", "G1" }, GridRows(form, "dgvSales").Select(r => r[0]));
             var tree = Field<ucGoodsBrowse>(form, "goodsBrowse").treeView1;
             tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "螺丝");

@@ -38,6 +38,7 @@ namespace Enterprise.Tests
             var form = ShowList();
             var grid = Find<DataGridViewSummary>(form, "dataGridView1");
             Assert.Equal(20, grid.Rows.Count);
+            Assert.Equal(200, Find<SplitContainer>(form, "splitContainer1").SplitterDistance);
             Assert.Equal("C01", grid.Rows[0].Cells[0].Value);
             Find<Button>(form, "btnNext").PerformClick();
             Assert.Equal(5, grid.Rows.Count);

@@ -225,7 +225,7 @@ namespace Enterprise.Tests
         [Fact]
         public void PrintTestPagePrintsTheTextAndTheBarcode()
         {
-            string token = "PT" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string token = "PT" + DateTime.Now.Ticks % 100000000;
             var form = new frmPrintTest();
             form.Show();
             Find<TextBox>(form, "textBox1").Text = "测试页 " + token;
@@ -235,6 +235,14 @@ namespace Enterprise.Tests
             Assert.Contains("测试页 " + token, PdfText(pdf));
             Assert.Contains("4711", PdfText(pdf));
             Assert.Matches(@"image\s+320\s+80\s", Run("pdfimages", "-list", pdf));
+            // The text shows on the page: no barcode bar runs down through the token's box.
+            var box = System.Text.RegularExpressions.Regex.Match(Run("pdftotext", "-bbox", pdf, "-"), "xMin=\"([\\d.]+)\" yMin=\"([\\d.]+)\" xMax=\"([\\d.]+)\" yMax=\"([\\d.]+)\">" + token)
+                .Groups.Cast<System.Text.RegularExpressions.Group>().Skip(1).Select(g => (int)double.Parse(g.Value, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+            Run("pdftoppm", "-r", "72", "-gray", pdf, Path.Combine(env.Dir, "page"));
+            byte[] pgm = File.ReadAllBytes(Path.Combine(env.Dir, "page-1.pgm"));
+            string[] head = System.Text.Encoding.ASCII.GetString(pgm, 0, 32).Split(new[] { '\n', ' ' }, 4);
+            int width = int.Parse(head[1]), start = pgm.Length - width * int.Parse(head[2]);
+            Assert.DoesNotContain(Enumerable.Range(box[0], box[2] - box[0]), x => Enumerable.Range(box[1] + 1, box[3] - box[1] - 1).All(y => pgm[start + y * width + x] < 128));
             form.Dispose();
         }
 

@@ -124,7 +124,7 @@ namespace Enterprise.Tests
         [Fact]
         public void PreviewPrintsTheSaleAndTheSettingsFormsChangeAndKeepWhatIsPrinted()
         {
-            var sales = Sale("P" + Guid.NewGuid().ToString("N").Substring(0, 10), RecordStatus.Valid, "扳手");
+            var sales = Sale("P" + DateTime.Now.Ticks % 10000000000, RecordStatus.Valid, "扳手");
             var preview = new frmPrintSalesPreview(sales);
             preview.Show();
             Assert.False(preview.HasPrinted);

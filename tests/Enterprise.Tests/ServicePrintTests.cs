@@ -15,7 +15,7 @@ namespace Enterprise.Tests
     public class ServicePrintTests : IDisposable
     {
         private readonly TestEnv env = new TestEnv();
-        private readonly string unique = "T" + Guid.NewGuid().ToString("N").Substring(0, 10);
+        private readonly string unique = "T" + DateTime.Now.Ticks % 10000000000;
 
         public void Dispose() => env.Dispose();
 

@@ -34,6 +34,7 @@ namespace Enterprise.Tests
             var grid = Find<DataGridView>(form, "dgvSuppliers");
             Click(form, "tsb_Refresh");
             Assert.Equal(new[] { "甲公司", "乙工厂" }, Names(grid));
+            Assert.True(Field<ToolStripTextBox>(form, "txtSearch").Bounds.Width >= 100);
             Field<ToolStripTextBox>(form, "txtSearch").Text = "S02";
             Click(form, "tsb_SearchNo");
             Assert.Equal(new[] { "乙工厂" }, Names(grid));

@@ -105,8 +105,8 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// Prints and gives the PDF the printer made of it: Mono names every job "Untitled", so the
-        /// job is the new PDF whose text carries the token. Now and then the PDF printer embeds a
-        /// glyph without its text, so a print whose PDF lacks the token is tried twice more.
+        /// job is the new PDF whose text carries the token. The PDF printer draws "ff" as a
+        /// ligature that pdftotext drops, so tokens are made of digits after their letter.
         /// </summary>
         public static string PrintedPdf(string token, Action print)
         {
@@ -114,16 +114,13 @@ namespace Enterprise.Tests
             Directory.CreateDirectory(dir);
             var before = new HashSet<string>(Directory.GetFiles(dir, "*.pdf"));
             string found = null;
-            for (int attempt = 0; attempt < 3 && found == null; attempt++)
+            print();
+            var end = DateTime.Now.AddSeconds(30);
+            while (found == null && DateTime.Now < end)
             {
-                print();
-                var end = DateTime.Now.AddSeconds(30);
-                while (found == null && DateTime.Now < end)
-                {
-                    found = Directory.GetFiles(dir, "*.pdf").Where(f => !before.Contains(f))
-                        .FirstOrDefault(f => { try { return PdfText(f).Contains(token); } catch (IOException) { return false; } });
-                    Pump(20);
-                }
+                found = Directory.GetFiles(dir, "*.pdf").Where(f => !before.Contains(f))
+                    .FirstOrDefault(f => { try { return PdfText(f).Contains(token); } catch (IOException) { return false; } });
+                Pump(20);
             }
             Assert.True(found != null, "no PDF printed with " + token);
             return found;
