@@ -27,9 +27,14 @@ namespace Common
 
         public bool ShowProgress { get; private set; }
 
+        /// <summary>
+        /// Shows the count done; reaching the total ends the overlay.
+        /// </summary>
         public void Progress(int done, int total)
         {
-            if (ShowProgress)
+            if (done >= total)
+                CloseLoading();
+            else if (ShowProgress)
                 lblText.Text = text + " " + done + "/" + total;
         }
 

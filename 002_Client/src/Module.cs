@@ -209,9 +209,9 @@ namespace Client
         }
 
         /// <summary>
-        /// The problems recorded, grouped by the filter's type: by goods (name), maker (big
-        /// category), goods type (category), or all of the store in one row. Each group's Lines are
-        /// its records.
+        /// The problems recorded within the filter's Start and End, grouped by the filter's type: by
+        /// goods (name), maker (big category), goods type (category), or all of the store in one row.
+        /// Each group's Lines are its records.
         /// </summary>
         public IList<MyProblem> GetProblems(MyProblemFilter filter)
         {
@@ -223,7 +223,7 @@ namespace Client
                 case ProblemType.Type: key = p => p.Category; break;
                 default: { string name = this.CurrentStore.Name; key = p => name; break; }
             }
-            return new Store().List<MyProblem>()
+            return new Store().List<MyProblem>(p => p.Start >= filter.Start && p.End <= filter.End)
                 .GroupBy(p => key(p) ?? "")
                 .Select(g => new MyProblem
                 {

@@ -69,7 +69,9 @@ namespace Client
 			Func<MyProblem, bool> predicate = null;
 			this.dgvProblems.Rows.Clear();
 			MyProblemFilter filter = new MyProblemFilter {
-				StoreID = Module.Main.CurrentStore.Id
+				StoreID = Module.Main.CurrentStore.Id,
+				Start = start,
+				End = end
 			};
 			string str = this.cboType.Text;
 			// Combo text maps to the filter type: 商品 gives Good, 厂商 gives Brand, 商品类型 gives Type,

@@ -98,6 +98,8 @@ namespace Client
         private void InitData()
         { 
             // Called from Shown, which fires once, so the combo is filled once per form instance.
+            if (MyDataManager.Instance.ExpendProjectList.Count == 0)
+                MyDataManager.Instance.InitExpendProjectList();
             MyDataManager.Instance.ExpendProjectList.ForEach(item =>
             {
                 this.cbxProject.Items.Add(item);

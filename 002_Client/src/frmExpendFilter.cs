@@ -69,7 +69,7 @@ namespace Client
 
         private void BtnSearch_Click(object sender, EventArgs e)
         {
-            Filter.CreateTimeMin = DtpFromDate.Value;
+            Filter.CreateTimeMin = DtpFromDate.Value.Date;
             // If the picker holds midnight of a day D, the end becomes D at 23:59, so that whole
             // day is included.
             Filter.CreateTimeMax = DtpToDate.Value.Date.AddDays(1).AddMinutes(-1);

@@ -47,6 +47,7 @@ namespace Client
                 return;
             }
             ClientContent.CurrentUser = user;
+            LocalConfigHelper.Password = this.txtPass.Text;
             DataAgent.AgentProvider.Instance.CurrentUser = user;
             CustomConfig.LastUser = userId;
             this.DialogResult = DialogResult.OK;

@@ -32,6 +32,16 @@ namespace Client
 
             PublicLib.Instance.PGPrepare(this.GetType(), this);
 
+            // An edited model opens showing its category and name.
+            this.Load += delegate(object a, EventArgs b)
+            {
+                if (Original != null)
+                {
+                    this.cmbCategory.Text = Original.Category;
+                    this.txtName.Text = Original.Name;
+                }
+            };
+
             this.VisibleChanged += delegate(object a, EventArgs b)
             {
                 if (this.Visible)

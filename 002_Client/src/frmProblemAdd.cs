@@ -43,6 +43,21 @@ namespace Client
 
             PublicLib.Instance.PGPrepare(this.GetType(), this);
 
+            // An edited problem opens showing its values.
+            this.Load += delegate(object a, EventArgs b)
+            {
+                if (Original != null)
+                {
+                    this.txtBigCategory.Text = Original.BigCategory;
+                    this.cmbCategory.Text = Original.Category;
+                    this.txtName.Text = Original.Name;
+                    this.txtDescription.Text = Original.Description;
+                    this.txtControlCase.Text = Original.ControlCase;
+                    this.cmbControlType.SelectedIndex = (int)Original.ControlType;
+                    this.numDefaultScore.Value = Original.DefaultScore;
+                }
+            };
+
             // Focus starts on the category combo whenever the form is shown.
             this.VisibleChanged += delegate(object a, EventArgs b)
             {

@@ -63,8 +63,10 @@ namespace Client
                 MyService service = store.Get<MyService>(id);
                 if (service == null)
                     continue;
-                service.Process = cbProcess.SelectedItem as MyProcess;
-                service.Worker = txtWorker.Tag as MyUser;
+                if (cbProcess.SelectedItem is MyProcess process)
+                    service.Process = process;
+                if (txtWorker.Tag is MyUser worker)
+                    service.Worker = worker;
                 if (cbPayType.SelectedItem is MyPayType payType)
                     service.PayType = payType;
                 store.Save(service);

@@ -32,11 +32,33 @@ namespace Client
 			this.label20 = new Label();
 			this.dateTimePicker1 = new DateTimePicker();
 			this.dateTimePicker2 = new DateTimePicker();
-			this.txtCustomer = new TextBox();
-			this.txtAttendant = new TextBox();
-			this.txtRecordor = new TextBox();
-			this.txtPrill = new TextBox();
-			this.txtDispatcher = new TextBox();
+			this.txtCustomer = new ucTextboxBrowser();
+			this.txtAttendant = new ucTextboxBrowser();
+			this.txtRecordor = new ucTextboxBrowser();
+			this.txtPrill = new ucTextboxBrowser();
+			this.txtDispatcher = new ucTextboxBrowser();
+			// A pick makes the customer or user the box's value and Tag, and its handler writes it
+			// into the filter.
+			this.txtCustomer.Browse += box =>
+			{
+				using (var picker = new frmMyCustomerFilter())
+				{
+					picker.Selected += customer => { box.Value = box.Tag = customer; this.OnCustomerSelected(box); };
+					picker.ShowDialog();
+				}
+			};
+			ucTextboxBrowser.BrowseHandler[] handlers = { this.OnAttendantSelected, this.OnRecordorSelected, this.OnPrillSelected, this.OnDispatcherSelected };
+			ucTextboxBrowser[] boxes = { this.txtAttendant, this.txtRecordor, this.txtPrill, this.txtDispatcher };
+			for (int i = 0; i < boxes.Length; i++)
+			{
+				var selected = handlers[i];
+				boxes[i].Browse += box =>
+				{
+					var users = new frmUserList();
+					users.Selected += user => { users.Close(); box.Value = box.Tag = user; selected(box); };
+					users.ShowDialog();
+				};
+			}
 			this.txtProblemName = new TextBoxEx();
 			this.modelBrowse = new ucColorBrowse();
 			this.cboBillType = new ComboBox();

@@ -26,17 +26,17 @@ namespace Client
 		private Label label4;
 		private DateTimePicker dateTimePicker1;
 		private DateTimePicker dateTimePicker2;
-		private TextBox txtCustomer;
+		private ucTextboxBrowser txtCustomer;
 		private Label label5;
 		private Button btnOK;
 		private Label label6;
 		private Label label7;
-		private TextBox txtAttendant;
+		private ucTextboxBrowser txtAttendant;
 		private Label label8;
 		private Label label9;
 		private Label label10;
 		private Label label11;
-		private TextBox txtRecordor;
+		private ucTextboxBrowser txtRecordor;
 		private ucColorBrowse modelBrowse;
 		private Label label12;
 		private Label label13;
@@ -53,8 +53,8 @@ namespace Client
 		private Label label19;
 		private ComboBox cboLanguage;
 		private Label label20;
-		private TextBox txtPrill;
-		private TextBox txtDispatcher;
+		private ucTextboxBrowser txtPrill;
+		private ucTextboxBrowser txtDispatcher;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public frmServiceFilter()

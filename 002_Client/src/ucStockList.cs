@@ -179,6 +179,15 @@ namespace Client {
         }
 
         /// <summary>
+        /// The selected document's lines fill the lower grid.
+        /// </summary>
+        private void dgv_SelectionChanged(object sender, EventArgs e) {
+
+            var item = this.dgv.CurrentRow == null ? null : this.dgv.CurrentRow.DataBoundItem as MyStock;
+            if (item != null) this.loadDetail(new MyStockDetailFilter { Stock = item });
+        }
+
+        /// <summary>
         /// 绑定筛选实体
         /// </summary>
         private MyStockFilter filterBind() {
@@ -674,6 +683,7 @@ namespace Client {
             this.dgv.Dock = DockStyle.Fill;
             this.dgv.Name = "dgv";
             this.dgv.CellClick += new DataGridViewCellEventHandler(this.dgv_CellClick);
+            this.dgv.SelectionChanged += new EventHandler(this.dgv_SelectionChanged);
             this.dgv.CellMouseDoubleClick += new DataGridViewCellMouseEventHandler(this.dgv_CellMouseDoubleClick);
 
             this.Column1.Name = "Column1";
@@ -743,6 +753,14 @@ namespace Client {
             this.detailColumn7.Name = "detailColumn7";
             this.detailColumn8.Name = "detailColumn8";
             this.detailColumn9.Name = "detailColumn9";
+            // The lines of the selected document.
+            this.dgvStockDetail.ShowPropertyPaths();
+            ControlExtensions.PathColumn(this.detailColumn1, "detailColumn1", "商品", "Goods.GoodsName");
+            ControlExtensions.PathColumn(this.detailColumn2, "detailColumn2", "单位", "Unit");
+            ControlExtensions.PathColumn(this.detailColumn3, "detailColumn3", "数量", "Count");
+            ControlExtensions.PathColumn(this.detailColumn4, "detailColumn4", "单价", "UnitPrice");
+            ControlExtensions.PathColumn(this.detailColumn5, "detailColumn5", "金额", "Amount");
+            ControlExtensions.PathColumn(this.detailColumn6, "detailColumn6", "备注", "Remark");
 
             // imageList1
             this.imageList1.ColorDepth = ColorDepth.Depth32Bit;

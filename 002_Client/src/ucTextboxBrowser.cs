@@ -89,8 +89,16 @@ namespace Common
             {
                 this.value = value;
                 var list = value as IEnumerable;
-                txtValue.Text = value == null ? "" : value is string || list == null ? value.ToString() : string.Join(",", list.Cast<object>());
+                txtValue.Text = value == null ? "" : value is string || list == null ? NameOf(value) : string.Join(",", list.Cast<object>().Select(NameOf));
             }
+        }
+
+        /// <summary>
+        /// An item as the box shows it: by its Name where it has one.
+        /// </summary>
+        private static string NameOf(object item)
+        {
+            return Convert.ToString(item.GetType().GetProperty("Name")?.GetValue(item) ?? item);
         }
 
         /// <summary>

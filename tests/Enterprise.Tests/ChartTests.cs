@@ -177,6 +177,7 @@ namespace Enterprise.Tests
             problem("屏幕", "小米", 20);
             problem("电池", "华为", 30);
             problem("按键", "华为", 800);
+            env.Store.Save(new MyProblem { Name = "屏幕", BigCategory = "华为", SalesVolume = 9, SalesNetvalue = 90 });
             env.Store.Save(new MyStock { Code = "S1", CreateTime = DateTime.Now.AddMonths(-1) });
             env.Store.Save(new MyStock { Code = "S2", CreateTime = DateTime.Now.AddMonths(-5) });
             var form = new frmChartProblem();
@@ -187,6 +188,7 @@ namespace Enterprise.Tests
             Find<ComboBox>(form, "cboType").SelectedIndex = 1;
             Call(form, "cboType_SelectionChangeCommitted", form, EventArgs.Empty);
             Assert.Equal(new[] { "华为", "小米" }, rows().Select(r => r[0]));
+            Assert.Equal(new object[] { "华为", 2, 4m, 100m }, rows()[0]);
             Call(form, "dgvProblems_CellDoubleClick", Find<DataGridView>(form, "dgvProblems"), new DataGridViewCellEventArgs(0, 0));
             var bills = Application.OpenForms.OfType<frmStockBill>().Single();
             Assert.Equal("S1", Assert.Single(Find<DataGridView>(bills, "dgvBills").Rows.Cast<DataGridViewRow>()).Cells[0].Value);

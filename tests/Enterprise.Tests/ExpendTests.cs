@@ -23,7 +23,7 @@ namespace Enterprise.Tests
 
         private frmExpendAdd ShowAdd(string project, string amount)
         {
-            MyDataManager.Instance.InitExpendProjectList();
+            MyDataManager.Instance.ExpendProjectList.Clear();
             var form = new frmExpendAdd();
             form.Show();
             var box = Find<ComboBox>(form, "cbxProject");
@@ -106,6 +106,16 @@ namespace Enterprise.Tests
             list.Show();
             var row = Assert.Single(Find<DataGridView>(list, "dgvExpend").Rows.Cast<DataGridViewRow>());
             Assert.Equal("100.00", row.Cells[2].Value);
+            list.Dispose();
+
+            // The default range is today, from its beginning: an expense of a moment ago is found.
+            env.Store.Save(new MyExpend { Project = power, Amount = 7, CreateTime = DateTime.Now.AddSeconds(-2) });
+            filter = new frmExpendFilter();
+            filter.Show();
+            Find<Button>(filter, "BtnSearch").PerformClick();
+            list = new frmExpendList { Filter = filter.Filter };
+            list.Show();
+            Assert.Equal("7.00", Assert.Single(Find<DataGridView>(list, "dgvExpend").Rows.Cast<DataGridViewRow>()).Cells[2].Value);
             list.Dispose();
         }
 

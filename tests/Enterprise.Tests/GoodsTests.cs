@@ -46,6 +46,7 @@ namespace Enterprise.Tests
             reload.PerformClick();
             WaitFor(() => grid.Rows.Count == 4);
             Assert.Equal(0, grid.CurrentCell.RowIndex);
+            WaitFor(() => !Field<Control>(form, "groupBox1").Controls.OfType<ucLoading>().Any());
             form.Dispose();
         }
 
@@ -132,10 +133,10 @@ namespace Enterprise.Tests
 
             var edit = new frmModelAdd { Original = saved };
             edit.Show();
-            Find<ComboBox>(edit, "cmbCategory").Text = "平板";
+            Assert.Equal(("手机", "X1"), (Find<ComboBox>(edit, "cmbCategory").Text, Find<TextBox>(edit, "txtName").Text));
             Find<TextBox>(edit, "txtName").Text = "P2";
             Find<Button>(edit, "btnOK").PerformClick();
-            Assert.Equal("P2", env.Store.Get<MyModel>(saved.Id).Name);
+            Assert.Equal(("手机", "P2"), (env.Store.Get<MyModel>(saved.Id).Category, env.Store.Get<MyModel>(saved.Id).Name));
 
             var del = new frmModelAdd { Original = env.Store.Get<MyModel>(saved.Id) };
             del.Show();

@@ -92,11 +92,17 @@ namespace Enterprise.Tests
         {
             env.Store.Save(new MyModel { Name = "M1" });
             var m2 = env.Store.Save(new MyModel { Name = "M2" });
+            var zhang = env.Store.Save(new MyCustomer { Name = "张三" });
+            env.Store.Save(new MyUser { UserId = "rec", Name = "登记员" });
             var form = new frmServiceFilter();
             form.Show();
-            Find<TextBox>(form, "txtCustomer").Tag = new MyCustomer { Id = 7 };
-            Find<TextBox>(form, "txtRecordor").Tag = new MyUser { UserId = "rec" };
-            Find<TextBox>(form, "txtAttendant").Text = "接待甲";
+            OnDialog<frmMyCustomerFilter>(f => { Find<ListBox>(f, "lstItems").SelectedIndex = 0; Find<Button>(f, "btnOK").PerformClick(); });
+            Browse(form, "txtCustomer");
+            Assert.Equal((zhang.Id, "张三"), (form.Filter.CustomerID, Find<ucTextboxBrowser>(form, "txtCustomer").Text));
+            OnDialog<frmUserList>(f => { var grid = Find<DataGridView>(f, "dgvUsers"); grid.CurrentCell = grid.Rows[1].Cells[0]; Find<Button>(f, "btnSelect").PerformClick(); });
+            Browse(form, "txtRecordor");
+            Assert.Equal("rec", form.Filter.Recordor);
+            Find<ucTextboxBrowser>(form, "txtAttendant").Text = "接待甲";
             Find<TextBox>(form, "txtProblemName").Text = "漏水";
             Find<ComboBox>(form, "cboBillType").Text = "返厂单";
             Find<ComboBox>(form, "cboStatus").Text = "已派工";
@@ -105,7 +111,7 @@ namespace Enterprise.Tests
             Find<ListBox>(form, "lstModels").SelectedIndex = 1;
             Find<Button>(form, "btnOK").PerformClick();
             var f = form.Filter;
-            Assert.Equal(7UL, f.CustomerID);
+            Assert.Equal(zhang.Id, f.CustomerID);
             Assert.Equal("rec", f.Recordor);
             Assert.Null(f.Technician);
             Assert.Null(f.Prill);
@@ -119,8 +125,8 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { m2.Id }, f.ModelIDs);
 
             Find<Button>(form, "btnClear").PerformClick();
-            Find<TextBox>(form, "txtCustomer").Tag = null;
-            Find<TextBox>(form, "txtRecordor").Tag = null;
+            Find<ucTextboxBrowser>(form, "txtCustomer").Tag = null;
+            Find<ucTextboxBrowser>(form, "txtRecordor").Tag = null;
             Find<Button>(form, "btnOK").PerformClick();
             Assert.Null(f.CustomerID);
             Assert.Equal("", f.Attendant);
@@ -136,7 +142,7 @@ namespace Enterprise.Tests
         public void BatchEditPutsStationAndEngineerOnEveryOrder()
         {
             var s1 = env.Store.Save(new MyService { No = "S1" });
-            var s2 = env.Store.Save(new MyService { No = "S2" });
+            var s2 = env.Store.Save(new MyService { No = "S2", Process = new MyProcess { Name = "二号站" } });
             var s3 = env.Store.Save(new MyService { No = "S3" });
             env.Store.Save(new MyProcess { Name = "一号站", Number = "P1" });
             env.Store.Save(new MyUser { UserId = "li", Name = "李工" });
@@ -161,6 +167,15 @@ namespace Enterprise.Tests
                 Assert.Equal("微信", s.PayType.Name);
             }
             Assert.Null(env.Store.Get<MyService>(s2.Id).Worker);
+            form.Dispose();
+
+            // Only an engineer picked: the station stays as it was.
+            form = new frmServiceBatchEdit(new List<ulong> { s2.Id });
+            form.Show();
+            PickInBrowser<QueryUserBrowser>("li");
+            Browse(form, "ucTxtBtnWorker");
+            Find<Button>(form, "btnOK").PerformClick();
+            Assert.Equal(("二号站", "li"), (env.Store.Get<MyService>(s2.Id).Process.Name, env.Store.Get<MyService>(s2.Id).Worker.UserId));
             form.Dispose();
         }
 
@@ -187,12 +202,16 @@ namespace Enterprise.Tests
             Assert.Equal(("电气", "线路", "短路", "描述", 5m), (saved.BigCategory, saved.Category, saved.Name, saved.Description, saved.DefaultScore));
             form.Dispose();
 
+            saved.DefaultScore = 7.5m;
             var edit = new frmProblemAdd { Original = saved };
             edit.Show();
-            FillProblem(edit, "电气", "开关", "断路");
+            Assert.Equal(("电气", "线路", "短路", "描述", 7.5m), (Find<TextBox>(edit, "txtBigCategory").Text, Find<ComboBox>(edit, "cmbCategory").Text,
+                Find<TextBox>(edit, "txtName").Text, Find<TextBox>(edit, "txtDescription").Text, Find<NumericUpDown>(edit, "numDefaultScore").Value));
+            Find<TextBox>(edit, "txtName").Text = "断路";
             Find<Button>(edit, "btnOK").PerformClick();
             Assert.Equal(DialogResult.OK, edit.DialogResult);
-            Assert.Equal("断路", env.Store.Get<MyProblem>(saved.Id).Name);
+            saved = env.Store.Get<MyProblem>(saved.Id);
+            Assert.Equal(("断路", "描述", 7.5m), (saved.Name, saved.Description, saved.DefaultScore));
             edit.Dispose();
 
             var del = new frmProblemAdd { Data = env.Store.Get<MyProblem>(saved.Id) };

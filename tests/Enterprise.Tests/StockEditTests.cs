@@ -68,6 +68,7 @@ namespace Enterprise.Tests
             ok.PerformClick();
             Assert.Contains("设置的内容不能全部为空", boxes.Last());
             UCTB<MyWarehouse[]>.Instance.FromView(txtGroup, new[] { group, env.Store.Get<MyWarehouse>(1) });
+            Assert.Equal("二组," + env.Store.Get<MyWarehouse>(1).Name, txtGroup.Text);
             ok.PerformClick();
             Assert.Contains("只能选择一个小组", boxes.Last());
             UCTB<MyWarehouse[]>.Instance.FromView(txtGroup, new[] { group });

@@ -60,7 +60,7 @@ namespace Enterprise.Tests
             var a = Stock("A");
             var b = Stock("B");
             Stock("C", RecordStatus.Discard);
-            env.Store.Save(new MyStockDetail { Stock = a, Count = 1 });
+            env.Store.Save(new MyStockDetail { Stock = a, Count = 1, Goods = new MyGoods { GoodsName = "螺丝" } });
             env.Store.Save(new MyStockDetail { Stock = a, Count = 2 });
             var form = new frmRegentInHistory();
             form.Show();
@@ -78,6 +78,9 @@ namespace Enterprise.Tests
             toolbar.Items["btnExport"].PerformClick();
 
             SelectCode(dgv, "A");
+            var lines = Find<DataGridView>(list, "dgvStockDetail");
+            WaitFor(() => lines.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["detailColumn1"].FormattedValue + "/" + r.Cells["detailColumn3"].FormattedValue)
+                .SequenceEqual(new[] { "螺丝/1.0", "/2.0" }));
             Call(list, "dgv_CellMouseDoubleClick", dgv, new DataGridViewCellMouseEventArgs(0, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
             Assert.Equal(a.Id, Application.OpenForms.OfType<Select_Stock>().Single().Stock.Id);
 

@@ -63,17 +63,25 @@ namespace Enterprise.Tests
             return form;
         }
 
+        private static DialogResult Login(string user, string pass)
+        {
+            var login = new frmLogin();
+            login.Show();
+            Find<TextBox>(login, "txtUser").Text = user;
+            Find<TextBox>(login, "txtPass").Text = pass;
+            Find<Button>(login, "btnOK").PerformClick();
+            return login.DialogResult;
+        }
+
         [Fact]
         public void RightChangeIsWhatTheNextLoginAccepts()
         {
-            ClientContent.CurrentUser = env.Store.Get<MyUser>(1);
-            Assert.Equal(DialogResult.OK, ChangePass("", "abc", "abc").DialogResult);
-            var login = new frmLogin();
-            login.Show();
-            Find<TextBox>(login, "txtUser").Text = "admin";
-            Find<TextBox>(login, "txtPass").Text = "abc";
-            Find<Button>(login, "btnOK").PerformClick();
-            Assert.Equal(DialogResult.OK, login.DialogResult);
+            env.Store.Save(new MyUser { UserId = "lisi", Password = "li-44" });
+            Assert.Equal(DialogResult.OK, Login("lisi", "li-44"));
+            Assert.NotEqual(DialogResult.OK, ChangePass("", "abc", "abc").DialogResult);
+            Assert.Equal(DialogResult.OK, ChangePass("li-44", "li-55", "li-55").DialogResult);
+            Assert.Equal(("", "li-55"), (env.Store.Get<MyUser>(1).Password, env.Store.List<MyUser>(u => u.UserId == "lisi").Single().Password));
+            Assert.Equal(DialogResult.OK, Login("lisi", "li-55"));
         }
 
         [Fact]
