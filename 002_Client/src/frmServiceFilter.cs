@@ -74,6 +74,7 @@ namespace Client
 			this.txtDispatcher.Text = "";
 			this.txtRecordor.Text = "";
 			this.txtAttendant.Text = "";
+			this.txtPrill.Tag = this.txtCustomer.Tag = this.txtDispatcher.Tag = this.txtRecordor.Tag = null;
 			this.modelBrowse.Clear();
 			this.modelBrowse.Enabled = true;
 			this.txtProblemName.Text = string.Empty;

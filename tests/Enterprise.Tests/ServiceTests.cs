@@ -125,10 +125,9 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { m2.Id }, f.ModelIDs);
 
             Find<Button>(form, "btnClear").PerformClick();
-            Find<ucTextboxBrowser>(form, "txtCustomer").Tag = null;
-            Find<ucTextboxBrowser>(form, "txtRecordor").Tag = null;
             Find<Button>(form, "btnOK").PerformClick();
             Assert.Null(f.CustomerID);
+            Assert.Null(f.Recordor);
             Assert.Equal("", f.Attendant);
             Assert.Null(f.IsReturnBill);
             Assert.Null(f.Status);
