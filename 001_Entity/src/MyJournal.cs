@@ -77,7 +77,7 @@ namespace Entity
         }
 
         public List<ulong> Tags { get; set; }
-        public List<string> TagNames { get { return this.TagsList.Select(t => t.Name).ToList(); } }
+        public List<string> TagNames { get { return this.TagsList?.Select(t => t.Name).ToList(); } }
         public List<MyTag> TagsList { get; set; }
         #region 账单需求
 

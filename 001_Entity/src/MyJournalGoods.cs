@@ -14,10 +14,10 @@ namespace Entity
         public decimal Count { get; set; }
         public decimal Amount { get; set; }
         /// <summary>
-        /// Both Amount and Count are passed through GetRounding before dividing. Count must be
-        /// non-zero, because decimal division by zero throws DivideByZeroException.
+        /// Both Amount and Count are passed through GetRounding before dividing; a Count that rounds
+        /// to 0 gives a Price of 0.
         /// </summary>
-        public decimal Price { get { return this.Amount.GetRounding()/this.Count.GetRounding(); } }
+        public decimal Price { get { return this.Count.GetRounding() == 0 ? 0 : this.Amount.GetRounding()/this.Count.GetRounding(); } }
         public DateTime CreateTime { get; set; }
     }
 }

@@ -136,10 +136,12 @@ namespace Client
 
                     dalTmp.Close();
 
-                    // The checks only append to listFailed; the row is still parsed and queued
-                    // below.
+                    // The checks only append to listFailed; a row without a goods id is not
+                    // queued, the others are parsed and queued below.
                     CheckGoodsRow(s1, i, n1, n2, n3, n4, n5, listFailed);
-                    CheckUnitRow(s1, i, n14, n15, n13, listFailed);
+                    CheckUnitRow(s14, i, n14, n15, n13, listFailed);
+                    if (string.IsNullOrWhiteSpace(s1))
+                        continue;
 
                     // An empty enable cell means true and an empty sort cell means 0; any other
                     // text goes to bool.Parse or int.Parse, which throw FormatException unless it
@@ -265,7 +267,7 @@ namespace Client
         }
 
         /// <summary>
-        /// Adds a failure with the unit-code message when the passed id is blank, using the same
+        /// Adds a failure with the unit-code message when the passed unit code is blank, using the same
         /// 1-based numbering; whether the unit code exists is checked against myunit in the insert
         /// pass.
         /// </summary>

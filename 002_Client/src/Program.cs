@@ -104,10 +104,13 @@ internal static class Program
 
             Application.ThreadException += new ThreadExceptionEventHandler(delegate(object sender, ThreadExceptionEventArgs e)
             {
+                log.Error(e.Exception);
+                MessageUtil.ShowError(e.Exception.Message);
             });
 
             AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(delegate(object sender, UnhandledExceptionEventArgs e)
             {
+                log.Error(e.ExceptionObject);
             });
             if (LicenseHelper.Instance.LicenseChange())
             {
@@ -124,6 +127,8 @@ internal static class Program
                 if (new Client.frmLogin().ShowDialog() == DialogResult.OK)
                 {
                     Application.Run(new Client.frmMain());
+                    // Keeps the single-instance mutex alive until the program ends.
+                    GC.KeepAlive(m);
                 }
                 Environment.Exit(0);
             }

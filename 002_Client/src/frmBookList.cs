@@ -105,6 +105,7 @@ namespace Client
 			// DoEvents lets pending UI messages run before the modal restore dialog opens.
 			Application.DoEvents();
 			restore.ShowDialog();
+			restore.Dispose();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -112,7 +113,8 @@ namespace Client
 		{
 			// ShowDialog blocks until the add dialog closes, so the reload below sees the newly
 			// written book.
-			new frmBookAdd { BookName = DateTime.Now.ToString("yyyyMMddHHmmss") + ".bak" }.ShowDialog();
+			using (frmBookAdd add = new frmBookAdd { BookName = DateTime.Now.ToString("yyyyMMddHHmmss") + ".bak" })
+				add.ShowDialog();
 			this.LoadBooks(null, null);
 		}
 

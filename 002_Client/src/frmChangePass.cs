@@ -44,9 +44,12 @@ namespace Client
 			{
 				ClientContent.MainDataAgent.users.UpdatePass(ClientContent.CurrentUser, this.txtConfirmPass.Text.Trim());
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
-
+				// The local password goes back to the old one, so it still matches the stored one.
+				LocalConfigHelper.Password = this.txtOldPass.Text.Trim();
+				MessageUtil.ShowError(ex.Message);
+				return;
 			}
 			base.DialogResult = DialogResult.OK;
 			this.Close();

@@ -70,11 +70,12 @@ namespace Client
 				{
 					// Only rows tagged with a MyModel open the detail form, which is given this
 					// form's TimeStart and TimeEnd and the row's model, and shown modally over this form.
-					new frmChartSales { 
+					using (frmChartSales sales = new frmChartSales { 
 						TimeStart = this.TimeStart,
 						TimeEnd = this.TimeEnd,
 						goodsBrowse = { DefaultSelected = new MyGoodsFilter { Code = tag.ModelCode } }
-					}.ShowDialog(this);
+					})
+						sales.ShowDialog(this);
 				}
 			}
 		}

@@ -169,11 +169,12 @@ namespace Client
 				// The new form's goods browser is preset to this row's model code, and the form
 				// keeps the same period.
 				myGoodsFilter.Code = tag.ModelCode;
-				new frmChartSales { 
+				using (frmChartSales sales = new frmChartSales { 
 					TimeStart = this.TimeStart,
 					TimeEnd = this.TimeEnd,
 					goodsBrowse = { DefaultSelected = myGoodsFilter }
-				}.ShowDialog(this);
+				})
+					sales.ShowDialog(this);
 			}
 		}
 

@@ -69,6 +69,7 @@ namespace Client
         public frmCheckAdd(string keyword = "")
         {
             InitializeComponent();
+            this.Keyword = keyword;
         }
 
         public MyGoodsFilter Filter

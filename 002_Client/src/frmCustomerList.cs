@@ -54,6 +54,7 @@ namespace Client
         public frmCustomerList(string keyword = null)
         {
             InitializeComponent();
+            this.Keyword = keyword;
 
             this.btnSearch.Click += (a, b) =>
             {

@@ -81,12 +81,12 @@ namespace Client
 
             this.txtAmount.KeyPress += new KeyPressEventHandler((_sender, _e) =>
             {
-                // Setting Handled drops the key. Keys other than digits and backspace (8) are
-                // dropped, and the check below also drops a dot (46) when the text already holds
+                // Setting Handled drops the key. Keys other than digits, backspace (8) and a dot
+                // (46) are dropped, and the check below drops a dot when the text already holds
                 // one.
                 if (!(char.IsNumber(_e.KeyChar)))//这是允许输入0-9数字
                 {
-                    _e.Handled = !(_e.KeyChar == (char)8);//这是允许输入退格键
+                    _e.Handled = !(_e.KeyChar == (char)8 || _e.KeyChar == (char)46);//这是允许输入退格键
                 }
                 if ((_e.KeyChar == (char)46) && (((TextBox)_sender).Text.IndexOf('.') != -1)) //这是允许输入一个小数点  
                 {

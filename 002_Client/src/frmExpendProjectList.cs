@@ -66,14 +66,17 @@ namespace Client
                                         try
                                         {
                                             // Reloads the tree list and replaces the shared
-                                            // cache's contents in place, keeping the same list
-                                            // instance.
+                                            // cache's contents in place on the UI thread, which
+                                            // reads it, keeping the same list instance.
                                             var _list = DataUtil.getDataOK(new DataAgent.ExpendProject().GetTreeDataList());
-                                            MyDataManager.Instance.ExpendProjectList.Clear();
-                                            _list.DataSource.ForEach(data =>
+                                            _ui.Send(_state =>
                                             {
-                                                MyDataManager.Instance.ExpendProjectList.Add(data);
-                                            });
+                                                MyDataManager.Instance.ExpendProjectList.Clear();
+                                                _list.DataSource.ForEach(data =>
+                                                {
+                                                    MyDataManager.Instance.ExpendProjectList.Add(data);
+                                                });
+                                            }, null);
                                         }
                                         catch (Exception _ex)
                                         {
@@ -164,13 +167,17 @@ namespace Client
                                             }
                                             // After the deletion the whole cache is reloaded from
                                             // the service instead of dropping one entry, so it
-                                            // also reflects any children removed above.
+                                            // also reflects any children removed above; the UI
+                                            // thread, which reads the cache, refills it.
                                             var _list = DataUtil.getDataOK(new DataAgent.ExpendProject().GetTreeDataList());
-                                            MyDataManager.Instance.ExpendProjectList.Clear();
-                                            _list.DataSource.ForEach(data =>
+                                            _ui.Send(_state =>
                                             {
-                                                MyDataManager.Instance.ExpendProjectList.Add(data);
-                                            });
+                                                MyDataManager.Instance.ExpendProjectList.Clear();
+                                                _list.DataSource.ForEach(data =>
+                                                {
+                                                    MyDataManager.Instance.ExpendProjectList.Add(data);
+                                                });
+                                            }, null);
                                             _ui.Post(_state => { this.DbChange(); }, null);
                                         }
                                         catch (Exception _ex)
@@ -411,20 +418,20 @@ namespace Client
         }
 
         /// <summary>
-        /// Looks only under the root titled 费用 and compares each child's Tag to data with reference
-        /// equality, because Tag is typed object. An equal but separate instance is not found, and
-        /// then nothing is selected.
+        /// Looks under the root titled with data's category and compares each child's item to data
+        /// by Id, since the cache may have been reloaded into new instances; with no such child
+        /// nothing is selected.
         /// </summary>
         private void SetNodeSelected(MyExpendProject data)
         {
             if (treeView1.Nodes.Count <= 0) return;
             var _node = treeView1.Nodes[0];
-            while (_node != null && _node.Text != "费用") _node = _node.NextNode;
+            while (_node != null && _node.Text != data?.Cate?.Trim()) _node = _node.NextNode;
             if (_node == null) return;
             var _tnd = _node.FirstNode;
             while (_tnd != null)
             {
-                if (_tnd.Tag == data)
+                if ((_tnd.Tag as MyExpendProject)?.Id == data.Id)
                 {
                     _node.TreeView.SelectedNode = _tnd;
                     break;

@@ -1,8 +1,8 @@
-/*
+﻿/*
  * Shows the units of measure for one goods item. The constructor takes the goods id, and the Load
  * handler fetches that item's units through Common.CommonHelper.GetUnitsByGoodsId. BindUnits then
  * turns the units into a DataTable for the grid. OK closes the window only when some grid cell is
- * selected, while Cancel always closes it.
+ * selected, handing the selected row's unit to OnSelected, while Cancel always closes it.
  */
 using System;
 using System.ComponentModel;
@@ -90,6 +90,11 @@ namespace Client
             if (selectedCells == null || selectedCells.Count == 0)
             {
                 return;
+            }
+            if (this.OnSelected != null)
+            {
+                DataRow row = ((DataRowView)this.dgvUnits.Rows[selectedCells[0].RowIndex].DataBoundItem).Row;
+                this.OnSelected(new Entity.MyGoodsUnit { Id = (ulong)row["Id"], GoodsId = this.goodsId, UnitId = (ulong)row["UnitId"], Unit1 = (string)row["Unit"], Gross = (decimal)row["Gross"], Rate = (decimal)row["Rate"] });
             }
             base.Close();
         }

@@ -137,6 +137,8 @@ namespace Client
             rectangle.Width -= pen.Width;
             rectangle.Height -= pen.Width;
             graphics.DrawRectangle(pen, rectangle.X, rectangle.Y, rectangle.Width, rectangle.Height);
+            pen.Dispose();
+            graphics.Dispose();
         }
 
         protected override void Dispose(bool disposing)

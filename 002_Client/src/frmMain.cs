@@ -26,6 +26,8 @@ namespace Client
         public frmMain()
         {
             InitializeComponent();
+            // A screen swapped out of pnlMain is disposed; one disposing itself is left to finish.
+            this.pnlMain.ControlRemoved += (s, e) => { if (!e.Control.Disposing && !e.Control.IsDisposed) e.Control.Dispose(); };
         }
 
         #region 主菜单显示
@@ -93,8 +95,8 @@ namespace Client
             // of waiting for the next timer tick.
             frmNew.FormClosed += (a, b) => tmrFullscreen_Tick(null, null);
 
-            // Clearing first keeps only one screen in the panel; the previous one is removed, not
-            // closed, so its FormClosed refresh does not run.
+            // Clearing first keeps only one screen in the panel; the previous one is removed and
+            // disposed, not closed, so its FormClosed refresh does not run.
             this.pnlMain.Controls.Clear();
             this.pnlMain.Controls.Add(frmNew);
             frmNew.Show();

@@ -30,6 +30,10 @@ namespace Client
         /// Set to true by printDocument_PrintPage once a page has been drawn.
         /// </summary>
         private bool hasPrint = false;
+        /// <summary>
+        /// The first problem record of the next page; 0 again once the last page is drawn.
+        /// </summary>
+        private int nextProblem = 0;
         public bool HasPrinted
         {
             get
@@ -165,12 +169,14 @@ namespace Client
             x.DrawString(title, font, Brushes.Black, new PointF(70.0f, 30.0f));
             // The underline is 2 units thick and placed 1 unit under the measured text box: for a
             // title 120 wide and 18 high it runs from (70, 49) to (190, 49).
-            x.DrawLine(new Pen(Color.Black, 2.0f), 70, 30 + sixF.Height + 1, 70 + sixF.Width, 30 + sixF.Height + 1);
+            using (Pen pen = new Pen(Color.Black, 2.0f))
+                x.DrawLine(pen, 70, 30 + sixF.Height + 1, 70 + sixF.Width, 30 + sixF.Height + 1);
 
             // Top, Left and Width of this table setting anchor everything drawn from here down.
             var table = this.placement.ReportServiceInfoTable;
             int y = table.Top;
 
+            font.Dispose();
             font = new Font(this.placement.ReportHospitalName.FontFamily, this.placement.ReportHospitalName.FontSize, (FontStyle)this.placement.ReportHospitalName.FontStyle);
             
             SizeF s = x.MeasureString(Service.CreaterShopName, font);
@@ -179,6 +185,7 @@ namespace Client
             // wide, x = 50 + (350 - 100) = 300.
             x.DrawString(Service.CreaterShopName , font, Brushes.Black, new Point((table.Left + ((table.Width / 2 - (int)s.Width / 2))), y));
 
+            font.Dispose();
             font = new Font(this.placement.ReportServiceInfo.FontFamily, this.placement.ReportServiceInfo.FontSize, (FontStyle)this.placement.ReportServiceInfo.FontStyle);
             
             // name, id
@@ -194,10 +201,18 @@ namespace Client
             // labels and col places values 65 units right of the table edge.
             int line = 20, lineX = 5, col = 65;
 
-            // line is never reset between problems, so blocks stack down the same page; a
-            // phone-contact record uses four rows and pushes the next record 80 units lower.
-            foreach (ProblemModel item in Service.Problems)
+            // line is never reset between problems, so blocks stack down the page; a
+            // phone-contact record uses four rows and pushes the next record 80 units lower. A
+            // record that may not fit above the bottom margin (seven rows) starts the next page,
+            // unless it is the page's first.
+            foreach (ProblemModel item in Service.Problems.GetRange(this.nextProblem, Service.Problems.Count - this.nextProblem))
             {
+                if (line > 20 && y + line + 140 > b.MarginBounds.Bottom)
+                {
+                    b.HasMorePages = true;
+                    break;
+                }
+                this.nextProblem++;
                 x.DrawString("[お問い合わせ日・時]", font, Brushes.Black, new Point(table.Left + lineX, y + line));
                 x.DrawString(item.ProblemDateStr, font, Brushes.Black, new Point(table.Left + col, y + line));
                 line = line + 20;
@@ -248,6 +263,9 @@ namespace Client
                 x.DrawString(item.Comment, font, Brushes.Black, new Point(table.Left + col + 25, y + line));
                 line = line + 20;
             }
+            if (!b.HasMorePages)
+                this.nextProblem = 0;
+            font.Dispose();
 
             hasPrint = true;
         }

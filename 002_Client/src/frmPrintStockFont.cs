@@ -148,11 +148,12 @@ namespace Client
 
         /// <summary>
         /// Saving comes first, so the toggles chosen on this screen persist when the form closes,
-        /// before its components are released.
+        /// before its components are released; a form that loaded no setting saves nothing.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            Config.Instance.SavePrintSettingStock(setting);
+            if (disposing && setting != null)
+                Config.Instance.SavePrintSettingStock(setting);
             if (disposing && (components != null))
             {
                 components.Dispose();

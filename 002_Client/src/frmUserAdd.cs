@@ -75,8 +75,10 @@ namespace Client
 				this.User.Status = (!this.chkStatus.Checked) ? RecordStatus.Draft : RecordStatus.Done;
 				ClientContent.MainDataAgent.users.New(this.User);
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageUtil.ShowError(ex.Message);
+				return;
 			}
 			base.DialogResult = DialogResult.OK;
 			this.Close();
@@ -108,7 +110,11 @@ namespace Client
 				{
 					item.Checked = false;
 				}
-				this.GetCheckedRoles(item.Nodes, roles);
+				List<string> children = this.GetCheckedRoles(item.Nodes, roles);
+				foreach (TreeNode child in item.Nodes)
+				{
+					child.Checked = children.Contains(child.Text);
+				}
 			}
         }
 

@@ -26,6 +26,7 @@ namespace Client
         {
             frmRegentInHistory frmrih = new frmRegentInHistory();
             frmrih.ShowDialog();
+            frmrih.Dispose();
         }
     }
 }

@@ -166,6 +166,9 @@ namespace Client {
 
                    #endregion
 
+                   // A control closed meanwhile is neither drawn into nor queried again.
+                   if (this.IsDisposed) return;
+
                    // Compares, by reference, the values this worker queried with against the
                    // fields; a mismatch means a newer call arrived, and this result is dropped.
                    if (warehouse == this.warehouse && goods == this.goods) {

@@ -201,6 +201,8 @@ namespace Client
         {
             Client.ImageCache.Instance.Del(this.pictureBox1.Image);
 
+            if (disposing && components != null)
+                components.Dispose();
             base.Dispose(disposing);
         }
 

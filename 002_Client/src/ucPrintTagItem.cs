@@ -22,8 +22,9 @@ namespace Client
         private System.Windows.Forms.CheckBox chkName;
 
         /// <summary>
-        /// The full constructor sets each Item property once; only ItemValue can be changed from
-        /// outside afterwards.
+        /// The full constructor sets each Item property once and shows name, value, checked and
+        /// read-only in the controls; typing sets ItemValue and the check box ItemIsChecked, and
+        /// only ItemValue can be changed from outside afterwards.
         /// </summary>
         public TagPrintItemType ItemType { get; private set; }
 
@@ -53,6 +54,10 @@ namespace Client
             this.ItemIsChecked = isChecked;
             this.ItemMust = must;
             this.ItemIsShowLine = isShowLine;
+            this.chkName.Text = name;
+            this.chkName.Checked = isChecked;
+            this.txtValue.Text = value;
+            this.txtValue.ReadOnly = isReadOnly;
         }
 
         /// <summary>
@@ -66,7 +71,7 @@ namespace Client
 
         private void chkName_CheckedChanged(object a, EventArgs b)
         {
-
+            this.ItemIsChecked = this.chkName.Checked;
         }
 
         protected override void Dispose(bool disposing)
@@ -94,6 +99,7 @@ namespace Client
             this.txtValue.Size = new System.Drawing.Size(181, 26);
             this.txtValue.TabIndex = 0;
             this.txtValue.Click += new System.EventHandler(this.Control_Click);
+            this.txtValue.TextChanged += delegate { this.ItemValue = this.txtValue.Text; };
             // 
             // chkName
             // 

@@ -299,8 +299,8 @@ namespace Client {
                 }
 
                 // Reached whether or not the filter went stale, so the overlay is hidden in both
-                // cases.
-                this.Invoke(new Action(() => {
+                // cases, unless the control has been disposed meanwhile.
+                if (!this.IsDisposed) this.Invoke(new Action(() => {
 
                     if (ucLoading != null) ucLoading.Display(false);
                 }));
@@ -397,10 +397,12 @@ namespace Client {
         /// </summary>
         private void btnAntiAudit_Click(object sender, EventArgs e) {
 
-            // Acts on the current row, which must be bound to a MyStock with an ID. The status
-            // becomes Reverse, then the list reloads and the same document is selected again.
+            // Acts on the current row, returning quietly when there is none or it is not a MyStock.
+            // The status becomes Reverse, then the list reloads and the same document is selected again.
             var row = (this.dgv.CurrentRow as DataGridViewRow);
+            if (row == null) return;
             var entity = row.DataBoundItem as MyStock;
+            if (entity == null) return;
 
             var svc = new BSStock();
             svc.ChangeStatus(entity.Id, RecordStatus.Reverse);
@@ -415,7 +417,9 @@ namespace Client {
 
             // Reloads the list with the current filter and reselects the current document by ID.
             var row = (this.dgv.CurrentRow as DataGridViewRow);
+            if (row == null) return;
             var entity = row.DataBoundItem as MyStock;
+            if (entity == null) return;
 
             this.bind(this.Filter, entity.Id);
         }
@@ -427,7 +431,9 @@ namespace Client {
             
             // Sets the status to Discard, then reloads and reselects the document by ID.
             var row = (this.dgv.CurrentRow as DataGridViewRow);
+            if (row == null) return;
             var entity = row.DataBoundItem as MyStock;
+            if (entity == null) return;
 
             var svc = new BSStock();
             svc.ChangeStatus(entity.Id, RecordStatus.Discard);

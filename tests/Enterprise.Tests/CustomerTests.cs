@@ -68,6 +68,11 @@ namespace Enterprise.Tests
             WaitFor(() => env.Messages.Last() == "已删除");
             Assert.Empty(env.Store.List<MyCustomer>(c => c.Number == "C22"));
             Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[0].Value == "C22");
+            var keyed = new frmCustomerList("客户2");
+            keyed.Show();
+            Click(keyed, "btnSearch");
+            Assert.Equal(5, Find<DataGridViewSummary>(keyed, "dataGridView1").Rows.Count);
+            keyed.Dispose();
             form.Dispose();
         }
 

@@ -19,6 +19,8 @@ namespace Enterprise.Tests
             var total = new MyTotalModel { IncomeAmount = 300, ExpenseAmount = 200, Count = 2 }.ToDictionary();
             Assert.Equal(100m, total["Profit"]);
             Assert.Equal(2, total["Count"]);
+            var journal = Newtonsoft.Json.JsonConvert.DeserializeObject<MyJournalTotal>("{\"IncomeCount\":2,\"ExpenseCount\":1,\"IncomeAmount\":300,\"ExpenseAmount\":200,\"IncomeWoAmount\":30,\"ExpenseWoAmount\":20}");
+            Assert.Equal((3, 500m, 50m, 450m, 100m), (journal.Count, journal.Amount, journal.WoAmount, journal.UnWoAmount, journal.Profit));
         }
 
         [Fact]
@@ -68,6 +70,15 @@ namespace Enterprise.Tests
             Assert.Equal(10m, parts.UnitPrice);
             Assert.Equal(2.5m, parts.Price);
             Assert.Equal(0m, new MyServiceDetailParts { Amount = 30 }.UnitPrice);
+            Assert.Equal(2.5m, new MyJournalGoods { Amount = 30, Count = 12 }.Price);
+            Assert.Equal(0m, new MyJournalGoods { Amount = 30 }.Price);
+        }
+
+        [Fact]
+        public void JournalWithoutTagsHasNoTagNames()
+        {
+            Assert.Null(new MyJournal().TagNames);
+            Assert.Equal(new[] { "A" }, new MyJournal { TagsList = new System.Collections.Generic.List<MyTag> { new MyTag { Name = "A" } } }.TagNames);
         }
 
         [Fact]

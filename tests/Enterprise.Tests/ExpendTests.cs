@@ -41,6 +41,13 @@ namespace Enterprise.Tests
             MyExpend saved = null;
             var form = ShowAdd("房租", "1200.50");
             form.Saved += v => saved = v;
+            var dot = new KeyPressEventArgs('.');
+            Call(Find<TextBox>(form, "txtAmount"), "OnKeyPress", dot);
+            Assert.True(dot.Handled);
+            Find<TextBox>(form, "txtAmount").Text = "1200";
+            Call(Find<TextBox>(form, "txtAmount"), "OnKeyPress", dot = new KeyPressEventArgs('.'));
+            Assert.False(dot.Handled);
+            Find<TextBox>(form, "txtAmount").Text = "1200.50";
             Find<Button>(form, "btnConfirm").PerformClick();
             var e = Assert.Single(env.Store.List<MyExpend>());
             Assert.Equal(rent.Id, e.Project.Id);
@@ -200,6 +207,13 @@ namespace Enterprise.Tests
             Assert.Equal(rent.Id, Assert.Single(env.Store.List<MyExpendProject>()).Id);
             Assert.Empty(env.Store.List<MyExpend>());
             Assert.Empty(Tree(form).Nodes[1].Nodes);
+
+            // After a delete the node of the grid's first item is selected by its Id under its own root.
+            var lost = Project("赔偿", "品质事故", "3");
+            MyDataManager.Instance.InitExpendProjectList();
+            Call(form, "InitProjectTree");
+            Call(form, "SetNodeSelected", env.Store.Get<MyExpendProject>(lost.Id));
+            Assert.Equal("赔偿", Tree(form).SelectedNode?.Text);
             form.Dispose();
         }
 

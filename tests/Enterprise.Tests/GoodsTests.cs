@@ -57,6 +57,8 @@ namespace Enterprise.Tests
             env.Store.Save(new MyGoodsUnit { GoodsId = 7, Unit1 = "箱", Rate = 12 });
             env.Store.Save(new MyGoodsUnit { GoodsId = 8, Unit1 = "包", Rate = 1 });
             var form = new frmGoodsUnitList(7);
+            MyGoodsUnit chosen = null;
+            form.OnSelected = u => chosen = u;
             form.Show();
             var grid = Find<DataGridView>(form, "dgvUnits");
             Assert.Equal(new[] { "个", "箱" }, Column(grid, 0));
@@ -67,6 +69,7 @@ namespace Enterprise.Tests
             grid.Rows[1].Cells[0].Selected = true;
             Find<Button>(form, "btnOk").PerformClick();
             Assert.False(form.Visible);
+            Assert.Equal(("箱", 12m), (chosen.Unit1, chosen.Rate));
         }
 
         [Fact]

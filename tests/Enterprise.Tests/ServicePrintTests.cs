@@ -148,13 +148,17 @@ namespace Enterprise.Tests
         public void ProblemPreviewPrintsTheHistoryWithTheMaskedPhoneAndItsFonts()
         {
             var service = SupportService();
+            for (int i = 1; i < 20; i++)
+                service.Problems.Add(new ProblemModel { ProblemDateStr = "2026-05-02", ContactMethod = IssueContactMethods.Tel, ContactMethodText = "Tel", Tel = "09012345678", Comment = "N" + i });
             var form = new frmPrintProblemPreview(service);
+            Assert.False(form.HasPrinted);
             form.Show();
             var pdf = PrintedPdf(unique, () => Field<Button>(form, "button1").PerformClick());
             Assert.True(form.HasPrinted);
             var text = PdfText(pdf);
-            foreach (var part in new[] { "ShopName", "Tanaka", unique, "2026-05-01", "090****5678", "Called" })
+            foreach (var part in new[] { "ShopName", "Tanaka", unique, "2026-05-01", "090****5678", "Called", "N19" })
                 Assert.Contains(part, text);
+            Assert.True(text.Count(c => c == '\f') >= 2);
             Assert.DoesNotContain("09012345678", text);
             double big = WordHeight(pdf, "ShopName");
 

@@ -323,6 +323,10 @@ namespace Enterprise.Tests
             Assert.Same(item, clicked);
             Call(Find<CheckBox>(tag, "chkName"), "OnClick", EventArgs.Empty);
             Assert.Same(tag, tagClicked);
+            var full = new ucPrintTagItem(TagPrintItemType.Text, 26, "备注", "好", true, true, false, false);
+            Assert.Equal(("备注", true, "好", true), (Find<CheckBox>(full, "chkName").Text, Find<CheckBox>(full, "chkName").Checked, Find<TextBox>(full, "txtValue").Text, Find<TextBox>(full, "txtValue").ReadOnly));
+            Find<TextBox>(full, "txtValue").Text = "坏";
+            Assert.Equal("坏", full.ItemValue);
             host.Dispose();
         }
     }

@@ -79,11 +79,13 @@ namespace Enterprise.Tests
             var main = ShowMain();
             var panel = Find<Panel>(main, "pnlMain");
             WaitFor(() => Find<Button>(main, "btnGoodsManage").Enabled);
+            Control previous = null;
             foreach (var pair in new[] { ("btnNewOrder", typeof(frmScanOrder)), ("btnDeviceManage", typeof(frmDeviceManager)),
                 ("btnStoreMcanage", typeof(frmStockManager)), ("btnStatisticsData", typeof(frmStatistics)), ("btnSystemSetting", typeof(frmSetting)) })
             {
                 Find<Button>(main, pair.Item1).PerformClick();
-                Assert.IsType(pair.Item2, Assert.Single(panel.Controls.Cast<Control>()));
+                Assert.True(previous?.IsDisposed ?? true);
+                Assert.IsType(pair.Item2, previous = Assert.Single(panel.Controls.Cast<Control>()));
             }
             Find<Button>(main, "btnDeviceManage").PerformClick();
             Assert.Equal("新建服务单", Find<ucMenuItem>(panel, "ucMenuItem12").Title);

@@ -76,6 +76,9 @@ namespace Enterprise.Tests
             toolbar.Items["btnReload"].PerformClick();
             Rows(list, 4);
             toolbar.Items["btnExport"].PerformClick();
+            dgv.CurrentCell = null;
+            dgv.ContextMenuStrip.Items["miAntiAudit"].PerformClick();
+            dgv.ContextMenuStrip.Items["miDiscard"].PerformClick();
 
             SelectCode(dgv, "A");
             var lines = Find<DataGridView>(list, "dgvStockDetail");

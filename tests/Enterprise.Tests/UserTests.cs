@@ -82,6 +82,9 @@ namespace Enterprise.Tests
             Assert.Equal(DialogResult.OK, ChangePass("li-44", "li-55", "li-55").DialogResult);
             Assert.Equal(("", "li-55"), (env.Store.Get<MyUser>(1).Password, env.Store.List<MyUser>(u => u.UserId == "lisi").Single().Password));
             Assert.Equal(DialogResult.OK, Login("lisi", "li-55"));
+            ClientContent.CurrentUser = null;
+            Assert.NotEqual(DialogResult.OK, ChangePass("li-55", "li-66", "li-66").DialogResult);
+            Assert.Equal("li-55", LocalConfigHelper.Password);
         }
 
         [Fact]
