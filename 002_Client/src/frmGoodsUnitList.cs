@@ -1,4 +1,4 @@
-﻿/*
+/*
  * Shows the units of measure for one goods item. The constructor takes the goods id, and the Load
  * handler fetches that item's units through Common.CommonHelper.GetUnitsByGoodsId. BindUnits then
  * turns the units into a DataTable for the grid. OK closes the window only when some grid cell is
