@@ -4,7 +4,7 @@
 set -e
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
-bin=002_Client/bin/Debug/net48
+bin=Client/bin/Debug/net48
 mkdir -p "$bin/Data"
 bash stubs/printer.sh || echo "printer not started"
 mono stubs/AgentServer/bin/Debug/net48/AgentServer.exe 2567 "$bin/Data/Main.db" &
