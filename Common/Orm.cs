@@ -196,13 +196,3 @@ namespace ExtendFormula
     {
     }
 }
-
-namespace HojexsnDFb4Ak9ws3P.H0Y9gKkkfg
-{
-    /// <summary>
-    /// Placeholder: the entity files import this namespace but use nothing from it.
-    /// </summary>
-    internal static class H0Y9gKkkfgPlaceholder
-    {
-    }
-}

@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using Common;
 using Config;
-using HojexsnDFb4Ak9ws3P.H0Y9gKkkfg;
 
 namespace Entity
 {

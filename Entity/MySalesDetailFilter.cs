@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using HojexsnDFb4Ak9ws3P.H0Y9gKkkfg;
 using Common;
 using Config;
 
