@@ -12,7 +12,7 @@ using static Enterprise.Tests.TestEnv;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Issue 9: data books, clearing and checking data, the print test and the remaining menu panels.
+    /// Data books, clearing and checking data, the print test and the remaining menu panels.
     /// </summary>
     public class DataTests : IDisposable
     {
