@@ -14,7 +14,7 @@ namespace Entity
             {
                 // Returns true or null, never false, so a non-walk-in customer leaves the value
                 // unset rather than false.
-                return Id == SANKE_ID ? true as bool? : null as bool?;
+                return Id == SANKE_ID ? true : null;
             }
         }
         public ulong Id { get; set; }
