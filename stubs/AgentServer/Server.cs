@@ -1,5 +1,5 @@
 /*
- * Stand-in for the product's server, which the first commit doesn't hold: a small HttpListener
+ * Stand-in for the product's server: a small HttpListener
  * serving exactly the actions and verbs that the client posts, doing the real work on the shop's
  * database through DataAgent. A request is POST /{action}/{verb} with a JSON body; the reply
  * is an R<T> as JSON.
