@@ -14,7 +14,6 @@ using System.Windows.Forms;
 
 namespace Client
 {
-	// Token: 0x020002E5 RID: 741
 	public partial class frmChartCustomer : Form
 	{
 		private IContainer components;
@@ -59,13 +58,11 @@ namespace Client
 
 		private Label label2;
 
-		// Token: 0x060026A3 RID: 9891 RVA: 0x00701C08 File Offset: 0x006FFE08
 		public frmChartCustomer()
 		{
 			this.InitializeComponent();
 		}
 
-		// Token: 0x060026A4 RID: 9892 RVA: 0x00701C69 File Offset: 0x006FFE69
 		private void frmChartCustomer_Load(object sender, EventArgs e)
 		{
 			// On the 14th of a month, the range runs from the 1st at 00:00:00 to the 14th at
@@ -75,12 +72,10 @@ namespace Client
 			this.CreateGraph(this.dpStartTime.Value, this.dpEndTime.Value);
 		}
 
-		// Token: 0x060026A5 RID: 9893 RVA: 0x00701CA0 File Offset: 0x006FFEA0
 		private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
 		}
 
-		// Token: 0x060026A6 RID: 9894 RVA: 0x00701CA4 File Offset: 0x006FFEA4
 		private void CreateGraph(DateTime start, DateTime end)
 		{
 			// The direct cast needs a selected CustomerCategory. With no selection the cast gives
@@ -89,7 +84,6 @@ namespace Client
 			FrmChartCustomerBP.ucChartCustomerBP(start, end, customerCategoryId, this.dataGridView1);
 		}
 
-		// Token: 0x060026A7 RID: 9895 RVA: 0x00701CD4 File Offset: 0x006FFED4
 		private void btnQuery_Click(object sender, EventArgs e)
 		{
 			// The comparison is strict, so a range whose start equals its end is refused with the
@@ -102,7 +96,6 @@ namespace Client
 			MessageBoxEx.Show("开始时间不能在结束时间之后！");
 		}
 
-		// Token: 0x060026A8 RID: 9896 RVA: 0x00701D14 File Offset: 0x006FFF14
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && this.components != null)
@@ -112,7 +105,6 @@ namespace Client
 			base.Dispose(disposing);
 		}
 
-		// Token: 0x060026A9 RID: 9897 RVA: 0x00701D38 File Offset: 0x006FFF38
 		private void InitializeComponent()
 		{
 			this.components = new Container();

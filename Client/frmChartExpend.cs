@@ -15,7 +15,6 @@ using System.Windows.Forms;
 
 namespace Client
 {
-	// Token: 0x020002EC RID: 748
 	public partial class frmChartExpend : Form
 	{
 		private IContainer components;
@@ -46,13 +45,11 @@ namespace Client
 
 		private Label label2;
 
-		// Token: 0x060026F9 RID: 9977 RVA: 0x0070440C File Offset: 0x0070260C
 		public frmChartExpend()
 		{
 			this.InitializeComponent();
 		}
 
-		// Token: 0x060026FA RID: 9978 RVA: 0x0070446D File Offset: 0x0070266D
 		private void frmChartExpend_Load(object sender, EventArgs e)
 		{
 			this.dpStartTime.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
@@ -63,12 +60,10 @@ namespace Client
 			this.CreateGraph(this.dpStartTime.Value, this.dpEndTime.Value);
 		}
 
-		// Token: 0x060026FB RID: 9979 RVA: 0x007044B8 File Offset: 0x007026B8
 		private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
 		}
 
-		// Token: 0x060026FC RID: 9980 RVA: 0x007044BC File Offset: 0x007026BC
 		private void CreateGraph(DateTime start, DateTime end)
 		{
 			// Items in cbExpendType must be ExpendCategory objects, or the direct cast throws
@@ -77,7 +72,6 @@ namespace Client
 			FrmChartExpendBP.ucChartExpendBP(start, end, expendCategoryId, this.dataGridView1);
 		}
 
-		// Token: 0x060026FD RID: 9981 RVA: 0x007044F0 File Offset: 0x007026F0
 		private void btnQuery_Click(object sender, EventArgs e)
 		{
 			// Equal start and end values fail this strict test and get the same message as a
@@ -90,7 +84,6 @@ namespace Client
 			MessageBoxEx.Show("开始时间不能在结束时间之后！");
 		}
 
-		// Token: 0x060026FE RID: 9982 RVA: 0x00704530 File Offset: 0x00702730
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && this.components != null)
@@ -100,7 +93,6 @@ namespace Client
 			base.Dispose(disposing);
 		}
 
-		// Token: 0x060026FF RID: 9983 RVA: 0x00704554 File Offset: 0x00702754
 		private void InitializeComponent()
 		{
 			this.components = new Container();

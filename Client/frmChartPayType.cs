@@ -14,7 +14,6 @@ using System.Windows.Forms;
 
 namespace Client
 {
-	// Token: 0x020002F3 RID: 755
 	public partial class frmChartPayType : Form
 	{
 		private IContainer components;
@@ -63,13 +62,11 @@ namespace Client
 
 		private DataGridViewTextBoxColumn Column13;
 
-		// Token: 0x06002748 RID: 10056 RVA: 0x00706B6C File Offset: 0x00704D6C
 		public frmChartPayType()
 		{
 			this.InitializeComponent();
 		}
 
-		// Token: 0x06002749 RID: 10057 RVA: 0x00706BCD File Offset: 0x00704DCD
 		private void frmChartCapital_Load(object sender, EventArgs e)
 		{
 			// The start is midnight on the 1st of the current month. On the 1st itself, the range
@@ -82,12 +79,10 @@ namespace Client
 			this.CreateGraph(this.dpStartTime.Value, this.dpEndTime.Value);
 		}
 
-		// Token: 0x0600274A RID: 10058 RVA: 0x00706C18 File Offset: 0x00704E18
 		private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
 		}
 
-		// Token: 0x0600274B RID: 10059 RVA: 0x00706C1C File Offset: 0x00704E1C
 		private void CreateGraph(DateTime start, DateTime end)
 		{
 			// Every item in cbPayType must be a MyPayType, or the direct cast throws
@@ -96,7 +91,6 @@ namespace Client
 			FrmChartPayTypeBP.ucChartPayTypeBP(start, end, payId, this.dataGridView1);
 		}
 
-		// Token: 0x0600274C RID: 10060 RVA: 0x00706C50 File Offset: 0x00704E50
 		private void btnQuery_Click(object sender, EventArgs e)
 		{
 			// The check is strict, so a start equal to the end is rejected along with a start that
@@ -109,7 +103,6 @@ namespace Client
 			MessageBoxEx.Show("开始时间不能在结束时间之后！");
 		}
 
-		// Token: 0x0600274D RID: 10061 RVA: 0x00706C90 File Offset: 0x00704E90
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && this.components != null)
@@ -119,7 +112,6 @@ namespace Client
 			base.Dispose(disposing);
 		}
 
-		// Token: 0x0600274E RID: 10062 RVA: 0x00706CB4 File Offset: 0x00704EB4
 		private void InitializeComponent()
 		{
 			this.components = new Container();

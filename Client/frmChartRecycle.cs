@@ -14,7 +14,6 @@ using System.Windows.Forms;
 
 namespace Client
 {
-	// Token: 0x020002EE RID: 750
 	public partial class frmChartRecycle : Form
 	{
 		private IContainer components;
@@ -49,13 +48,11 @@ namespace Client
 
 		private Label label2;
 
-		// Token: 0x06002704 RID: 9988 RVA: 0x007046E4 File Offset: 0x007028E4
 		public frmChartRecycle()
 		{
 			this.InitializeComponent();
 		}
 
-		// Token: 0x06002705 RID: 9989 RVA: 0x00704745 File Offset: 0x00702945
 		private void frmChartRecycle_Load(object sender, EventArgs e)
 		{
 			this.dpStartTime.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
@@ -66,12 +63,10 @@ namespace Client
 			this.CreateGraph(this.dpStartTime.Value, this.dpEndTime.Value);
 		}
 
-		// Token: 0x06002706 RID: 9990 RVA: 0x00704790 File Offset: 0x00702990
 		private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
 		}
 
-		// Token: 0x06002707 RID: 9991 RVA: 0x00704794 File Offset: 0x00702994
 		private void CreateGraph(DateTime start, DateTime end)
 		{
 			// The items in cbRequireType are cast to ExpendCategory, so the box must hold objects
@@ -80,7 +75,6 @@ namespace Client
 			FrmChartRecycleBP.ucChartRecycleBP(start, end, expendId, this.dataGridView1);
 		}
 
-		// Token: 0x06002708 RID: 9992 RVA: 0x007047C8 File Offset: 0x007029C8
 		private void btnQuery_Click(object sender, EventArgs e)
 		{
 			// The test is strict, so a range whose start equals its end is also rejected and no
@@ -93,7 +87,6 @@ namespace Client
 			MessageBoxEx.Show("开始时间不能在结束时间之后！");
 		}
 
-		// Token: 0x06002709 RID: 9993 RVA: 0x00704808 File Offset: 0x00702A08
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && this.components != null)
@@ -103,7 +96,6 @@ namespace Client
 			base.Dispose(disposing);
 		}
 
-		// Token: 0x0600270A RID: 9994 RVA: 0x0070482C File Offset: 0x00702A2C
 		private void InitializeComponent()
 		{
 			this.components = new Container();
