@@ -12,7 +12,6 @@ namespace Client
 	using System;
 	using System.ComponentModel;
 	using System.IO;
-	using System.Runtime.CompilerServices;
 	using System.Threading;
 	using System.Windows.Forms;
 
@@ -29,7 +28,6 @@ namespace Client
 		public string BookName;
 		private Button btnCancel;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public frmBookAdd()
 		{
 			this.InitializeComponent();
@@ -38,20 +36,17 @@ namespace Client
 			this.chkServiceBook.CheckedChanged += new EventHandler(this.chkServiceBook_CheckedChanged);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void chkServiceBook_CheckedChanged(object sender, EventArgs e)
 		{
 			// The text is rebuilt on every toggle so it shows the current BookName.
 			this.chkServiceBook.Text = string.Format("为本次同步创建{0}服务质保单", this.BookName);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnCancel_Click(object sender, EventArgs e)
 		{
 			base.Close();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnOK_Click(object sender, EventArgs e)
 		{
 			bool isCreateServiceProblem = this.chkServiceBook.Checked;
@@ -180,7 +175,6 @@ namespace Client
 			thread.Start();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && (this.components != null))

@@ -11,7 +11,6 @@ namespace Client
 	using System.Collections.Generic;
 	using System.ComponentModel;
 	using System.IO;
-	using System.Runtime.CompilerServices;
 	using System.Windows.Forms;
 
 	public partial class frmBookList : Form
@@ -27,7 +26,6 @@ namespace Client
 		private ToolStripButton btnDelete;
 		private ToolStripDropDownButton btnMore;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public frmBookList()
 		{
 			this.InitializeComponent();
@@ -40,7 +38,6 @@ namespace Client
 			this.InitEvents();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void LoadBooks(object sender, EventArgs e)
 		{
 			// The folder comes from Module.Main.Setting; when it does not exist, the list is left
@@ -75,13 +72,11 @@ namespace Client
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitEvents()
 		{
 			this.lvBooks.MouseUp += new MouseEventHandler(this.lvBooks_MouseUp);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnShow_Click(object sender, EventArgs e)
 		{
 			if (this.lvBooks.SelectedItems.Count == 0)
@@ -91,7 +86,6 @@ namespace Client
 			MessageBox.Show(this.lvBooks.SelectedItems[0].Text, "&", MessageBoxButtons.YesNoCancel);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnRestore_Click(object sender, EventArgs e)
 		{
 			if (this.lvBooks.SelectedItems.Count == 0)
@@ -108,7 +102,6 @@ namespace Client
 			restore.Dispose();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnAdd_Click(object sender, EventArgs e)
 		{
 			// ShowDialog blocks until the add dialog closes, so the reload below sees the newly
@@ -118,7 +111,6 @@ namespace Client
 			this.LoadBooks(null, null);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void lvBooks_MouseUp(object sender, EventArgs e)
 		{
 			if (this.lvBooks.SelectedItems.Count == 0)
@@ -129,7 +121,6 @@ namespace Client
 			this.lvBooks.SelectedItems[0].BeginEdit();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnDelete_Click(object sender, EventArgs e)
 		{
 			if (this.lvBooks.SelectedItems.Count == 0)
@@ -143,7 +134,6 @@ namespace Client
 			this.LoadBooks(null, null);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void lvBooks_AfterLabelEdit(object sender, LabelEditEventArgs e)
 		{
 			// An empty or null label, as when editing is cancelled, keeps the old name.
@@ -170,7 +160,6 @@ namespace Client
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && (this.components != null))
@@ -180,7 +169,6 @@ namespace Client
 			base.Dispose(disposing);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void EnableEdit()
 		{
 			this.toolStrip.Visible = false;

@@ -14,7 +14,6 @@ namespace Client
 	using System;
 	using System.ComponentModel;
 	using System.Data;
-	using System.Runtime.CompilerServices;
 	using System.Windows.Forms;
 	using ILog = log4net.ILog;
 
@@ -45,7 +44,6 @@ namespace Client
 
 		public DateTime TimeEnd { get; set; }
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public frmChartModel()
 		{
 			this.InitializeComponent();
@@ -59,7 +57,6 @@ namespace Client
 			this.InitQuery(this.btnQuery, null);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void dgvModels_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
 			// A negative RowIndex is the header row, so double-clicks on the header are ignored.
@@ -80,7 +77,6 @@ namespace Client
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void LoadModels(DateTime start, DateTime end)
 		{
 			base.Cursor = Cursors.WaitCursor;
@@ -152,7 +148,6 @@ namespace Client
 			base.Cursor = Cursors.Default;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnQuery_Click(object sender, EventArgs e)
 		{
 			Module.Main.CurrentMonth = this.cboMonth.Text;
@@ -190,7 +185,6 @@ namespace Client
 			this.Text = "商品波段图" + this.TimeStart.ToString("  -  yyyy-MM-dd") + " ~ " + this.TimeEnd.ToString("yyyy-MM-dd");
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitQuery(object sender, EventArgs e)
 		{
 			this.FillMonths();
@@ -228,7 +222,6 @@ namespace Client
 			this.Text = "商品波段图" + this.TimeStart.ToString("  -  yyyy-MM-dd") + " ~ " + this.TimeEnd.ToString("yyyy-MM-dd");
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && (this.components != null))
@@ -238,7 +231,6 @@ namespace Client
 			base.Dispose(disposing);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void FillMonths()
 		{
 			// Only InitQuery calls this. Indices 13 to 15 (本月, 一周, 一月) must keep their order because
@@ -248,14 +240,12 @@ namespace Client
 			this.cboMonth.SelectedIndex = 1;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void RefreshQuery(object sender, EventArgs e)
 		{
 			// PerformClick runs btnQuery_Click, so committing a new month reloads the grid.
 			this.btnQuery.PerformClick();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void cboMonth_SelectionChangeCommitted(object sender, EventArgs e)
 		{
 			this.btnQuery.PerformClick();

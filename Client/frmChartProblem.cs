@@ -14,7 +14,6 @@ namespace Client
 	using System.ComponentModel;
 	using System.Data;
 	using System.Linq;
-	using System.Runtime.CompilerServices;
 	using System.Windows.Forms;
 	using ILog = log4net.ILog;
 
@@ -33,7 +32,6 @@ namespace Client
 		private DataGridViewTextBoxColumn colSalesVolume;
 		private DataGridViewTextBoxColumn colSalesNetvalue;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public frmChartProblem()
 		{
 			this.InitializeComponent();
@@ -48,7 +46,6 @@ namespace Client
 			this.btnQuery_Click(this.btnQuery, null);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void dgvProblems_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
 			if (e.RowIndex >= 0)
@@ -62,7 +59,6 @@ namespace Client
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void LoadProblems(DateTime start, DateTime end)
 		{
 			this.Cursor = Cursors.WaitCursor;
@@ -134,13 +130,11 @@ namespace Client
 			this.Cursor = Cursors.Default;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void RefreshQuery(object sender, EventArgs e)
 		{
 			this.btnQuery_Click(this.btnQuery, null);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && (this.components != null))
@@ -150,20 +144,17 @@ namespace Client
 			base.Dispose(disposing);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitType()
 		{
 			this.cboType.SelectedIndex = 0;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnQuery_Click(object sender, EventArgs e)
 		{
 			// The range always ends at server time and starts one year earlier.
 			this.LoadProblems(Module.Main.ServerTime.AddYears(-1), Module.Main.ServerTime);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void cboType_SelectionChangeCommitted(object sender, EventArgs e)
 		{
 			this.btnQuery_Click(this.btnQuery, null);
