@@ -7,31 +7,24 @@ namespace Client
 	using Entity;
 	using System.Collections;
 	using System.Collections.Generic;
-	using System.Runtime.CompilerServices;
 	
 	public class MyPrintServiceModel
 	{
 		public ulong Id
 		{
-			[CompilerGenerated]
 			get;
-			[CompilerGenerated]
 			set;
 		}
 		
 		public MyStore Store
 		{
-			[CompilerGenerated]
 			get;
-			[CompilerGenerated]
 			set;
 		}
 		
 		public string No
 		{
-			[CompilerGenerated]
 			get;
-			[CompilerGenerated]
 			set;
 		}
 		
@@ -41,65 +34,49 @@ namespace Client
 		/// </summary>
 		public string CreateTime
 		{
-			[CompilerGenerated]
 			get;
-			[CompilerGenerated]
 			set;
 		}
 		
 		public string CustomerName
 		{
-			[CompilerGenerated]
 			get;
-			[CompilerGenerated]
 			set;
 		}
 		
 		public string CustomerPhone
 		{
-			[CompilerGenerated]
 			get;
-			[CompilerGenerated]
 			set;
 		}
 		
 		public string Model
 		{
-			[CompilerGenerated]
 			get;
-			[CompilerGenerated]
 			set;
 		}
 		
 		public string ModelRemark
 		{
-			[CompilerGenerated]
 			get;
-			[CompilerGenerated]
 			set;
 		}
 		
 		public string SN
 		{
-			[CompilerGenerated]
 			get;
-			[CompilerGenerated]
 			set;
 		}
 		
 		public string TargetTime
 		{
-			[CompilerGenerated]
 			get;
-			[CompilerGenerated]
 			set;
 		}
 		
 		public string Remark
 		{
-			[CompilerGenerated]
 			get;
-			[CompilerGenerated]
 			set;
 		}
 		
@@ -109,17 +86,13 @@ namespace Client
 		/// </summary>
 		public List<DictionaryEntry> Problem
 		{
-			[CompilerGenerated]
 			get;
-			[CompilerGenerated]
 			set;
 		}
 		
 		public List<DictionaryEntry> Parts
 		{
-			[CompilerGenerated]
 			get;
-			[CompilerGenerated]
 			set;
 		}
 		
@@ -129,17 +102,13 @@ namespace Client
 		/// </summary>
 		public List<MyServiceDetailProblem> DetailsProblem
 		{
-			[CompilerGenerated]
 			get;
-			[CompilerGenerated]
 			set;
 		}
 		
 		public List<MyServiceDetailParts> DetailsParts
 		{
-			[CompilerGenerated]
 			get;
-			[CompilerGenerated]
 			set;
 		}
 		
@@ -148,25 +117,19 @@ namespace Client
 		/// </summary>
 		public decimal Amount
 		{
-			[CompilerGenerated]
 			get;
-			[CompilerGenerated]
 			set;
 		}
 		
 		public decimal FreeAmount
 		{
-			[CompilerGenerated]
 			get;
-			[CompilerGenerated]
 			set;
 		}
 		
 		public string User
 		{
-			[CompilerGenerated]
 			get;
-			[CompilerGenerated]
 			set;
 		}
 	}
