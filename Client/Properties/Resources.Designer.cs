@@ -133,12 +133,12 @@ public class Resources
     public static Bitmap status_Draft => (Bitmap)ResourceManager.GetObject("status_Draft", Culture);
 
     /// <summary>
-    ///   Blank placeholder: the first commit holds no image for it.
+    ///   Blank placeholder image.
     /// </summary>
     public static Bitmap KEY__dark_ => new Bitmap(24, 24);
 
     /// <summary>
-    ///   Blank placeholder: the first commit holds no icon for it.
+    ///   Blank placeholder icon.
     /// </summary>
     public static Icon MAIN => Icon.FromHandle(new Bitmap(16, 16).GetHicon());
 }
