@@ -54,12 +54,11 @@ namespace Client
 
 		private void pnl7_MouseDown(object sender, MouseEventArgs e)
 		{
-			// Capture is released first so that the system move loop can take over the mouse. 274
-			// is WM_SYSCOMMAND, and wParam 61458 is SC_MOVE plus HTCAPTION (61456 + 2).
+			// Capture is released first so that the system move loop can take over the mouse.
 			try
 			{
 				ReleaseCapture();
-				SendMessage(this.Handle, 274, 61458, 0);
+				SendMessage(this.Handle, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);
 			}
 			catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
 			{
