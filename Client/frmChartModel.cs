@@ -98,48 +98,48 @@ namespace Client
 			// price and subtracted from turnover.
 			foreach (DataRow row in table.Rows)
 			{
-				bool? nullable;
+				bool? childFlag;
 				if (row[1] == DBNull.Value)
 				{
-					nullable = null;
+					childFlag = null;
 				}
 				else
 				{
-					nullable = new bool?((bool) row[1]);
+					childFlag = new bool?((bool) row[1]);
 				}
 				MyGoodsFilter myGoodsFilter = new MyGoodsFilter();
-				myGoodsFilter.IsChild = nullable;
+				myGoodsFilter.IsChild = childFlag;
 				myGoodsFilter.Code = row[5] as string;
 				// The model code and name shown in the first two columns come from CacheManager,
 				// keyed on the row's code and child flag, not from the table.
 				MyModel model = this.CacheManager<MyModel>(myGoodsFilter);
 				DataGridViewRow gridRow = new DataGridViewRow();
-				DataGridViewTextBoxCell cell = new DataGridViewTextBoxCell();
-				cell.Value = model.ModelCode;
-				gridRow.Cells.Add(cell);
-				DataGridViewTextBoxCell cell2 = new DataGridViewTextBoxCell();
-				cell2.Value = model.Name;
-				gridRow.Cells.Add(cell2);
-				DataGridViewTextBoxCell cell3 = new DataGridViewTextBoxCell();
-				double num = Module.ToDouble(row[4]);
-				cell3.Value = num.ToString("N0");
-				gridRow.Cells.Add(cell3);
-				DataGridViewTextBoxCell cell4 = new DataGridViewTextBoxCell();
-				cell4.Value = row[2];
-				gridRow.Cells.Add(cell4);
-				DataGridViewTextBoxCell cell5 = new DataGridViewTextBoxCell();
+				DataGridViewTextBoxCell codeCell = new DataGridViewTextBoxCell();
+				codeCell.Value = model.ModelCode;
+				gridRow.Cells.Add(codeCell);
+				DataGridViewTextBoxCell nameCell = new DataGridViewTextBoxCell();
+				nameCell.Value = model.Name;
+				gridRow.Cells.Add(nameCell);
+				DataGridViewTextBoxCell volumeCell = new DataGridViewTextBoxCell();
+				double volume = Module.ToDouble(row[4]);
+				volumeCell.Value = volume.ToString("N0");
+				gridRow.Cells.Add(volumeCell);
+				DataGridViewTextBoxCell priceCell = new DataGridViewTextBoxCell();
+				priceCell.Value = row[2];
+				gridRow.Cells.Add(priceCell);
+				DataGridViewTextBoxCell amountCell = new DataGridViewTextBoxCell();
 				// Amount is volume times price, with CurrentPoint decimals: volume 10 and price 25
 				// with CurrentPoint 2 give "250.00".
-				cell5.Value = (num * Module.ToDouble(row[2])).ToString("F" + Module.Main.CurrentPoint.ToString());
-				gridRow.Cells.Add(cell5);
-				DataGridViewTextBoxCell cell6 = new DataGridViewTextBoxCell();
+				amountCell.Value = (volume * Module.ToDouble(row[2])).ToString("F" + Module.Main.CurrentPoint.ToString());
+				gridRow.Cells.Add(amountCell);
+				DataGridViewTextBoxCell profitCell = new DataGridViewTextBoxCell();
 				// Profit is turnover minus column 0 times price: turnover 300, column 0 of 8 and
 				// price 25 give 300 - 200 = 100.
-				cell6.Value = (Module.ToDouble(row[3]) - (Module.ToDouble(row[0]) * Module.ToDouble(row[2]))).ToString("F" + Module.Main.CurrentPoint.ToString());
-				gridRow.Cells.Add(cell6);
-				DataGridViewTextBoxCell cell7 = new DataGridViewTextBoxCell();
-				cell7.Value = Module.ToDouble(row[3]).ToString("F" + Module.Main.CurrentPoint.ToString());
-				gridRow.Cells.Add(cell7);
+				profitCell.Value = (Module.ToDouble(row[3]) - (Module.ToDouble(row[0]) * Module.ToDouble(row[2]))).ToString("F" + Module.Main.CurrentPoint.ToString());
+				gridRow.Cells.Add(profitCell);
+				DataGridViewTextBoxCell turnoverCell = new DataGridViewTextBoxCell();
+				turnoverCell.Value = Module.ToDouble(row[3]).ToString("F" + Module.Main.CurrentPoint.ToString());
+				gridRow.Cells.Add(turnoverCell);
 				// The tag is what the double-click handler checks to know that the row holds a
 				// model.
 				gridRow.Tag = model;
@@ -167,7 +167,7 @@ namespace Client
 			{
 				// Subtracting Day - 1 days from midnight lands on the first of the month: on day 17 it
 				// steps back 16 days.
-				this.LoadModels(Module.Main.ServerTime.Date.AddDays((double) -Module.Main.ServerTime.Day + 1.0), Module.Main.ServerTime);
+				this.LoadModels(Module.Main.ServerTime.Date.AddDays(-Module.Main.ServerTime.Day + 1.0), Module.Main.ServerTime);
 			}
 			else if (Module.Main.IndexMonth == 14)
 			{
@@ -198,7 +198,7 @@ namespace Client
 			}
 			else if (Module.Main.IndexMonth == 13)
 			{
-				this.TimeStart = Module.Main.ServerTime.Date.AddDays((double) -Module.Main.ServerTime.Day + 1.0);
+				this.TimeStart = Module.Main.ServerTime.Date.AddDays(-Module.Main.ServerTime.Day + 1.0);
 				this.TimeEnd = Module.Main.ServerTime;
 			}
 			else if (Module.Main.IndexMonth == 14)

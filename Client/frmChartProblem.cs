@@ -69,16 +69,16 @@ namespace Client
 				Start = start,
 				End = end
 			};
-			string str = this.cboType.Text;
+			string typeText = this.cboType.Text;
 			// Combo text maps to the filter type: 商品 gives Good, 厂商 gives Brand, 商品类型 gives Type,
 			// and any other text gives Stock. Null text leaves the filter type at its default.
-			if (str != null)
+			if (typeText != null)
 			{
-				if (!(str == "商品"))
+				if (!(typeText == "商品"))
 				{
-					if (str != "厂商")
+					if (typeText != "厂商")
 					{
-						if (str != "商品类型")
+						if (typeText != "商品类型")
 						{
 							filter.Type = ProblemType.Stock;
 						}
@@ -111,18 +111,18 @@ namespace Client
 				if (Enumerable.Where<MyProblem>(problem.Lines, predicate).ToArray<MyProblem>().Length != 0)
 				{
 					DataGridViewRow row = new DataGridViewRow();
-					DataGridViewTextBoxCell cell = new DataGridViewTextBoxCell();
-					cell.Value = problem.Name;
-					row.Cells.Add(cell);
-					DataGridViewTextBoxCell cell2 = new DataGridViewTextBoxCell();
-					cell2.Value = problem.EventNumber;
-					row.Cells.Add(cell2);
-					DataGridViewTextBoxCell cell3 = new DataGridViewTextBoxCell();
-					cell3.Value = problem.SalesVolume;
-					row.Cells.Add(cell3);
-					DataGridViewTextBoxCell cell4 = new DataGridViewTextBoxCell();
-					cell4.Value = problem.SalesNetvalue;
-					row.Cells.Add(cell4);
+					DataGridViewTextBoxCell nameCell = new DataGridViewTextBoxCell();
+					nameCell.Value = problem.Name;
+					row.Cells.Add(nameCell);
+					DataGridViewTextBoxCell eventNumberCell = new DataGridViewTextBoxCell();
+					eventNumberCell.Value = problem.EventNumber;
+					row.Cells.Add(eventNumberCell);
+					DataGridViewTextBoxCell salesVolumeCell = new DataGridViewTextBoxCell();
+					salesVolumeCell.Value = problem.SalesVolume;
+					row.Cells.Add(salesVolumeCell);
+					DataGridViewTextBoxCell salesNetvalueCell = new DataGridViewTextBoxCell();
+					salesNetvalueCell.Value = problem.SalesNetvalue;
+					row.Cells.Add(salesNetvalueCell);
 					row.Tag = problem;
 					this.dgvProblems.Rows.Add(row);
 				}
