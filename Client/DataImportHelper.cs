@@ -271,12 +271,12 @@ namespace Client
         /// 1-based numbering; whether the unit code exists is checked against myunit in the insert
         /// pass.
         /// </summary>
-        private static void CheckUnitRow(string goodId, int rowIndex, int unitCodeColumn, int unitNameColumn, int descColumn, List<MyFailedInfo> failedList)
+        private static void CheckUnitRow(string unitCode, int rowIndex, int unitCodeColumn, int unitNameColumn, int descColumn, List<MyFailedInfo> failedList)
         {
-            if (string.IsNullOrWhiteSpace(goodId))
+            if (string.IsNullOrWhiteSpace(unitCode))
                 failedList.Add(new MyFailedInfo()
                 {
-                    Id = goodId,
+                    Id = unitCode,
                     Reason = string.Format(@"第{0}行的基本单位编码为空, 导入失败", rowIndex + 1)
                 });
         }
