@@ -175,11 +175,11 @@ namespace Client
         /// A row per goods item taken back, of the type (goods category; all for 0): spec, unit,
         /// times, quantity and amount.
         /// </summary>
-        public static void ucChartRecycleBP(DateTime start, DateTime end, long expendId, DataGridViewSummary grid)
+        public static void ucChartRecycleBP(DateTime start, DateTime end, long recycleTypeId, DataGridViewSummary grid)
         {
-            var type = ChartLists.RecycleTypes().FirstOrDefault(t => t.ExpendCategoryId == expendId);
+            var type = ChartLists.RecycleTypes().FirstOrDefault(t => t.ExpendCategoryId == recycleTypeId);
             var lines = ChartLists.Recycles(start, end).SelectMany(r => r.Details ?? new List<MyRecycleDetail>())
-                .Where(l => l.Goods != null && (expendId == 0 || (type != null && l.Goods.Xplx == type.Name)));
+                .Where(l => l.Goods != null && (recycleTypeId == 0 || (type != null && l.Goods.Xplx == type.Name)));
             grid.Rows.Clear();
             foreach (var g in lines.GroupBy(l => l.Goods.Id))
             {

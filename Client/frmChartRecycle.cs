@@ -71,8 +71,8 @@ namespace Client
 		{
 			// The items in cbRequireType are cast to ExpendCategory, so the box must hold objects
 			// of that type or the cast throws InvalidCastException.
-			long expendId = ((ExpendCategory)this.cbRequireType.SelectedItem).ExpendCategoryId;
-			FrmChartRecycleBP.ucChartRecycleBP(start, end, expendId, this.dataGridView1);
+			long recycleTypeId = ((ExpendCategory)this.cbRequireType.SelectedItem).ExpendCategoryId;
+			FrmChartRecycleBP.ucChartRecycleBP(start, end, recycleTypeId, this.dataGridView1);
 		}
 
 		private void btnQuery_Click(object sender, EventArgs e)
