@@ -14,7 +14,6 @@ using System.Windows.Forms;
 
 namespace Client
 {
-	// Token: 0x020002F0 RID: 752
 	public partial class frmChartSupplier : Form
 	{
 		private IContainer components;
@@ -45,28 +44,17 @@ namespace Client
 
 		private Label label2;
 
-		// Token: 0x17000C05 RID: 3077
-		// (get) Token: 0x0600271F RID: 10015 RVA: 0x00705880 File Offset: 0x00703A80
-		// (set) Token: 0x06002720 RID: 10016 RVA: 0x00705883 File Offset: 0x00703A83
 		public DateTime TimeStart { get; set; }
 
-		// Token: 0x17000C06 RID: 3078
-		// (get) Token: 0x06002721 RID: 10017 RVA: 0x0070588B File Offset: 0x00703A8B
-		// (set) Token: 0x06002722 RID: 10018 RVA: 0x0070588E File Offset: 0x00703A8E
 		public DateTime TimeEnd { get; set; }
 
-		// Token: 0x17000C07 RID: 3079
-		// (get) Token: 0x06002723 RID: 10019 RVA: 0x00705896 File Offset: 0x00703A96
-		// (set) Token: 0x06002724 RID: 10020 RVA: 0x00705899 File Offset: 0x00703A99
 		public MyStore Store { get; set; }
 
-		// Token: 0x06002725 RID: 10021 RVA: 0x007058A4 File Offset: 0x00703AA4
 		public frmChartSupplier()
 		{
 			this.InitializeComponent();
 		}
 
-		// Token: 0x06002726 RID: 10022 RVA: 0x00705914 File Offset: 0x00703B14
 		private void frmChartSupplier_Load(object sender, EventArgs e)
 		{
 			this.dpStartTime.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
@@ -76,12 +64,10 @@ namespace Client
 			this.CreateGraph(this.dpStartTime.Value, this.dpEndTime.Value);
 		}
 
-		// Token: 0x06002727 RID: 10023 RVA: 0x00705963 File Offset: 0x00703B63
 		private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
 		}
 
-		// Token: 0x06002729 RID: 10025 RVA: 0x00705A08 File Offset: 0x00703C08
 		private void CreateGraph(DateTime start, DateTime end)
 		{
 			// The as operator gives null both when nothing is selected and when the item is not a
@@ -103,7 +89,6 @@ namespace Client
 			FrmChartSupplierBP.ucChartSupplierBP(exportReceipt.GetSupplierGoodsSalesSummaryTop10(start, end, store.Id), this.dataGridView1);
 		}
 
-		// Token: 0x0600272A RID: 10026 RVA: 0x00705AF4 File Offset: 0x00703CF4
 		private void btnQuery_Click(object sender, EventArgs e)
 		{
 			// The check uses strict less-than, so equal start and end values are refused with the
@@ -116,7 +101,6 @@ namespace Client
 			MessageBoxEx.Show("开始时间不能在结束时间之后！");
 		}
 
-		// Token: 0x0600272B RID: 10027 RVA: 0x00705B34 File Offset: 0x00703D34
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && this.components != null)
@@ -126,7 +110,6 @@ namespace Client
 			base.Dispose(disposing);
 		}
 
-		// Token: 0x0600272C RID: 10028 RVA: 0x00705B58 File Offset: 0x00703D58
 		private void InitializeComponent()
 		{
 			this.components = new Container();

@@ -14,7 +14,6 @@ using System.Windows.Forms;
 
 namespace Client
 {
-	// Token: 0x020002EF RID: 751
 	public partial class frmChartUser : Form
 	{
 		private IContainer components;
@@ -63,13 +62,11 @@ namespace Client
 
 		private Label label2;
 
-		// Token: 0x06002716 RID: 10006 RVA: 0x00705454 File Offset: 0x00703654
 		public frmChartUser()
 		{
 			this.InitializeComponent();
 		}
 
-		// Token: 0x06002717 RID: 10007 RVA: 0x007054B5 File Offset: 0x007036B5
 		private void frmChartUser_Load(object sender, EventArgs e)
 		{
 			this.dpStartTime.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
@@ -82,12 +79,10 @@ namespace Client
 			this.CreateGraph(this.dpStartTime.Value, this.dpEndTime.Value);
 		}
 
-		// Token: 0x06002718 RID: 10008 RVA: 0x00705500 File Offset: 0x00703700
 		private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
 		}
 
-		// Token: 0x06002719 RID: 10009 RVA: 0x00705504 File Offset: 0x00703704
 		private void CreateGraph(DateTime start, DateTime end)
 		{
 			// Every item in cbxUser must be a MyUser, because any other type fails the direct cast
@@ -96,7 +91,6 @@ namespace Client
 			FrmChartUserBP.ucChartUserBP(start, end, userId, this.dataGridView1);
 		}
 
-		// Token: 0x0600271A RID: 10010 RVA: 0x00705538 File Offset: 0x00703738
 		private void btnQuery_Click(object sender, EventArgs e)
 		{
 			// The check uses strict less-than, so equal start and end values are also refused,
@@ -109,7 +103,6 @@ namespace Client
 			MessageBoxEx.Show("开始时间不能在结束时间之后！");
 		}
 
-		// Token: 0x0600271B RID: 10011 RVA: 0x00705578 File Offset: 0x00703778
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && this.components != null)
@@ -119,7 +112,6 @@ namespace Client
 			base.Dispose(disposing);
 		}
 
-		// Token: 0x0600271C RID: 10012 RVA: 0x0070559C File Offset: 0x0070379C
 		private void InitializeComponent()
 		{
 			this.components = new Container();

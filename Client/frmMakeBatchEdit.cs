@@ -13,7 +13,6 @@ using System.Windows.Forms;
 
 namespace Client
 {
-	// Token: 0x0200021F RID: 543
 	public class frmMakeBatchEdit : Form
 	{
 		private static ILog logger = LogManager.GetLogger(typeof(frmMakeBatchEdit));
@@ -32,7 +31,6 @@ namespace Client
 
 		private Label label2;
 
-		// Token: 0x060015AF RID: 5551 RVA: 0x003A9BF4 File Offset: 0x003A7DF4
 		public frmMakeBatchEdit(List<ulong> list)
 		{
 			this.InitializeComponent();
@@ -44,7 +42,6 @@ namespace Client
 		{
 		}
 
-		// Token: 0x060015B0 RID: 5552 RVA: 0x003A9C54 File Offset: 0x003A7E54
 		private void btnSave_Click(object sender, EventArgs e)
 		{
 			// Only zero-length text is refused, so spaces alone pass. An empty id list still
