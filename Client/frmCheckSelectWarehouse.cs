@@ -57,10 +57,9 @@ namespace Client
             base.Close();
         }
 
-        private void txtOrderNo_TextChanged(object sender, EventArgs e)
+        private void txtTarget_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Despite its name, this handler is wired to SelectedIndexChanged, and -1 means no
-            // entry is selected.
+            // -1 means no entry is selected.
             this.btnOK.Enabled = (this.txtTarget.SelectedIndex != -1);
         }
 
@@ -87,7 +86,7 @@ namespace Client
             this.txtTarget.Size = new System.Drawing.Size(152, 22);
             this.txtTarget.TabIndex = 1;
             this.txtTarget.Tag = "盘点仓库";
-            this.txtTarget.SelectedIndexChanged += new EventHandler(this.txtOrderNo_TextChanged);
+            this.txtTarget.SelectedIndexChanged += new EventHandler(this.txtTarget_SelectedIndexChanged);
             this.label3.AutoSize = true;
             this.label3.Location = new System.Drawing.Point(16, 32);
             this.label3.Name = "label3";

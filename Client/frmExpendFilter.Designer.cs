@@ -79,7 +79,7 @@ namespace Client
             this.Controls.Add(this.BtnSearch);
             this.Name = "frmExpendFilter";
             this.Text = "费用查询";
-            this.Load += new System.EventHandler(this.frmDoctorFilter_Load);
+            this.Load += new System.EventHandler(this.frmExpendFilter_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -39,7 +39,7 @@ namespace Client
             Filter.CreateTimeMax = DateTime.Now.Date;
         }
 
-        private void frmDoctorFilter_Load(object sender, EventArgs e)
+        private void frmExpendFilter_Load(object sender, EventArgs e)
         {
             // The project list is fixed in code, not read from data, and the combo box is cleared
             // first, so reloading does not duplicate entries.

@@ -49,7 +49,7 @@ namespace Client
             this.list = list;
         }
 
-        private void frmGoodsOpen_Load(object sender, EventArgs e)
+        private void frmGoodsBatchEdit_Load(object sender, EventArgs e)
         {
             // The window is shown and activated explicitly only when IsSourceWindow("Client")
             // returns true.
@@ -213,7 +213,7 @@ namespace Client
             base.FormBorderStyle = FormBorderStyle.None;
             base.Name = "frmGoodsBatchEdit";
             this.Text = "批量属性维护";
-            base.Load += new EventHandler(this.frmGoodsOpen_Load);
+            base.Load += new EventHandler(this.frmGoodsBatchEdit_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

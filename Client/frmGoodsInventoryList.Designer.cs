@@ -92,7 +92,7 @@ namespace Client
             this.Name = "frmGoodsInventoryList";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "货品库存变化";
-            this.Load += new System.EventHandler(this.frmInventoryList_Load);
+            this.Load += new System.EventHandler(this.frmGoodsInventoryList_Load);
             this.panel1.ResumeLayout(false);
             this.ResumeLayout(false);
         }

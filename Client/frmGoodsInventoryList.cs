@@ -50,18 +50,18 @@ namespace Client
 
         #region OnLoad
 
-        private void frmInventoryList_Load(object sender, EventArgs e)
+        private void frmGoodsInventoryList_Load(object sender, EventArgs e)
         {
             label2.Text = Goods.GoodsName;
             label4.Text = Warehouse.Name;
             roundLabel1.Text = Inventory.ToString("0.##");
-            ucGoodsInventoryList1.Selected += eLoad;
+            ucGoodsInventoryList1.Selected += ucGoodsInventoryList1_Selected;
             ucGoodsInventoryList1.ChangeGoods(Goods, Warehouse, false, null);
         }
 
-        private void eLoad(MyGoods p0,MyWarehouse p1, MyInventoryFlowItem p2)
+        private void ucGoodsInventoryList1_Selected(MyGoods goods,MyWarehouse warehouse, MyInventoryFlowItem flowItem)
         {
-            current = p2;
+            current = flowItem;
         }
 
         private void bSure_Click(object sender, EventArgs e)

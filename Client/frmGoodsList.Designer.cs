@@ -31,7 +31,7 @@ namespace Client
             this.Name = "frmGoodsList";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "物资选择";
-            this.Load += new System.EventHandler(this.frmReagentSelector_Load);
+            this.Load += new System.EventHandler(this.frmGoodsList_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmGoodsList_KeyDown);
             this.ResumeLayout(false);
         }

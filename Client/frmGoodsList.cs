@@ -90,7 +90,7 @@ namespace Client
             this.Keyword = keyword;
         }
 
-        private void frmReagentSelector_Load(object sender, EventArgs e)
+        private void frmGoodsList_Load(object sender, EventArgs e)
         {
             if (Selected != null)
             {

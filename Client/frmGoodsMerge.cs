@@ -33,7 +33,7 @@ namespace Client
             this.Original = model1;
         }
 
-        private void frmGoodsAdd_Load(object sender, EventArgs e)
+        private void frmGoodsMerge_Load(object sender, EventArgs e)
         {
             if (Client.Instance.IsSourceWindow("Client"))
             {
@@ -173,7 +173,7 @@ namespace Client
             this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "frmGoodsMerge";
             this.Text = "合并货品档案";
-            this.Load += new EventHandler(this.frmGoodsAdd_Load);
+            this.Load += new EventHandler(this.frmGoodsMerge_Load);
         }
     }
 }

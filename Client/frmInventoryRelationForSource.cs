@@ -1,7 +1,7 @@
 /*
  * Shows the inventory flows tied to one source document. The constructor stores the source
  * identity and the goods figures passed by the caller, and puts the source number on a label.
- * ReWarch asks the server for this month's flows whose source number matches and lists them in the
+ * LoadFlows asks the server for this month's flows whose source number matches and lists them in the
  * grid. If that request fails, it sets DialogResult to Cancel.
  */
 using System;
@@ -38,7 +38,7 @@ namespace Client
             this.lblSourceNo.Text = sourceNo;
 
             PublicLib.Instance.PGPrepare(this.GetType(), this);
-            this.Load += (sender, e) => ReWarch();
+            this.Load += (sender, e) => LoadFlows();
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -50,7 +50,7 @@ namespace Client
         /// The search window runs from midnight on the 1st of the current month up to now. Flows
         /// for this source from earlier months are therefore not listed.
         /// </summary>
-        void ReWarch()
+        void LoadFlows()
         {
             MyInventoryFlowFiler filter = new MyInventoryFlowFiler();
             filter.SourceSeedNo = this.sourceNo;
