@@ -181,18 +181,18 @@ namespace Client
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void LoadSales(DateTime start, DateTime end, ulong goodsId, bool lastYear)
 		{
-			ulong num;
-			bool flag;
+			ulong filterGoodsId;
+			bool allGoods;
 			this.Cursor = Cursors.WaitCursor;
 			this.TimeStart = start;
 			this.TimeEnd = end;
 			this.dgvSales.Rows.Clear();
-			MyGoodsFilter filter = this.GetGoodsFilter(out num, out flag);
+			MyGoodsFilter filter = this.GetGoodsFilter(out filterGoodsId, out allGoods);
 			// When the filter has a child flag, the goods id comes from the browser's filter ID
 			// rather than from GetGoodsFilter.
 			if (filter.IsChild.HasValue)
 			{
-				num = this.goodsBrowse.SelectedFilter.ID.Value;
+				filterGoodsId = this.goodsBrowse.SelectedFilter.ID.Value;
 			}
 			DataTable table = null;
 			// lastYear chooses the previous-year retail query; every call here passes false.
@@ -202,7 +202,7 @@ namespace Client
 				// A row is kept when it is last-year data or its date in column 2 lies in [start,
 				// end). It must also have no GoodsID, or all goods must be allowed, or its GoodsID
 				// must equal the chosen id.
-				if ((lastYear || ((start <= Convert.ToDateTime(row[2])) && (Convert.ToDateTime(row[2]) < end))) && ((row["GoodsID"] == DBNull.Value) || (flag || (Convert.ToUInt64(row["GoodsID"]) == num))))
+				if ((lastYear || ((start <= Convert.ToDateTime(row[2])) && (Convert.ToDateTime(row[2]) < end))) && ((row["GoodsID"] == DBNull.Value) || (allGoods || (Convert.ToUInt64(row["GoodsID"]) == filterGoodsId))))
 				{
 					// The model code and name come from CacheManager, keyed on the row's child
 					// flag and model code.

@@ -90,29 +90,29 @@ namespace Client
 
         private void tbCheckNew_Click(object sender, EventArgs e)
         {
-            using (frmCheckAdd frmMyCheckAdd = new frmCheckAdd())
+            using (frmCheckAdd dialog = new frmCheckAdd())
             {
-                if (frmMyCheckAdd.ShowDialog() == DialogResult.OK)
+                if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     // After adding a record, the list keeps the previously selected row (ID 0 when
                     // none), rather than selecting the new record.
                     MyCheck selected = this.dgvList.SelectedItem as MyCheck;
-                    ulong iD = (selected == null) ? 0uL : selected.Id;
-                    this.BindData(this.Filter, iD, 1);
+                    ulong selectId = (selected == null) ? 0uL : selected.Id;
+                    this.BindData(this.Filter, selectId, 1);
                 }
             }
         }
 
         private void tbFilter_Click(object sender, EventArgs e)
         {
-            using (frmMyCheckFilter frmMyCheckFilter = new frmMyCheckFilter())
+            using (frmMyCheckFilter dialog = new frmMyCheckFilter())
             {
                 // The filter dialog starts from the current filter; on OK the list rebinds from
                 // page 1 with nothing reselected.
-                frmMyCheckFilter.Filter = this.Filter;
-                if (frmMyCheckFilter.ShowDialog() == DialogResult.OK)
+                dialog.Filter = this.Filter;
+                if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    this.BindData(frmMyCheckFilter.Filter, 0uL, 1);
+                    this.BindData(dialog.Filter, 0uL, 1);
                 }
             }
         }
@@ -202,9 +202,9 @@ namespace Client
 
         private void tbPlanSelect_Click(object sender, EventArgs e)
         {
-            using (frmMyCheckSelect frmMyCheckSelect = new frmMyCheckSelect())
+            using (frmMyCheckSelect dialog = new frmMyCheckSelect())
             {
-                frmMyCheckSelect.ShowDialog();
+                dialog.ShowDialog();
             }
         }
 
@@ -217,9 +217,9 @@ namespace Client
             }
             // The view dialog is opened by order number, and on OK the list rebinds with the same
             // record reselected.
-            using (frmCheckShow frmCheckShow = new frmCheckShow(selectedItem.OrderNo))
+            using (frmCheckShow dialog = new frmCheckShow(selectedItem.OrderNo))
             {
-                if (frmCheckShow.ShowDialog() == DialogResult.OK)
+                if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     this.BindData(this.Filter, selectedItem.Id, 1);
                 }
@@ -235,9 +235,9 @@ namespace Client
             }
             // The edit dialog is opened by order number and, like the view path, reselects the
             // edited record after OK.
-            using (frmMyCheckEdit frmMyCheckEdit = new frmMyCheckEdit(selectedItem.OrderNo))
+            using (frmMyCheckEdit dialog = new frmMyCheckEdit(selectedItem.OrderNo))
             {
-                if (frmMyCheckEdit.ShowDialog() == DialogResult.OK)
+                if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     this.BindData(this.Filter, selectedItem.Id, 1);
                 }

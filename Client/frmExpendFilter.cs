@@ -77,12 +77,12 @@ namespace Client
             ProcessFilter();
         }
 
-        private void Project_SelectedValueChanged(ucTextboxBrowser obj)
+        private void Project_SelectedValueChanged(ucTextboxBrowser browser)
         {
             // A null result is ignored and the earlier project stays in Filter. A result that is
             // not a MyExpendProject makes the cast throw.
-            if (obj.Value == null) return;
-            MyExpendProject item = (MyExpendProject)obj.Value;
+            if (browser.Value == null) return;
+            MyExpendProject item = (MyExpendProject)browser.Value;
             Filter.Project = item;
         }
     }

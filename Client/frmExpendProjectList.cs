@@ -260,9 +260,9 @@ namespace Client
         /// Lists the projects of the given category (all for null), with refresh set to true, so
         /// each search reloads the cache before listing it.
         /// </summary>
-        private void Search(String _String)
+        private void Search(String cate)
         {
-            BindData(_String == null ? Filter() : new MyExpendProjectFilter { Cate = _String }, true);
+            BindData(cate == null ? Filter() : new MyExpendProjectFilter { Cate = cate }, true);
         }
 
         /// <summary>

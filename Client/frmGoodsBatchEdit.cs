@@ -41,12 +41,12 @@ namespace Client
         /// <summary>
         /// The caller's ID list, kept as the same reference that was passed to the constructor.
         /// </summary>
-        private List<ulong> list;
+        private List<ulong> goodsIds;
 
-        public frmGoodsBatchEdit(List<ulong> list)
+        public frmGoodsBatchEdit(List<ulong> goodsIds)
         {
             this.InitializeComponent();
-            this.list = list;
+            this.goodsIds = goodsIds;
         }
 
         private void frmGoodsBatchEdit_Load(object sender, EventArgs e)
@@ -82,7 +82,7 @@ namespace Client
                 return;
             }
             Store store = new Store();
-            foreach (ulong id in this.list)
+            foreach (ulong id in this.goodsIds)
             {
                 MyGoods goods = store.Get<MyGoods>(id);
                 if (goods == null)
@@ -107,7 +107,7 @@ namespace Client
         {
             // Each returned price is wrapped in a MyGoods with SalePrice1 set and AmountRule "G",
             // so the picker can list plain numbers as goods rows.
-            using (frmMyGoodsNumberFilter frmMyGoodsNumberFilter = new frmMyGoodsNumberFilter(Client.Instance.localDataAgent.读取商品多个最近价格(null, "销货单价", new List<ulong>(), 20).ConvertAll((decimal m) => new MyGoods
+            using (frmMyGoodsNumberFilter picker = new frmMyGoodsNumberFilter(Client.Instance.localDataAgent.读取商品多个最近价格(null, "销货单价", new List<ulong>(), 20).ConvertAll((decimal m) => new MyGoods
             {
                 SalePrice1 = m,
                 AmountRule = "G"
@@ -115,11 +115,11 @@ namespace Client
             {
                 // Only a selection changes item.Value; closing the picker without choosing leaves
                 // the old value in place.
-                frmMyGoodsNumberFilter.Selected += delegate(MyGoods a)
+                picker.Selected += delegate(MyGoods a)
                 {
                     item.Value = a.SalePrice1;
                 };
-                frmMyGoodsNumberFilter.ShowDialog();
+                picker.ShowDialog();
             }
         }
 

@@ -27,10 +27,10 @@ namespace Client
 
         private Label label5;
 
-        public frmGoodsMerge(MyGoods model1)
+        public frmGoodsMerge(MyGoods original)
         {
             InitializeComponent();
-            this.Original = model1;
+            this.Original = original;
         }
 
         private void frmGoodsMerge_Load(object sender, EventArgs e)
@@ -44,27 +44,27 @@ namespace Client
 
         private void ucTextboxBrowser4_Browse(ucTextboxBrowser item)
         {
-            using (frmMyGoodsCateFilter frmMyGoodsCateFilter = new frmMyGoodsCateFilter())
+            using (frmMyGoodsCateFilter picker = new frmMyGoodsCateFilter())
             {
-                frmMyGoodsCateFilter.Selected += delegate(MyGoodsCate cate)
+                picker.Selected += delegate(MyGoodsCate cate)
                 {
                     // Only the category's Path is written back, not the category object.
                     item.Value = cate.Path;
                 };
-                frmMyGoodsCateFilter.ShowDialog();
+                picker.ShowDialog();
             }
         }
 
         private void ucTextboxBrowser1_Browse(ucTextboxBrowser item)
         {
-            using (frmMyCustomerFilter frmMyCustomerFilter = new frmMyCustomerFilter())
+            using (frmMyCustomerFilter picker = new frmMyCustomerFilter())
             {
-                frmMyCustomerFilter.Selected += delegate(MyCustomer customer)
+                picker.Selected += delegate(MyCustomer customer)
                 {
                     // The customer's name is the value stored in the browser control.
                     item.Value = customer.Name;
                 };
-                frmMyCustomerFilter.ShowDialog();
+                picker.ShowDialog();
             }
         }
 
@@ -80,13 +80,13 @@ namespace Client
             // Captured by the Selected closure, so it stays null when the picker closes without a
             // choice, and the flow then stops with a message.
             MyWarehouse warehouse = null;
-            using (frmMyWarehouseFilter frmMyWarehouseFilter = new frmMyWarehouseFilter())
+            using (frmMyWarehouseFilter picker = new frmMyWarehouseFilter())
             {
-                frmMyWarehouseFilter.Selected += delegate(MyWarehouse m)
+                picker.Selected += delegate(MyWarehouse m)
                 {
                     warehouse = m;
                 };
-                frmMyWarehouseFilter.ShowDialog();
+                picker.ShowDialog();
                 if (warehouse == null)
                 {
                     Msg.ShowInformation("请至少选择一个仓库");
@@ -96,12 +96,12 @@ namespace Client
             MyInventoryFlowItem source = null;
             // The source picker covers from 15 days before now up to now; the callback stores the
             // chosen flow item.
-            using (frmMyInventorySource frmMyInventorySource = new frmMyInventorySource(DateTime.Now.AddDays(-15.0), DateTime.Now, delegate(MyInventoryFlowItem m)
+            using (frmMyInventorySource picker = new frmMyInventorySource(DateTime.Now.AddDays(-15.0), DateTime.Now, delegate(MyInventoryFlowItem m)
             {
                 source = m;
             }))
             {
-                frmMyInventorySource.ShowDialog();
+                picker.ShowDialog();
                 // Cancelling the source picker ends the flow without a message.
                 if (source == null)
                 {

@@ -156,19 +156,19 @@ namespace Client
                 dataRow[Common.QueryCondition.KeyWorld] = text;
             }
 
-            List<Entity.IDandName> selList3 = browser.SelList;
+            List<Entity.IDandName> selList = browser.SelList;
             // Selected ids are joined with commas, so ids 3 and 17 give "3,17". With no selection
             // the cell is never written, and a new DataRow holds DBNull there.
-            if (selList3 != null && selList3.Count > 0)
+            if (selList != null && selList.Count > 0)
             {
-                dataRow[Common.QueryCondition.Selected] = string.Join(",", from q in selList3
+                dataRow[Common.QueryCondition.Selected] = string.Join(",", from q in selList
                                                                            select q.Id);
             }
-            string text2 = browser.ExtFilter;
+            string extFilter = browser.ExtFilter;
             // The extra filter follows the same rule: only a non-empty value is written.
-            if (!string.IsNullOrEmpty(text2))
+            if (!string.IsNullOrEmpty(extFilter))
             {
-                dataRow[Common.QueryCondition.ExtFilter] = text2;
+                dataRow[Common.QueryCondition.ExtFilter] = extFilter;
             }
             dataTable.Rows.Add(dataRow);
             AppHelper.Helper.SetParam(browser.Code, dataTable);

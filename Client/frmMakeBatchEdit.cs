@@ -31,11 +31,11 @@ namespace Client
 
 		private Label label2;
 
-		public frmMakeBatchEdit(List<ulong> list)
+		public frmMakeBatchEdit(List<ulong> productIds)
 		{
 			this.InitializeComponent();
 			// The caller's list is stored as given and is read only when Save is pressed.
-			this.productIds = list;
+			this.productIds = productIds;
 		}
 
 		private void frmMakeBatchEdit_Load(object sender, EventArgs e)
@@ -48,11 +48,11 @@ namespace Client
 			// reports success and returns OK.
 			if (this.txtSalesMemo.Text.Length > 0)
 			{
-				foreach (ulong current in this.productIds)
+				foreach (ulong productId in this.productIds)
 				{
 					// Products are saved one at a time, so an exception partway through leaves the
 					// earlier ones updated and the dialog open.
-					Product product = GlobalObject.ProductController.GetProduct(current);
+					Product product = GlobalObject.ProductController.GetProduct(productId);
 					product.SalesMemo = this.txtSalesMemo.Text;
 					GlobalObject.ProductController.Update(product);
 				}
