@@ -78,7 +78,7 @@ namespace Client
 			{
 				if (this.cboMonth.SelectedIndex == 13)
 				{
-					this.LoadSales(Module.Main.ServerTime.Date.AddDays((double) -Module.Main.ServerTime.Day + 1.0), Module.Main.ServerTime, Convert.ToUInt64(this.TimeStart.ToString("yyyyMMdd")), false);
+					this.LoadSales(Module.Main.ServerTime.Date.AddDays(-Module.Main.ServerTime.Day + 1.0), Module.Main.ServerTime, Convert.ToUInt64(this.TimeStart.ToString("yyyyMMdd")), false);
 				}
 				else if (this.cboMonth.SelectedIndex == 14)
 				{

@@ -37,10 +37,9 @@ namespace Client
                         // had.
                         if (_db_item.Enabled == false)
                         {
-                            CheckState action = CheckState.Checked;
                             _db_item.ThreeState = true;
                             _db_item.AutoCheck = true;
-                            _db_item.CheckState = action;
+                            _db_item.CheckState = CheckState.Checked;
                             _count += 1;
                             _isSelected = true;
                         }
