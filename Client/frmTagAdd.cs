@@ -93,7 +93,7 @@ namespace Client
         /// <summary>
         /// Shows the tag being edited: its remark, number, price floors and details.
         /// </summary>
-        private void frmMyGoodsCateEdit_Load(object sender, EventArgs e)
+        private void frmTagAdd_Load(object sender, EventArgs e)
         {
             if (this.Data == null)
             {
@@ -103,9 +103,9 @@ namespace Client
             this.txtPrice.Value = this.Data.Price;
             this.txtPrice2.Value = this.Data.Price2;
             this.txtPrice3.Value = this.Data.Price3;
-            foreach (MyTagDetail current in this.Data.Details ?? new List<MyTagDetail>())
+            foreach (MyTagDetail detail in this.Data.Details ?? new List<MyTagDetail>())
             {
-                this.AddTagDetail(current);
+                this.AddTagDetail(detail);
             }
         }
 
@@ -150,21 +150,21 @@ namespace Client
 
         private void ToolStripButton_Click(object sender, EventArgs e)
         {
-            using (frmMyTagDetailFilter frmMyTagDetailFilter = new frmMyTagDetailFilter())
+            using (frmMyTagDetailFilter picker = new frmMyTagDetailFilter())
             {
                 // A null list from the picker is ignored; otherwise details are passed on one at a
                 // time in the order returned.
-                frmMyTagDetailFilter.Selected += delegate(List<MyTagDetail> a)
+                picker.Selected += delegate(List<MyTagDetail> details)
                 {
-                    if (a != null)
+                    if (details != null)
                     {
-                        foreach (MyTagDetail current in a)
+                        foreach (MyTagDetail detail in details)
                         {
-                            this.AddTagDetail(current);
+                            this.AddTagDetail(detail);
                         }
                     }
                 };
-                frmMyTagDetailFilter.ShowDialog();
+                picker.ShowDialog();
             }
         }
 
@@ -196,8 +196,7 @@ namespace Client
 
         private ArrayList GetAccessableColors()
         {
-            ArrayList arrayList = new ArrayList();
-            return arrayList;
+            return new ArrayList();
         }
 
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
@@ -570,7 +569,7 @@ namespace Client
             base.FormBorderStyle = FormBorderStyle.None;
             base.Name = "frmTagAdd";
             this.Text = "标签";
-            base.Load += new EventHandler(this.frmMyGoodsCateEdit_Load);
+            base.Load += new EventHandler(this.frmTagAdd_Load);
             this.panel4.ResumeLayout(false);
             this.panel4.PerformLayout();
             ((ISupportInitialize)this.txtPrice2).EndInit();

@@ -55,7 +55,7 @@ namespace Client
             this.InitializeComponent();
         }
 
-        private void frmMyGoodsCateList_Load(object sender, EventArgs e)
+        private void frmTagList_Load(object sender, EventArgs e)
         {
             // Load always calls LoadData with reload set to false.
             this.LoadData(false);
@@ -94,14 +94,14 @@ namespace Client
         /// </summary>
         private void EditTag(MyTag tag)
         {
-            using (frmTagAdd frmTagAdd = new frmTagAdd { Original = tag })
+            using (frmTagAdd form = new frmTagAdd { Original = tag })
             {
-                frmTagAdd.Saved += delegate(MyTag saved)
+                form.Saved += delegate(MyTag saved)
                 {
                     this.LoadData(true);
                     this.OnChanged?.Invoke(this, EventArgs.Empty);
                 };
-                frmTagAdd.ShowDialog(this);
+                form.ShowDialog(this);
             }
         }
 
@@ -192,7 +192,7 @@ namespace Client
             base.Name = "frmTagList";
             base.StartPosition = FormStartPosition.CenterParent;
             this.Text = "标签";
-            base.Load += new EventHandler(this.frmMyGoodsCateList_Load);
+            base.Load += new EventHandler(this.frmTagList_Load);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.panel2.ResumeLayout(false);
