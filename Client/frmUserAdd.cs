@@ -154,8 +154,8 @@ namespace Client
 				TreeNode item = new TreeNode(operation.Name);
 				foreach (OperationRow child in ClientContent.MainDataAgent.users.GetOperationsByGroup(operation))
 				{
-					TreeNode item2 = new TreeNode(child.Name);
-					item.Nodes.Add(item2);
+					TreeNode childNode = new TreeNode(child.Name);
+					item.Nodes.Add(childNode);
 				}
 				this.tvRoles.Nodes.Add(item);
                 

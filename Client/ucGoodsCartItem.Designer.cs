@@ -54,21 +54,21 @@ namespace Client
             this.label6.Size = new System.Drawing.Size(70, 24);
             this.label6.Text = "改数量";
             this.label6.Visible = false;
-            this.label6.Click += new System.EventHandler(this.ControlDelete);
+            this.label6.Click += new System.EventHandler(this.Action_Click);
             this.label5.ForeColor = System.Drawing.Color.Blue;
             this.label5.Location = new System.Drawing.Point(232, 8);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(70, 24);
             this.label5.Text = "改价格";
             this.label5.Visible = false;
-            this.label5.Click += new System.EventHandler(this.ControlDelete);
+            this.label5.Click += new System.EventHandler(this.Action_Click);
             this.label7.ForeColor = System.Drawing.Color.Red;
             this.label7.Location = new System.Drawing.Point(304, 8);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(70, 24);
             this.label7.Text = "删除";
             this.label7.Visible = false;
-            this.label7.Click += new System.EventHandler(this.ControlDelete);
+            this.label7.Click += new System.EventHandler(this.Action_Click);
             // 
             // SelectBKImage: the highlight of the selected line
             // 

@@ -15,7 +15,7 @@ namespace Client
     public partial class ucGoodsCartItem : UserControl
     {
         /// <summary>
-        /// Receives "GNum", "PNum" or "Delete" from ControlDelete; while unassigned, clicks raise
+        /// Receives "GNum", "PNum" or "Delete" from Action_Click; while unassigned, clicks raise
         /// nothing.
         /// </summary>
         public ControlClickHandler ControlClick;
@@ -114,7 +114,7 @@ namespace Client
         /// Maps the clicked action label to its command; clicks from any other sender raise
         /// nothing.
         /// </summary>
-        private void ControlDelete(object sender, EventArgs e)
+        private void Action_Click(object sender, EventArgs e)
         {
             if (ControlClick != null)
             {

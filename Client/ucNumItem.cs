@@ -112,10 +112,10 @@ namespace Client
         /// Passes the original click args through unchanged, unlike the print-tag row, which sends
         /// null.
         /// </summary>
-        private void Item_Click(object a, EventArgs b)
+        private void Item_Click(object sender, EventArgs e)
         {
             if (ControlClick != null)
-                ControlClick(this, b);
+                ControlClick(this, e);
         }
 
         protected override void Dispose(bool disposing)
@@ -193,14 +193,14 @@ namespace Client
 
         }
 
-        private void Item_Activate(object a, EventArgs b)
+        private void Item_Activate(object sender, EventArgs e)
         {
             if (this.ControlClick != null)
-                this.ControlClick(this, b);
+                this.ControlClick(this, e);
             this.BackColor = Color.FromArgb(49, 147, 246);
         }
 
-        private void Item_Deactivate(object a, EventArgs b)
+        private void Item_Deactivate(object sender, EventArgs e)
         {
             this.BackColor = Color.FromArgb(230, 230, 230);
         }

@@ -69,7 +69,7 @@ namespace Client
             InitializeComponent();
         }
 
-        private void chkName_CheckedChanged(object a, EventArgs b)
+        private void chkName_CheckedChanged(object sender, EventArgs e)
         {
             this.ItemIsChecked = this.chkName.Checked;
         }
@@ -130,7 +130,7 @@ namespace Client
         /// Both child controls' Click events are wired here. The sender is always this row and the
         /// args are always null, so handlers must not read them.
         /// </summary>
-        private void Control_Click(object a, EventArgs b)
+        private void Control_Click(object sender, EventArgs e)
         {
             if (ControlClick != null)
                 ControlClick(this, null);
