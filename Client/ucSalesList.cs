@@ -325,10 +325,9 @@ namespace Client
                 {
                     // The combo is expected to hold RecordStatusTTSService.RecordStatusItem
                     // entries, because the result of the as cast is read without a check. For
-                    // example, a selected item whose Value is a status sets that status here, cast
-                    // to a nullable RecordStatus.
+                    // example, a selected item whose Value is a status sets that status here.
                     var item = this.cmbRecordStatus.SelectedItem as RecordStatusTTSService.RecordStatusItem;
-                    filter.RecordStatus = (RecordStatus?)item.Value;
+                    filter.RecordStatus = item.Value;
                 }
 
                 // Client and user scope are added after the status, so every freshly built filter

@@ -399,7 +399,7 @@ namespace Client {
 
             // Acts on the current row, returning quietly when there is none or it is not a MyStock.
             // The status becomes Reverse, then the list reloads and the same document is selected again.
-            var row = (this.dgv.CurrentRow as DataGridViewRow);
+            var row = this.dgv.CurrentRow;
             if (row == null) return;
             var entity = row.DataBoundItem as MyStock;
             if (entity == null) return;
@@ -416,7 +416,7 @@ namespace Client {
         private void btnReject_Click(object sender, EventArgs e) {
 
             // Reloads the list with the current filter and reselects the current document by ID.
-            var row = (this.dgv.CurrentRow as DataGridViewRow);
+            var row = this.dgv.CurrentRow;
             if (row == null) return;
             var entity = row.DataBoundItem as MyStock;
             if (entity == null) return;
@@ -430,7 +430,7 @@ namespace Client {
         private void btnDiscard_Click(object sender, EventArgs e) {
             
             // Sets the status to Discard, then reloads and reselects the document by ID.
-            var row = (this.dgv.CurrentRow as DataGridViewRow);
+            var row = this.dgv.CurrentRow;
             if (row == null) return;
             var entity = row.DataBoundItem as MyStock;
             if (entity == null) return;

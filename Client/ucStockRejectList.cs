@@ -145,10 +145,7 @@ namespace Client
         /// </summary>
         private MyStockRejectFilter GetFilter()
         {
-
-            MyStockRejectFilter filter = this.Filter;
-
-            return filter;
+            return this.Filter;
         }
 
         /// <summary>
