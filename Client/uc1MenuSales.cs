@@ -5,7 +5,6 @@ namespace Client
 {
 	using Entity;
 	using System.ComponentModel;
-	using System.Runtime.CompilerServices;
 	using System.Windows.Forms;
 	
 	public partial class uc1MenuSales : UserControl

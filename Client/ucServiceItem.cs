@@ -9,7 +9,6 @@ namespace Client
 	using System;
 	using System.ComponentModel;
 	using System.Drawing;
-	using System.Runtime.CompilerServices;
 	using System.Windows.Forms;
 	
 	public partial class ucServiceItem : UserControl
