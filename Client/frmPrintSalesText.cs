@@ -12,7 +12,6 @@ using System.Windows.Forms;
 
 namespace Client
 {
-	// Token: 0x02000210 RID: 528
 	public class frmPrintSalesText : Form
 	{
 		private MyPrintSettingSales settings;
@@ -81,24 +80,18 @@ namespace Client
 
 		private TextBoxEx textBoxEx17;
 
-		// Token: 0x0600154D RID: 5453 RVA: 0x00391ACC File Offset: 0x0038FCCC
 		public frmPrintSalesText()
 		{
 			this.InitializeComponent();
 		}
 
-		// Token: 0x14000009 RID: 9
-		// (add) Token: 0x0600154E RID: 5454 RVA: 0x00391B44 File Offset: 0x0038FD44
-		// (remove) Token: 0x0600154F RID: 5455 RVA: 0x00391B7C File Offset: 0x0038FD7C
 		public event EventHandler OnChanged;
 
-		// Token: 0x06001550 RID: 5456 RVA: 0x00391BB3 File Offset: 0x0038FDB3
 		private void frmPrintSalesText_Load(object sender, EventArgs e)
 		{
 			this.BindingData();
 		}
 
-		// Token: 0x06001551 RID: 5457 RVA: 0x00391BBC File Offset: 0x0038FDBC
 		private void BindingData()
 		{
 			this.settings = Config.Instance.LoadPrintSettingSales();
@@ -113,7 +106,6 @@ namespace Client
 			this.checkBox1_CheckedChanged(null, null);
 		}
 
-		// Token: 0x06001552 RID: 5458 RVA: 0x00391BBE File Offset: 0x0038FDBE
 		private void btnPrintSale_Click(object sender, EventArgs e)
 		{
 			this.SaveData();
@@ -126,7 +118,6 @@ namespace Client
 			}
 		}
 
-		// Token: 0x06001553 RID: 5459 RVA: 0x00391BD6 File Offset: 0x0038FDD6
 		private void btnPrintReturnsale_Click(object sender, EventArgs e)
 		{
 			this.SaveData();
@@ -167,7 +158,6 @@ namespace Client
 			Config.Instance.SavePrintSettingSales(this.settings);
 		}
 
-		// Token: 0x06001554 RID: 5460 RVA: 0x00391BEE File Offset: 0x0038FDEE
 		protected override void Dispose(bool disposing)
 		{
 			// components is disposed only on an explicit Dispose, not from the finalizer, and the
@@ -179,7 +169,6 @@ namespace Client
 			base.Dispose(disposing);
 		}
 
-		// Token: 0x06001555 RID: 5461 RVA: 0x00391C10 File Offset: 0x0038FE10
 		private void InitializeComponent()
 		{
 			this.components = new Container();
