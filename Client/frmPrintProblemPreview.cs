@@ -119,7 +119,7 @@ namespace Client
         /// View and settings are prepared before any printing; with autoPrint the dialog prints
         /// once and closes from within Load, so the caller gets no interactive preview.
         /// </summary>
-        private void frmPrintProblemPreview_Load(object a, EventArgs b)
+        private void frmPrintProblemPreview_Load(object sender, EventArgs e)
         {
             setupView();
             setupSettings();
@@ -135,11 +135,11 @@ namespace Client
             }
         }
 
-        private void frmPrintProblemPreview_KeyDown(object a, KeyEventArgs b)
+        private void frmPrintProblemPreview_KeyDown(object sender, KeyEventArgs e)
         {
         }
 
-        private void buttonPrint_Click(object a, EventArgs b)
+        private void buttonPrint_Click(object sender, EventArgs e)
         {
             // The preview leaves its own controller on the document.
             this.printDocument.PrinterSettings.Copies = 1;
@@ -151,14 +151,14 @@ namespace Client
         /// <summary>
         /// Handles the PrintPage event.
         /// </summary>
-        /// <param name="a">Sender.</param>
-		/// <param name="b">E.</param>
-        private void printDocument_PrintPage(object a, PrintPageEventArgs b)
+        /// <param name="sender">Sender.</param>
+		/// <param name="e">E.</param>
+        private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
 
             // Coordinates below are in the page Graphics' default units, hundredths of an inch
             // when printing.
-            Graphics x = b.Graphics;
+            Graphics x = e.Graphics;
 
             // The title uses the service-info family and size but no style argument, so it is
             // always regular even when the body style is bold.
@@ -207,9 +207,9 @@ namespace Client
             // unless it is the page's first.
             foreach (ProblemModel item in Service.Problems.GetRange(this.nextProblem, Service.Problems.Count - this.nextProblem))
             {
-                if (line > 20 && y + line + 140 > b.MarginBounds.Bottom)
+                if (line > 20 && y + line + 140 > e.MarginBounds.Bottom)
                 {
-                    b.HasMorePages = true;
+                    e.HasMorePages = true;
                     break;
                 }
                 this.nextProblem++;
@@ -263,7 +263,7 @@ namespace Client
                 x.DrawString(item.Comment, font, Brushes.Black, new Point(table.Left + col + 25, y + line));
                 line = line + 20;
             }
-            if (!b.HasMorePages)
+            if (!e.HasMorePages)
                 this.nextProblem = 0;
             font.Dispose();
 
@@ -294,27 +294,27 @@ namespace Client
             return result;
         }
 
-        private void onAction1(object a, EventArgs b)
+        private void onAction1(object sender, EventArgs e)
         {
         }
 
-        private void onAction2(object a, EventArgs b)
+        private void onAction2(object sender, EventArgs e)
         {
         }
 
-        private void onAction3(object a, EventArgs b)
+        private void onAction3(object sender, EventArgs e)
         {
         }
 
-        private void onAction4(object a, EventArgs b)
+        private void onAction4(object sender, EventArgs e)
         {
         }
 
-        private void onAction5(object a, EventArgs b)
+        private void onAction5(object sender, EventArgs e)
         {
         }
 
-        private void onAction6(object a, EventArgs b)
+        private void onAction6(object sender, EventArgs e)
         {
         }
 
@@ -381,19 +381,19 @@ namespace Client
             this.printPreviewControl1.Document = this.printDocument;
         }
 
-        private void onAction7(object a, EventArgs b)
+        private void onAction7(object sender, EventArgs e)
         {
         }
 
-        private void onAction8(object a, EventArgs b)
+        private void onAction8(object sender, EventArgs e)
         {
         }
 
-        private void onAction9(object a, EventArgs b)
+        private void onAction9(object sender, EventArgs e)
         {
         }
 
-        private void onAction10(object a, EventArgs b)
+        private void onAction10(object sender, EventArgs e)
         {
         }
 
@@ -474,19 +474,19 @@ namespace Client
             this.ResumeLayout(false);
         }
 
-        private void onAction11(object a, EventArgs b)
+        private void onAction11(object sender, EventArgs e)
         {
         }
 
-        private void onAction12(object a, EventArgs b)
+        private void onAction12(object sender, EventArgs e)
         {
         }
 
-        private void onAction13(object a, EventArgs b)
+        private void onAction13(object sender, EventArgs e)
         {
         }
 
-        private void onAction14(object a, EventArgs b)
+        private void onAction14(object sender, EventArgs e)
         {
         }
     }

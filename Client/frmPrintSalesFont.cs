@@ -48,7 +48,7 @@ namespace Client
             
         }
 
-        private void frmPrintSalesFont_Load(object a, EventArgs b)
+        private void frmPrintSalesFont_Load(object sender, EventArgs e)
         {
             this.setting = Config.Instance.LoadPrintSettingSales();
             createFonts();
@@ -65,7 +65,7 @@ namespace Client
             this.label5.Text = "明细: " + show(this.setting.ReportItem);
         }
 
-        private void buttonClose_Click(object a, EventArgs b)
+        private void buttonClose_Click(object sender, EventArgs e)
         {
             this.Close();
         }
@@ -75,7 +75,7 @@ namespace Client
         /// (22, style 1), while doctors, issue id, issue date and item text reset to 12 regular
         /// (style 0).
         /// </summary>
-        private void buttonDefault_Click(object a, EventArgs b)
+        private void buttonDefault_Click(object sender, EventArgs e)
         {
             this.setting.ReportDoctors.FontFamily = this.Font.FontFamily.Name;
             this.setting.ReportDoctors.FontSize = 12;
@@ -102,22 +102,22 @@ namespace Client
             }
         }
 
-        private void button1_Click(object a, EventArgs b)
+        private void button1_Click(object sender, EventArgs e)
         {
             this.pickFont(this.setting.ReportHospitalName);
         }
 
-        private void button2_Click(object a, EventArgs b)
+        private void button2_Click(object sender, EventArgs e)
         {
             this.pickFont(this.setting.ReportIssueId);
         }
 
-        private void button3_Click(object a, EventArgs b)
+        private void button3_Click(object sender, EventArgs e)
         {
             this.pickFont(this.setting.ReportIssueDate);
         }
 
-        private void button4_Click(object a, EventArgs b)
+        private void button4_Click(object sender, EventArgs e)
         {
             this.pickFont(this.setting.ReportDoctors);
         }

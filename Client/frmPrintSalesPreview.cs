@@ -106,7 +106,7 @@ namespace Client
         /// <summary>
         /// Zoom 0.65 shows the preview pages at 65 percent of actual size.
         /// </summary>
-        private void frmPrintSalesPreview_Load(object a, EventArgs b)
+        private void frmPrintSalesPreview_Load(object sender, EventArgs e)
         {
             this.printPreviewControl1.Zoom = 0.65;
             // Printed at once and closed, when opened to print.
@@ -117,11 +117,11 @@ namespace Client
             }
         }
 
-        private void frmPrintSalesPreview_KeyDown(object a, KeyEventArgs b)
+        private void frmPrintSalesPreview_KeyDown(object sender, KeyEventArgs e)
         {
             // Space prints through the same handler as the print button, passing null sender and
             // args.
-            if (b.KeyCode == Keys.Space)
+            if (e.KeyCode == Keys.Space)
             {
                 this.buttonPrint_Click(null, null);
             }
@@ -131,7 +131,7 @@ namespace Client
         /// Four identical rounds, each resetting zoom to 0.65 before calling the print handler, run
         /// strictly in sequence; this handler's own arguments are ignored.
         /// </summary>
-        private void printAll(object a, EventArgs b)
+        private void printAll(object sender, EventArgs e)
         {
             this.printPreviewControl1.Zoom = 0.65;
             this.buttonPrint_Click(null, null);
@@ -150,15 +150,15 @@ namespace Client
             }
         }
 
-        private void printDocument_PrintPage(object a, System.Drawing.Printing.PrintPageEventArgs b)
+        private void printDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
             var s = this.model.Setting;
             var sales = this.model.Sales;
-            var g = b.Graphics;
+            var g = e.Graphics;
             Func<MyPrintSettingFont, System.Drawing.Font> font = f => new System.Drawing.Font(string.IsNullOrEmpty(f.FontFamily) ? this.Font.FontFamily.Name : f.FontFamily,
                 f.FontSize > 0 ? f.FontSize : 10, (System.Drawing.FontStyle)f.FontStyle);
             // A receipt: at most about 80 mm wide.
-            float x = s.MarginLeft, y = s.MarginTop, width = Math.Min(b.PageBounds.Width - 2 * s.MarginLeft, 300);
+            float x = s.MarginLeft, y = s.MarginTop, width = Math.Min(e.PageBounds.Width - 2 * s.MarginLeft, 300);
             Action<string, MyPrintSettingFont, bool> line = (text, f, center) =>
             {
                 using (var ft = font(f))
@@ -216,10 +216,10 @@ namespace Client
                     line(s.Texts[i], s.ReportItem, true);
             if (!string.IsNullOrEmpty(s.Note))
                 line(s.Note, s.ReportItem, false);
-            b.HasMorePages = false;
+            e.HasMorePages = false;
         }
 
-        private void buttonPrint_Click(object a, EventArgs b)
+        private void buttonPrint_Click(object sender, EventArgs e)
         {
             int copies;
             this.printDocument.PrinterSettings.Copies = (short)(int.TryParse(this.textBox3.Text, out copies) && copies > 0 ? copies : 1);
@@ -228,21 +228,21 @@ namespace Client
             this.HasPrinted = true;
         }
 
-        private void onAction1(object a, EventArgs b)
+        private void onAction1(object sender, EventArgs e)
         {
             // Another printer.
             if (!this.loading)
                 this.setupView();
         }
 
-        private void onAction2(object a, EventArgs b)
+        private void onAction2(object sender, EventArgs e)
         {
             // Another paper.
             if (!this.loading)
                 this.setupView();
         }
 
-        private void onAction3(object a, EventArgs b)
+        private void onAction3(object sender, EventArgs e)
         {
             using (var form = new frmPrintSalesFont())
             {
@@ -251,7 +251,7 @@ namespace Client
             }
         }
 
-        private void onAction4(object a, EventArgs b)
+        private void onAction4(object sender, EventArgs e)
         {
             using (var form = new frmPrintSalesTable())
             {
@@ -260,7 +260,7 @@ namespace Client
             }
         }
 
-        private void onAction5(object a, EventArgs b)
+        private void onAction5(object sender, EventArgs e)
         {
             using (var form = new frmPrintSalesText())
             {
@@ -292,7 +292,7 @@ namespace Client
             this.loading = false;
         }
 
-        private void onAction6(object a, EventArgs b)
+        private void onAction6(object sender, EventArgs e)
         {
             // The margins, saved with the settings.
             int top, left;
@@ -304,12 +304,12 @@ namespace Client
             this.printPreviewControl1.InvalidatePreview();
         }
 
-        private void onAction7(object a, EventArgs b)
+        private void onAction7(object sender, EventArgs e)
         {
             this.printPreviewControl1.Zoom = Math.Min(this.printPreviewControl1.Zoom + 0.1, 3);
         }
 
-        private void onAction8(object a, EventArgs b)
+        private void onAction8(object sender, EventArgs e)
         {
             this.printPreviewControl1.Zoom = Math.Max(this.printPreviewControl1.Zoom - 0.1, 0.1);
         }
@@ -441,7 +441,7 @@ namespace Client
             this.ResumeLayout(false);
         }
 
-        private void onAction9(object a, EventArgs b)
+        private void onAction9(object sender, EventArgs e)
         {
             // The zoom in percent.
             int zoom;
@@ -449,27 +449,27 @@ namespace Client
                 this.printPreviewControl1.Zoom = zoom / 100.0;
         }
 
-        private void onAction10(object a, EventArgs b)
+        private void onAction10(object sender, EventArgs e)
         {
             this.Close();
         }
 
-        private void onAction11(object a, EventArgs b)
+        private void onAction11(object sender, EventArgs e)
         {
         }
 
-        private void onAction12(object a, EventArgs b)
+        private void onAction12(object sender, EventArgs e)
         {
         }
 
-        private void onAction13(object a, EventArgs b)
+        private void onAction13(object sender, EventArgs e)
         {
             // Back to the settings saved.
             this.setupSettings();
             this.printPreviewControl1.InvalidatePreview();
         }
 
-        private void onAction14(object a, EventArgs b)
+        private void onAction14(object sender, EventArgs e)
         {
             // A settings form changed the settings: show them.
             this.setupSettings();

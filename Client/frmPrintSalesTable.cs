@@ -35,7 +35,7 @@ namespace Client
 			InitializeComponent();
         }
 
-		private void frmPrintSalesTable_Load(object a, EventArgs b)
+		private void frmPrintSalesTable_Load(object sender, EventArgs e)
 		{
             // Calls the width handler directly with null sender and args, so that handler must not
             // rely on them.
@@ -124,7 +124,7 @@ namespace Client
             this.ResumeLayout(false);
         }
 
-        private void ReportLineWidth_ValueChanged(object a, EventArgs b)
+        private void ReportLineWidth_ValueChanged(object sender, EventArgs e)
         {
             if (this.placement != null)
             {
@@ -141,12 +141,12 @@ namespace Client
             this.numericUpDown3.ValueChanged += new EventHandler(this.numericUpDown3_ValueChanged);
         }
 
-        private void numericUpDown2_ValueChanged(object a, EventArgs b)
+        private void numericUpDown2_ValueChanged(object sender, EventArgs e)
         {
             this.applyValues();
         }
 
-        private void numericUpDown3_ValueChanged(object a, EventArgs b)
+        private void numericUpDown3_ValueChanged(object sender, EventArgs e)
         {
             this.applyValues();
         }

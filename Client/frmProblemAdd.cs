@@ -44,7 +44,7 @@ namespace Client
             PublicLib.Instance.PGPrepare(this.GetType(), this);
 
             // An edited problem opens showing its values.
-            this.Load += delegate(object a, EventArgs b)
+            this.Load += delegate(object sender, EventArgs e)
             {
                 if (Original != null)
                 {
@@ -59,7 +59,7 @@ namespace Client
             };
 
             // Focus starts on the category combo whenever the form is shown.
-            this.VisibleChanged += delegate(object a, EventArgs b)
+            this.VisibleChanged += delegate(object sender, EventArgs e)
             {
                 if (this.Visible)
                 {

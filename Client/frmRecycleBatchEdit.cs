@@ -45,10 +45,10 @@ namespace Client {
             if (this.cboPayType.Items.Count > 0) this.cboPayType.SelectedIndex = 0;
         }
 
-        private void cboPayType_SelectedIndexChanged(object a, EventArgs b) {
+        private void cboPayType_SelectedIndexChanged(object sender, EventArgs e) {
         }
 
-        private void btnSave_Click(object a, EventArgs b) {
+        private void btnSave_Click(object sender, EventArgs e) {
             var store = new Store();
             foreach (ulong id in this._RelatedRecycleIds) {
                 MyRecycle item = store.Get<MyRecycle>(id);

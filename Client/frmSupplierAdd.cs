@@ -24,7 +24,7 @@ namespace Client
             PublicLib.Instance.PGPrepare(this.GetType(), this);
 
             // Editing shows the values of the supplier edited.
-            this.Load += delegate(object a, EventArgs b)
+            this.Load += delegate(object sender, EventArgs e)
             {
                 if (Original != null)
                 {
@@ -36,7 +36,7 @@ namespace Client
             };
             // Focuses the number box each time the form becomes visible, so typing can start at
             // once.
-            this.VisibleChanged += delegate(object a, EventArgs b)
+            this.VisibleChanged += delegate(object sender, EventArgs e)
             {
                 if (this.Visible)
                 {
