@@ -228,43 +228,43 @@ namespace Client
             this.HasPrinted = true;
         }
 
-        private void onAction1(object sender, EventArgs e)
+        private void comboBoxPrinter_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Another printer.
             if (!this.loading)
                 this.setupView();
         }
 
-        private void onAction2(object sender, EventArgs e)
+        private void comboBoxPaper_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Another paper.
             if (!this.loading)
                 this.setupView();
         }
 
-        private void onAction3(object sender, EventArgs e)
+        private void buttonFont_Click(object sender, EventArgs e)
         {
             using (var form = new frmPrintSalesFont())
             {
-                form.OnChanged += this.onAction14;
+                form.OnChanged += this.settingForm_Changed;
                 form.ShowDialog(this);
             }
         }
 
-        private void onAction4(object sender, EventArgs e)
+        private void buttonTable_Click(object sender, EventArgs e)
         {
             using (var form = new frmPrintSalesTable())
             {
-                form.OnChanged += this.onAction14;
+                form.OnChanged += this.settingForm_Changed;
                 form.ShowDialog(this);
             }
         }
 
-        private void onAction5(object sender, EventArgs e)
+        private void buttonText_Click(object sender, EventArgs e)
         {
             using (var form = new frmPrintSalesText())
             {
-                form.OnChanged += this.onAction14;
+                form.OnChanged += this.settingForm_Changed;
                 form.ShowDialog(this);
             }
         }
@@ -292,7 +292,7 @@ namespace Client
             this.loading = false;
         }
 
-        private void onAction6(object sender, EventArgs e)
+        private void textBoxMargin_TextChanged(object sender, EventArgs e)
         {
             // The margins, saved with the settings.
             int top, left;
@@ -304,12 +304,12 @@ namespace Client
             this.printPreviewControl1.InvalidatePreview();
         }
 
-        private void onAction7(object sender, EventArgs e)
+        private void buttonZoomIn_Click(object sender, EventArgs e)
         {
             this.printPreviewControl1.Zoom = Math.Min(this.printPreviewControl1.Zoom + 0.1, 3);
         }
 
-        private void onAction8(object sender, EventArgs e)
+        private void buttonZoomOut_Click(object sender, EventArgs e)
         {
             this.printPreviewControl1.Zoom = Math.Max(this.printPreviewControl1.Zoom - 0.1, 0.1);
         }
@@ -418,19 +418,19 @@ namespace Client
             group(this.groupBox5, "预览", 90, new[] { at(this.button6, "button6", "放大", 8, 20, 100), at(this.button7, "button7", "缩小", 118, 20, 100), at(this.button8, "button8", "打印4份", 8, 50, 100), at(this.button9, "button9", "还原设置", 118, 50, 100) });
             this.printPreviewControl1.BringToFront();
             this.button1.Click += new EventHandler(this.buttonPrint_Click);
-            this.button2.Click += new EventHandler(this.onAction10);
-            this.button3.Click += new EventHandler(this.onAction3);
-            this.button4.Click += new EventHandler(this.onAction4);
-            this.button5.Click += new EventHandler(this.onAction5);
-            this.button6.Click += new EventHandler(this.onAction7);
-            this.button7.Click += new EventHandler(this.onAction8);
+            this.button2.Click += new EventHandler(this.buttonClose_Click);
+            this.button3.Click += new EventHandler(this.buttonFont_Click);
+            this.button4.Click += new EventHandler(this.buttonTable_Click);
+            this.button5.Click += new EventHandler(this.buttonText_Click);
+            this.button6.Click += new EventHandler(this.buttonZoomIn_Click);
+            this.button7.Click += new EventHandler(this.buttonZoomOut_Click);
             this.button8.Click += new EventHandler(this.printAll);
-            this.button9.Click += new EventHandler(this.onAction13);
-            this.comboBox1.SelectedIndexChanged += new EventHandler(this.onAction1);
-            this.comboBox2.SelectedIndexChanged += new EventHandler(this.onAction2);
-            this.textBox1.TextChanged += new EventHandler(this.onAction6);
-            this.textBox2.TextChanged += new EventHandler(this.onAction6);
-            this.textBox4.TextChanged += new EventHandler(this.onAction9);
+            this.button9.Click += new EventHandler(this.buttonRestore_Click);
+            this.comboBox1.SelectedIndexChanged += new EventHandler(this.comboBoxPrinter_SelectedIndexChanged);
+            this.comboBox2.SelectedIndexChanged += new EventHandler(this.comboBoxPaper_SelectedIndexChanged);
+            this.textBox1.TextChanged += new EventHandler(this.textBoxMargin_TextChanged);
+            this.textBox2.TextChanged += new EventHandler(this.textBoxMargin_TextChanged);
+            this.textBox4.TextChanged += new EventHandler(this.textBoxZoom_TextChanged);
             this.ClientSize = new System.Drawing.Size(900, 640);
             this.KeyPreview = true;
             this.Text = "打印预览";
@@ -441,7 +441,7 @@ namespace Client
             this.ResumeLayout(false);
         }
 
-        private void onAction9(object sender, EventArgs e)
+        private void textBoxZoom_TextChanged(object sender, EventArgs e)
         {
             // The zoom in percent.
             int zoom;
@@ -449,7 +449,7 @@ namespace Client
                 this.printPreviewControl1.Zoom = zoom / 100.0;
         }
 
-        private void onAction10(object sender, EventArgs e)
+        private void buttonClose_Click(object sender, EventArgs e)
         {
             this.Close();
         }
@@ -462,14 +462,14 @@ namespace Client
         {
         }
 
-        private void onAction13(object sender, EventArgs e)
+        private void buttonRestore_Click(object sender, EventArgs e)
         {
             // Back to the settings saved.
             this.setupSettings();
             this.printPreviewControl1.InvalidatePreview();
         }
 
-        private void onAction14(object sender, EventArgs e)
+        private void settingForm_Changed(object sender, EventArgs e)
         {
             // A settings form changed the settings: show them.
             this.setupSettings();

@@ -123,12 +123,12 @@ namespace Client
             this.printModel.PrintPage += new PrintPageEventHandler(this.PrintDocument_PrintPage);
             this.setting = Config.Load(SettingKey, () => new MyPrintSettingService_QC());
             this.LoadSettings();
-            this.txtTopLeftMargin.TextChanged += new EventHandler(this.OnSettingChanged1);
-            this.txtTopRightMargin.TextChanged += new EventHandler(this.OnSettingChanged1);
-            this.txtBottomLeftMargin.TextChanged += new EventHandler(this.OnSettingChanged1);
-            this.txtBottomRightMargin.TextChanged += new EventHandler(this.OnSettingChanged1);
-            this.cboPrintHPOS.SelectedIndexChanged += new EventHandler(this.OnSettingChanged2);
-            this.cboRollNumber.SelectedIndexChanged += new EventHandler(this.OnSettingChanged3);
+            this.txtTopLeftMargin.TextChanged += new EventHandler(this.txtMargin_TextChanged);
+            this.txtTopRightMargin.TextChanged += new EventHandler(this.txtMargin_TextChanged);
+            this.txtBottomLeftMargin.TextChanged += new EventHandler(this.txtMargin_TextChanged);
+            this.txtBottomRightMargin.TextChanged += new EventHandler(this.txtMargin_TextChanged);
+            this.cboPrintHPOS.SelectedIndexChanged += new EventHandler(this.cboPrintHPOS_SelectedIndexChanged);
+            this.cboRollNumber.SelectedIndexChanged += new EventHandler(this.cboRollNumber_SelectedIndexChanged);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -261,7 +261,7 @@ namespace Client
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnSettingChanged1(object sender, EventArgs e)
+        private void txtMargin_TextChanged(object sender, EventArgs e)
         {
             // A stub margin box changed.
             if (this.loading)
@@ -276,7 +276,7 @@ namespace Client
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnSettingChanged2(object sender, EventArgs e)
+        private void cboPrintHPOS_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The HPOS choice changed.
             this.setting.HPOS = this.cboPrintHPOS.SelectedIndex == 1;
@@ -585,7 +585,7 @@ namespace Client
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnSettingChanged3(object sender, EventArgs e)
+        private void cboRollNumber_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The roll changed.
             this.setting.RollNumber = this.cboRollNumber.SelectedIndex + 1;

@@ -116,12 +116,12 @@ namespace Client
             this.printDocument.PrintPage += new PrintPageEventHandler(this.PrintDocument_PrintPage);
             this.setting = Config.Load(SettingKey, () => new MyPrintSettingService());
             this.LoadSettings();
-            this.txtTopLeftMargin.TextChanged += new EventHandler(this.OnSettingChanged1);
-            this.txtTopRightMargin.TextChanged += new EventHandler(this.OnSettingChanged1);
-            this.txtBottomLeftMargin.TextChanged += new EventHandler(this.OnSettingChanged1);
-            this.txtBottomRightMargin.TextChanged += new EventHandler(this.OnSettingChanged1);
-            this.cboPrintHPOS.SelectedIndexChanged += new EventHandler(this.OnSettingChanged2);
-            this.cboRollNumber.SelectedIndexChanged += new EventHandler(this.OnSettingChanged3);
+            this.txtTopLeftMargin.TextChanged += new EventHandler(this.txtMargin_TextChanged);
+            this.txtTopRightMargin.TextChanged += new EventHandler(this.txtMargin_TextChanged);
+            this.txtBottomLeftMargin.TextChanged += new EventHandler(this.txtMargin_TextChanged);
+            this.txtBottomRightMargin.TextChanged += new EventHandler(this.txtMargin_TextChanged);
+            this.cboPrintHPOS.SelectedIndexChanged += new EventHandler(this.cboPrintHPOS_SelectedIndexChanged);
+            this.cboRollNumber.SelectedIndexChanged += new EventHandler(this.cboRollNumber_SelectedIndexChanged);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -619,7 +619,7 @@ namespace Client
         /// A stub margin box changed.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnSettingChanged1(object sender, EventArgs e)
+        private void txtMargin_TextChanged(object sender, EventArgs e)
         {
             if (this.loading)
             {
@@ -636,7 +636,7 @@ namespace Client
         /// The HPOS choice changed.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnSettingChanged2(object sender, EventArgs e)
+        private void cboPrintHPOS_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.setting.HPOS = this.cboPrintHPOS.SelectedIndex == 1;
         }
@@ -645,7 +645,7 @@ namespace Client
         /// The roll changed.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnSettingChanged3(object sender, EventArgs e)
+        private void cboRollNumber_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.setting.RollNumber = this.cboRollNumber.SelectedIndex + 1;
         }
@@ -654,7 +654,7 @@ namespace Client
         /// The line widths changed (frmPrintServiceLineWidth.OnChanged).
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnSettingChanged4(object sender, EventArgs e)
+        private void LineWidth_Changed(object sender, EventArgs e)
         {
             this.RefreshPreview(sender, e);
         }

@@ -32,7 +32,7 @@ namespace Client
             this.ClientSize = new Size(260, 180);
             this.Name = "frmPrintStockTable";
             this.Text = "出库单打印表格";
-            this.Load += new System.EventHandler(this.frmPrintStocks_Load);
+            this.Load += new System.EventHandler(this.frmPrintStockTable_Load);
         }
     }
 }

@@ -41,7 +41,7 @@ namespace Client
             InitializeComponent();
         }
 
-        private void frmPrintStocks_Load(object sender, EventArgs e)
+        private void frmPrintStockTable_Load(object sender, EventArgs e)
         {
             LoadData();
         }

@@ -132,7 +132,7 @@ namespace Client
             this.Name = "frmSupplierList";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "供应商";
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmInventorySummaryList_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmSupplierList_KeyDown);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvSuppliers)).EndInit();

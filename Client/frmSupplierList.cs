@@ -69,7 +69,7 @@ namespace Client
         /// <summary>
         /// F5 anywhere on the form reloads with the stored Filter.
         /// </summary>
-        private void frmInventorySummaryList_KeyDown(object sender, KeyEventArgs e)
+        private void frmSupplierList_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.F5)
             {

@@ -59,7 +59,7 @@ namespace Enterprise.Tests
             form.Show();
             bool changed = false;
             var widths = new frmPrintServiceLineWidth(Field<MyPrintSettingService>(form, "setting"));
-            widths.OnChanged += (s, e) => { changed = true; Call(form, "OnSettingChanged4", s, e); };
+            widths.OnChanged += (s, e) => { changed = true; Call(form, "LineWidth_Changed", s, e); };
             widths.Show();
             Find<NumericUpDown>(widths, "nudPrintRemarks").Value = 10;
             Assert.True(changed);
