@@ -158,19 +158,19 @@ namespace Client
 
             // Coordinates below are in the page Graphics' default units, hundredths of an inch
             // when printing.
-            Graphics x = e.Graphics;
+            Graphics g = e.Graphics;
 
             // The title uses the service-info family and size but no style argument, so it is
             // always regular even when the body style is bold.
             Font font = new Font(this.placement.ReportServiceInfo.FontFamily, this.placement.ReportServiceInfo.FontSize);
             
             var title = "ユーザー対応履歴";
-            SizeF sixF = x.MeasureString(title, font);
-            x.DrawString(title, font, Brushes.Black, new PointF(70.0f, 30.0f));
+            SizeF titleSize = g.MeasureString(title, font);
+            g.DrawString(title, font, Brushes.Black, new PointF(70.0f, 30.0f));
             // The underline is 2 units thick and placed 1 unit under the measured text box: for a
             // title 120 wide and 18 high it runs from (70, 49) to (190, 49).
             using (Pen pen = new Pen(Color.Black, 2.0f))
-                x.DrawLine(pen, 70, 30 + sixF.Height + 1, 70 + sixF.Width, 30 + sixF.Height + 1);
+                g.DrawLine(pen, 70, 30 + titleSize.Height + 1, 70 + titleSize.Width, 30 + titleSize.Height + 1);
 
             // Top, Left and Width of this table setting anchor everything drawn from here down.
             var table = this.placement.ReportServiceInfoTable;
@@ -179,11 +179,11 @@ namespace Client
             font.Dispose();
             font = new Font(this.placement.ReportHospitalName.FontFamily, this.placement.ReportHospitalName.FontSize, (FontStyle)this.placement.ReportHospitalName.FontStyle);
             
-            SizeF s = x.MeasureString(Service.CreaterShopName, font);
+            SizeF s = g.MeasureString(Service.CreaterShopName, font);
 
             // Horizontal centring uses integer halves: with Left 50, Width 700 and a name 200
             // wide, x = 50 + (350 - 100) = 300.
-            x.DrawString(Service.CreaterShopName , font, Brushes.Black, new Point((table.Left + ((table.Width / 2 - (int)s.Width / 2))), y));
+            g.DrawString(Service.CreaterShopName , font, Brushes.Black, new Point((table.Left + ((table.Width / 2 - (int)s.Width / 2))), y));
 
             font.Dispose();
             font = new Font(this.placement.ReportServiceInfo.FontFamily, this.placement.ReportServiceInfo.FontSize, (FontStyle)this.placement.ReportServiceInfo.FontStyle);
@@ -193,8 +193,8 @@ namespace Client
             // After the 86 step the name sits 15 above y and the id 15 below. With Top 100, y is
             // 186, so the name is drawn at 171 and the id at 201, and y then moves to 226 for the
             // record blocks.
-            x.DrawString(this.Service.Patient.PatientName, font, Brushes.Black, new Point(table.Left + 5, y - 15));
-            x.DrawString(this.Service.PatientId, font, Brushes.Black, new Point(table.Left + 5, y + 15));
+            g.DrawString(this.Service.Patient.PatientName, font, Brushes.Black, new Point(table.Left + 5, y - 15));
+            g.DrawString(this.Service.PatientId, font, Brushes.Black, new Point(table.Left + 5, y + 15));
             y = y + 40;
 
             // line is a running vertical offset from y that grows 20 per drawn row; lineX indents
@@ -213,26 +213,26 @@ namespace Client
                     break;
                 }
                 this.nextProblem++;
-                x.DrawString("[お問い合わせ日・時]", font, Brushes.Black, new Point(table.Left + lineX, y + line));
-                x.DrawString(item.ProblemDateStr, font, Brushes.Black, new Point(table.Left + col, y + line));
+                g.DrawString("[お問い合わせ日・時]", font, Brushes.Black, new Point(table.Left + lineX, y + line));
+                g.DrawString(item.ProblemDateStr, font, Brushes.Black, new Point(table.Left + col, y + line));
                 line = line + 20;
 
-                x.DrawString("[ご連絡方法]", font, Brushes.Black, new Point(table.Left + lineX, y + line));
-                x.DrawString(item.ContactMethodText, font, Brushes.Black, new Point(table.Left + col, y + line));
+                g.DrawString("[ご連絡方法]", font, Brushes.Black, new Point(table.Left + lineX, y + line));
+                g.DrawString(item.ContactMethodText, font, Brushes.Black, new Point(table.Left + col, y + line));
                 line = line + 20;
 
                 // At most one contact row group is drawn; a contact method other than Tel, Email
                 // or Addr adds none.
                 if (item.ContactMethod.Equals(IssueContactMethods.Tel))
                 {
-                    x.DrawString("[ご連絡先電話]", font, Brushes.Black, new Point(table.Left + lineX, y + line));
-                    x.DrawString(this.MosaicString(item.Tel, 3, 4), font, Brushes.Black, new Point(table.Left + col, y + line));
+                    g.DrawString("[ご連絡先電話]", font, Brushes.Black, new Point(table.Left + lineX, y + line));
+                    g.DrawString(this.MosaicString(item.Tel, 3, 4), font, Brushes.Black, new Point(table.Left + col, y + line));
                     line = line + 20;
                 }
                 else if (item.ContactMethod.Equals(IssueContactMethods.Email))
                 {
-                    x.DrawString("[ご連絡先Email]", font, Brushes.Black, new Point(table.Left + lineX, y + line));
-                    x.DrawString(item.Email, font, Brushes.Black, new Point(table.Left + col, y + line));
+                    g.DrawString("[ご連絡先Email]", font, Brushes.Black, new Point(table.Left + lineX, y + line));
+                    g.DrawString(item.Email, font, Brushes.Black, new Point(table.Left + col, y + line));
                     line = line + 20;
                 }
                 else if (item.ContactMethod.Equals(IssueContactMethods.Addr))
@@ -242,25 +242,25 @@ namespace Client
                     // those parts are empty.
                     if (!string.IsNullOrWhiteSpace(item.Postal))
                     {
-                        x.DrawString("[ご連絡先住所]", font, Brushes.Black, new Point(table.Left + lineX, y + line));
-                        x.DrawString(item.Postal + " " + item.Addr, font, Brushes.Black, new Point(table.Left + col, y + line));
+                        g.DrawString("[ご連絡先住所]", font, Brushes.Black, new Point(table.Left + lineX, y + line));
+                        g.DrawString(item.Postal + " " + item.Addr, font, Brushes.Black, new Point(table.Left + col, y + line));
                         line = line + 20;
 
-                        x.DrawString(item.Addr2, font, Brushes.Black, new Point(table.Left + col, y + line));
+                        g.DrawString(item.Addr2, font, Brushes.Black, new Point(table.Left + col, y + line));
                         line = line + 20;
 
-                        x.DrawString(item.Addr3, font, Brushes.Black, new Point(table.Left + col, y + line));
+                        g.DrawString(item.Addr3, font, Brushes.Black, new Point(table.Left + col, y + line));
                         line = line + 20;
 
-                        x.DrawString(item.Addr4, font, Brushes.Black, new Point(table.Left + col, y + line));
+                        g.DrawString(item.Addr4, font, Brushes.Black, new Point(table.Left + col, y + line));
                         line = line + 20;
                     }
                 }
 
-                x.DrawString("[備考]", font, Brushes.Black, new Point(table.Left + lineX, y + line));
+                g.DrawString("[備考]", font, Brushes.Black, new Point(table.Left + lineX, y + line));
                 // The remark value starts 25 units further right than other values, at col + 25 =
                 // 90.
-                x.DrawString(item.Comment, font, Brushes.Black, new Point(table.Left + col + 25, y + line));
+                g.DrawString(item.Comment, font, Brushes.Black, new Point(table.Left + col + 25, y + line));
                 line = line + 20;
             }
             if (!e.HasMorePages)
