@@ -189,9 +189,9 @@ namespace Client
             // When the barcode browser fires, a row that has no goods object in its Tag is
             // ignored. Otherwise the part chooser opens for dgvFlow, and the goods is then added
             // back with the count and unit price the chooser exposes.
-            ucTextBarcode1.OnBrowser += delegate(ucTextboxBrowser a, DataGridViewRow r)
+            ucTextBarcode1.OnBrowser += delegate(ucTextboxBrowser browser, DataGridViewRow r)
             {
-                if (a.Row.Tag == null)
+                if (browser.Row.Tag == null)
                 {
                     return;
                 }
@@ -200,7 +200,7 @@ namespace Client
                     frmInventoryPartSelectNew.OpenFrmChoose(this.dgvFlow);
                     // NewGoodsSaleCount and NewGoodsUnitPrice are static values on the chooser,
                     // read after OpenFrmChoose has been called for the same grid.
-                    frmInventoryPartSelectNew.CallBackAfterOpenFrmInventoryFlowItemList(a.Row.Tag as MyGoods, frmInventoryPartSelectNew.NewGoodsSaleCount,
+                    frmInventoryPartSelectNew.CallBackAfterOpenFrmInventoryFlowItemList(browser.Row.Tag as MyGoods, frmInventoryPartSelectNew.NewGoodsSaleCount,
                         frmInventoryPartSelectNew.NewGoodsUnitPrice, this.dgvFlow);
                 }
             };
@@ -244,7 +244,7 @@ namespace Client
         /// Saves the order with the chosen customer, engineer, charge item and provider, and its
         /// fault and part lines; its amount is the sum of the lines.
         /// </summary>
-        private void SubmitAction(ActionButtonType a)
+        private void SubmitAction(ActionButtonType buttonType)
         {
             m_Mas.Customer = ucTextBrowserCustomer.Row.Tag as MyCustomer;
             m_Mas.Worker = ucTextBrowserWorker.Row.Tag as MyUser;
@@ -280,7 +280,7 @@ namespace Client
         {
         }
 
-        private void LoadNewGoods(MyGoods a, MyWarehouse b, MyInventoryFlowItem e)
+        private void LoadNewGoods(MyGoods goods, MyWarehouse warehouse, MyInventoryFlowItem flowItem)
         {
         }
 
@@ -292,13 +292,13 @@ namespace Client
             }
         }
 
-        private void AddNewProblem(MyServiceDetailProblem a)
+        private void AddNewProblem(MyServiceDetailProblem detail)
         {
-            int i = dgvProblem.Rows.Add(a.Problem.Name, a.Problem.Category, a.Amount, a.Remark);
-            dgvProblem.Rows[i].Tag = a;
+            int i = dgvProblem.Rows.Add(detail.Problem.Name, detail.Problem.Category, detail.Amount, detail.Remark);
+            dgvProblem.Rows[i].Tag = detail;
         }
 
-        private void AddNewPart(MyServiceDetailParts a)
+        private void AddNewPart(MyServiceDetailParts detail)
         {
         }
 
@@ -307,7 +307,7 @@ namespace Client
         }
 
         //故障配件多条件选择
-        private void ucTextBarcode1_Browser(ucTextboxBrowser a)
+        private void ucTextBarcode1_Browser(ucTextboxBrowser browser)
         {
             // Index 0 looks up faults exactly and index 1 looks them up fuzzily, both limited to
             // the model ID in m_Mas.RGoodsModel, so that model must be set for these two modes.
@@ -315,20 +315,20 @@ namespace Client
             // selected, does nothing.
             if (cbQueryMode.SelectedIndex == 0)
             {
-                ClientCommonFunction.BrowserProblemInfo(a, m_Mas.RGoodsModel.Id);
+                ClientCommonFunction.BrowserProblemInfo(browser, m_Mas.RGoodsModel.Id);
             }
             else if (cbQueryMode.SelectedIndex == 1)
             {
-                ClientCommonFunction.BrowserProblemInfoFuzzy(a, m_Mas.RGoodsModel.Id);
+                ClientCommonFunction.BrowserProblemInfoFuzzy(browser, m_Mas.RGoodsModel.Id);
             }
             else if (cbQueryMode.SelectedIndex == 2)
             {
-                ClientCommonFunction.BrowserProblemInfo(a);
+                ClientCommonFunction.BrowserProblemInfo(browser);
             }
         }
 
         //客户查找
-        private void ucTxtBtnCustomer_Browser(ucTextboxBrowser a)
+        private void ucTxtBtnCustomer_Browser(ucTextboxBrowser browser)
         {
             QueryCustomerBrowser f = new QueryCustomerBrowser();
             f.ParentForm = this.ParentForm;
@@ -339,17 +339,17 @@ namespace Client
             {
                 // The row's Tag holds the MyCustomer object, and the visible cell shows Name and
                 // Number. For example, Name "A" with Number "001" shows as "A(001)".
-                a.Row.Tag = item;
-                a.Row.Cells[ucTextBrowserCustomer.CellVText].Value = item.Name + "(" + item.Number + ")";
+                browser.Row.Tag = item;
+                browser.Row.Cells[ucTextBrowserCustomer.CellVText].Value = item.Name + "(" + item.Number + ")";
             };
 
             // The dialog is not opened here. Its ShowDialog is handed to the browser control,
             // which decides when to open it.
-            a.CallBackForForm = f.ShowDialog;
+            browser.CallBackForForm = f.ShowDialog;
         }
 
         //保外工程师查找
-        private void ucTxtBtnWorker_Browser(ucTextboxBrowser a)
+        private void ucTxtBtnWorker_Browser(ucTextboxBrowser browser)
         {
             QueryUserBrowser f = new QueryUserBrowser();
             f.ParentForm = this.ParentForm;
@@ -357,16 +357,16 @@ namespace Client
             f.QuerySet.Add(false, "Abandon", 0);
             f.SelectCallBack += delegate(MyUser item)
             {
-                a.Row.Tag = item;
+                browser.Row.Tag = item;
                 // Engineers are shown as the user's name followed by the login id in brackets, not by
                 // Name and Number.
-                a.Row.Cells[ucTextBrowserWorker.CellVText].Value = item.Name + "(" + item.UserId + ")";
+                browser.Row.Cells[ucTextBrowserWorker.CellVText].Value = item.Name + "(" + item.UserId + ")";
             };
-            a.CallBackForForm = f.ShowDialog;
+            browser.CallBackForForm = f.ShowDialog;
         }
 
         //查找收费项目
-        private void ucTxtBtnPayType_Browser(ucTextboxBrowser a)
+        private void ucTxtBtnPayType_Browser(ucTextboxBrowser browser)
         {
             QueryPayTypeBrowser f = new QueryPayTypeBrowser();
             f.ParentForm = this.ParentForm;
@@ -377,15 +377,15 @@ namespace Client
             f.QuerySet.Add(false, "RServiceMode", ServiceMode.保外.ToString());
             f.SelectCallBack += delegate(MyPayType item)
             {
-                a.Row.Tag = item;
-                a.Row.Cells[ucTextBrowserPayType.CellVText].Value = item.Name + "(" + item.Number + ")";
+                browser.Row.Tag = item;
+                browser.Row.Cells[ucTextBrowserPayType.CellVText].Value = item.Name + "(" + item.Number + ")";
             };
 
-            a.CallBackForForm = f.ShowDialog;
+            browser.CallBackForForm = f.ShowDialog;
         }
 
         //服务商查找
-        private void ucTxtBtnServiceLeader_Browser(ucTextboxBrowser a)
+        private void ucTxtBtnServiceLeader_Browser(ucTextboxBrowser browser)
         {
             QueryProcessBrowser f = new QueryProcessBrowser();
             f.ParentForm = this.ParentForm;
@@ -395,18 +395,18 @@ namespace Client
             f.QuerySet.Add(false, "RServiceMode", "{RServiceMode}");
             f.SelectCallBack += delegate(MyProcess item)
             {
-                a.Row.Tag = item;
-                a.Row.Cells[ucTextBrowserServiceLeader.CellVText].Value = item.Name + "(" + item.Number + ")";
+                browser.Row.Tag = item;
+                browser.Row.Cells[ucTextBrowserServiceLeader.CellVText].Value = item.Name + "(" + item.Number + ")";
             };
-            a.CallBackForForm = f.ShowDialog;
+            browser.CallBackForForm = f.ShowDialog;
         }
 
         //描述
-        private void txtExpendProject_Browser(ucTextboxBrowser a)
+        private void txtExpendProject_Browser(ucTextboxBrowser browser)
         {
             // Builds the description lookup entirely through
             // ClientCommonFunction.CallBackExpendProjectOut.
-            ClientCommonFunction.CallBackExpendProjectOut(a);
+            ClientCommonFunction.CallBackExpendProjectOut(browser);
         }
 
         private void cbReducepart_Leave(object sender, EventArgs e)

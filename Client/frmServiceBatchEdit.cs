@@ -77,8 +77,8 @@ namespace Client
         /// <summary>
         /// 查询维修站
         /// </summary>
-        /// <param name="a"></param>
-        private void ucTxtBtnProcess_Browser(ucTextboxBrowser a)
+        /// <param name="browser"></param>
+        private void ucTxtBtnProcess_Browser(ucTextboxBrowser browser)
         {
             // Both filters, ServiceMode.内保 and Abandon 0, are added before the dialog can open,
             // because ShowDialog only runs later through CallBackForForm.
@@ -93,14 +93,14 @@ namespace Client
                 cbProcess.SelectedItem = item;
             };
             f.QuerySet.Add(false, "Abandon", 0);
-            a.CallBackForForm = f.ShowDialog;
+            browser.CallBackForForm = f.ShowDialog;
         }
 
         /// <summary>
         /// 维修工程师
         /// </summary>
-        /// <param name="a"></param>
-        private void ucTxtBtnWorker_Browser(ucTextboxBrowser a)
+        /// <param name="browser"></param>
+        private void ucTxtBtnWorker_Browser(ucTextboxBrowser browser)
         {
 
             QueryUserBrowser f = new QueryUserBrowser();
@@ -114,14 +114,14 @@ namespace Client
                 txtWorker.Tag = item;
                 txtWorker.Text = item.Name + "(" + item.UserId + ")";
             };
-            a.CallBackForForm = f.ShowDialog;
+            browser.CallBackForForm = f.ShowDialog;
         }
 
         /// <summary>
         /// 保修工程师
         /// </summary>
-        /// <param name="a"></param>
-        private void ucTxtBtnWarrantyWorker_Browser(ucTextboxBrowser a)
+        /// <param name="browser"></param>
+        private void ucTxtBtnWarrantyWorker_Browser(ucTextboxBrowser browser)
         {
             
         }
@@ -129,8 +129,8 @@ namespace Client
         /// <summary>
         /// 维修方式
         /// </summary>
-        /// <param name="a"></param>
-        private void ucTxtBtnPayType_Browser(ucTextboxBrowser a)
+        /// <param name="browser"></param>
+        private void ucTxtBtnPayType_Browser(ucTextboxBrowser browser)
         {
             QueryPayTypeBrowser f = new QueryPayTypeBrowser();
             f.ParentForm = this.ParentForm;
@@ -144,7 +144,7 @@ namespace Client
                 cbPayType.SelectedItem = item;
             };
 
-            a.CallBackForForm = f.ShowDialog;
+            browser.CallBackForForm = f.ShowDialog;
         }
 
         protected override void Dispose(bool disposing)
