@@ -103,7 +103,7 @@ namespace Client
             // The combo's position is cast straight to ProblemControlType, so the order of the
             // combo's items must match the enum's values.
             Data.ControlType = (ProblemControlType)this.cmbControlType.SelectedIndex;
-            Data.DefaultScore = (decimal)this.numDefaultScore.Value;
+            Data.DefaultScore = this.numDefaultScore.Value;
 
             if (Data.Id == 0)
             {

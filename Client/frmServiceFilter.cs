@@ -204,15 +204,15 @@ namespace Client
 			base.Filter.Technician = null;
 			// An empty list is stored when the browser has no IDs; otherwise its JSON array of
 			// longs is parsed and each value is cast to ulong.
-			IList<ulong> list = new List<ulong>();
+			IList<ulong> modelIds = new List<ulong>();
 			if (this.modelBrowse.ModelIDs != null)
 			{
 				foreach (long id in JsonConvert.DeserializeObject(this.modelBrowse.ModelIDs, typeof(long[])) as long[])
 				{
-					list.Add((ulong) id);
+					modelIds.Add((ulong) id);
 				}
 			}
-			base.Filter.ModelIDs = list;
+			base.Filter.ModelIDs = modelIds;
 			base.Filter.ProblemName = this.txtProblemName.Text;
 			// 售后质保单 selects non-return bills, 返厂单 selects return bills, and any other text leaves
 			// the bill type open.
@@ -232,27 +232,27 @@ namespace Client
 			// clears the status filter.
 			if (this.cboStatus.Text == "已登记")
 			{
-				base.Filter.Status = new ServiceBillStatus?(ServiceBillStatus.Greated);
+				base.Filter.Status = ServiceBillStatus.Greated;
 			}
 			else if (this.cboStatus.Text == "已派工")
 			{
-				base.Filter.Status = new ServiceBillStatus?(ServiceBillStatus.Dispatch);
+				base.Filter.Status = ServiceBillStatus.Dispatch;
 			}
 			else if (this.cboStatus.Text == "已维修")
 			{
-				base.Filter.Status = new ServiceBillStatus?(ServiceBillStatus.Repairs);
+				base.Filter.Status = ServiceBillStatus.Repairs;
 			}
 			else if (this.cboStatus.Text == "已完成")
 			{
-				base.Filter.Status = new ServiceBillStatus?(ServiceBillStatus.Complete);
+				base.Filter.Status = ServiceBillStatus.Complete;
 			}
 			else if (this.cboStatus.Text == "已付款")
 			{
-				base.Filter.Status = new ServiceBillStatus?(ServiceBillStatus.Finished);
+				base.Filter.Status = ServiceBillStatus.Finished;
 			}
 			else if (this.cboStatus.Text == "已撤销")
 			{
-				base.Filter.Status = new ServiceBillStatus?(ServiceBillStatus.Cancel);
+				base.Filter.Status = ServiceBillStatus.Cancel;
 			}
 			else
 			{
@@ -282,7 +282,7 @@ namespace Client
 			else
 			{
 				// The begin date is cut to midnight of the chosen day.
-				base.Filter.BeginDate = new DateTime?(DateTime.Parse(this.dtpBeginDate.Value.ToString("yyyy-MM-dd 00:00:00")));
+				base.Filter.BeginDate = DateTime.Parse(this.dtpBeginDate.Value.ToString("yyyy-MM-dd 00:00:00"));
 			}
 			if (this.dtpEndDate.Value.Year == endMinYear)
 			{
@@ -292,7 +292,7 @@ namespace Client
 			{
 				// The end date becomes midnight of the following day, so a picker at 15:40 gives
 				// an exclusive bound that still covers that whole day.
-				base.Filter.EndDate = new DateTime?(DateTime.Parse(this.dtpEndDate.Value.ToString("yyyy-MM-dd 00:00:00")).AddDays(1.0));
+				base.Filter.EndDate = DateTime.Parse(this.dtpEndDate.Value.ToString("yyyy-MM-dd 00:00:00")).AddDays(1.0);
 			}
 		}
 	}
