@@ -25,11 +25,11 @@ namespace Client
         /// Ids of the stocks to update. It is sent as stockIds on OK and overwritten afterwards
         /// with the ids the server reports back.
         /// </summary>
-        private List<ulong> list = null;
+        private List<ulong> stockIds = null;
 
         public frmStockBatchEdit(List<ulong> list)
         {   
-            this.list = list;
+            this.stockIds = list;
             InitializeComponent();
 
             // txtRemark acts as the group picker box here, not a free-text remark. Its browse
@@ -101,9 +101,9 @@ namespace Client
                 return;
             }
 
-            // Sends the same filler for every id in list, so every selected stock receives
+            // Sends the same filler for every id in stockIds, so every selected stock receives
             // identical values.
-            string postdata = PublicLib.ToJson(new { stockIds = list, filler = filler });
+            string postdata = PublicLib.ToJson(new { stockIds = stockIds, filler = filler });
 
             string res = AgentProvider.Instance.PostJson("StockAction", "UpdateMultipleEx", postdata);
             R<MyStock[]> r = PublicLib.FromJson<MyStock[]>(res);
@@ -113,15 +113,15 @@ namespace Client
                 return;
             }
 
-            // Example: list {5, 7, 9} posted and the server returns stocks 5 and 9, so list
+            // Example: stockIds {5, 7, 9} posted and the server returns stocks 5 and 9, so stockIds
             // becomes {5, 9}.
-            List<ulong> listRet = new List<ulong>();
+            List<ulong> returnedIds = new List<ulong>();
             foreach (var c in r.Value)
             {
-                listRet.Add(c.Id);
+                returnedIds.Add(c.Id);
             }
 
-            this.list = listRet;
+            this.stockIds = returnedIds;
 
             this.DialogResult = DialogResult.OK;
         }

@@ -148,8 +148,8 @@ namespace Client
             this.dgvSuppliers.Rows.Clear();
             foreach (var c in r.Value)
             {
-                var rr = this.dgvSuppliers.Rows.Add();
-                var row = this.dgvSuppliers.Rows[rr];
+                var index = this.dgvSuppliers.Rows.Add();
+                var row = this.dgvSuppliers.Rows[index];
                 row.Cells[0].Value = c.Id;
                 row.Cells[1].Value = c.No;
                 row.Cells[2].Value = c.Name;
