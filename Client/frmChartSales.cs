@@ -15,7 +15,6 @@ namespace Client
 	using System;
 	using System.ComponentModel;
 	using System.Data;
-	using System.Runtime.CompilerServices;
 	using System.Windows.Forms;
 	using ILog = log4net.ILog;
 
@@ -51,7 +50,6 @@ namespace Client
 
 		public MyStore Store { get; set; }
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public frmChartSales()
 		{
 			this.InitializeComponent();
@@ -69,7 +67,6 @@ namespace Client
 			this.Load += delegate { if (this.TimeStart == default(DateTime)) this.cboMonth_SelectionChangeCommitted(this.cboMonth, null); else this.LoadSales(this.TimeStart, this.TimeEnd, 0UL, false); };
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnQuery_Click(object sender, EventArgs e)
 		{
 			// Index 0 loads nothing here. Index 13 runs from the first of the current month to
@@ -96,7 +93,6 @@ namespace Client
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private MyGoodsFilter GetGoodsFilter(out ulong goodsId, out bool allGoods)
 		{
 			MyGoodsFilter selectedFilter = this.goodsBrowse.SelectedFilter;
@@ -159,7 +155,6 @@ namespace Client
 			return selectedFilter;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void dgvSales_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
 			if (e.RowIndex >= 0)
@@ -178,7 +173,6 @@ namespace Client
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void LoadSales(DateTime start, DateTime end, ulong goodsId, bool lastYear)
 		{
 			ulong filterGoodsId;
@@ -254,14 +248,12 @@ namespace Client
 			this.Cursor = Cursors.Default;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void lblMonth_Paint(object sender, EventArgs e)
 		{
 			if (this.cboMonth.SelectedIndex < 0)
 				this.cboMonth.SelectedIndex = 13;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && (this.components != null))
@@ -271,13 +263,11 @@ namespace Client
 			base.Dispose(disposing);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SelectToday()
 		{
 			this.cboMonth.SelectedIndex = 13;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void goodsBrowse_SelectNodeChanged(object sender, TreeViewEventArgs e)
 		{
 			// Picking the all-goods node, or any node while the last-thirty-days period is chosen,

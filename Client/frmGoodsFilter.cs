@@ -9,7 +9,6 @@ namespace Client
 	using Entity;
 	using System.ComponentModel;
 	using System.Linq;
-	using System.Runtime.CompilerServices;
 	using System.Windows.Forms;
 	
 	public partial class frmGoodsFilter : FilterForm<MyGoodsFilter>

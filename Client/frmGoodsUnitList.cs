@@ -7,7 +7,6 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace Client
@@ -28,14 +27,12 @@ namespace Client
         private Button btnOk;
         private Button btnCancel;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public frmGoodsUnitList(ulong goodsId)
         {
             this.goodsId = goodsId;
             this.InitializeComponent();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void frmGoodsUnitList_Load(object sender, EventArgs e)
         {
             // The grid is detached from any earlier table before the fresh list is bound.
@@ -50,7 +47,6 @@ namespace Client
         /// clears the grid instead. Because the method is public, it can be called again to rebind
         /// after the form is shown.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void BindUnits(System.Collections.Generic.List<Entity.MyGoodsUnit> list)
         {
             if (list == null || list.Count == 0)
@@ -82,7 +78,6 @@ namespace Client
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnOk_Click(object sender, EventArgs e)
         {
             DataGridViewSelectedCellCollection selectedCells = this.dgvUnits.SelectedCells;
@@ -99,13 +94,11 @@ namespace Client
             base.Close();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCancel_Click(object sender, EventArgs e)
         {
             base.Close();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             // Managed components are released only on an explicit Dispose call, not on the
@@ -117,7 +110,6 @@ namespace Client
             base.Dispose(disposing);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.dgvUnits = new Common.DataGridViewSummary();
@@ -177,7 +169,6 @@ namespace Client
             this.ResumeLayout(false);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void dgvUnits_DoubleClick(object sender, EventArgs e)
         {
         }

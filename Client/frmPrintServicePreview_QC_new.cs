@@ -89,7 +89,6 @@ namespace Client
         /// <summary>
         /// autoPrint is optional and is false when a caller passes only the service.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public frmPrintServicePreview_QC_new(MyService service, bool autoPrint = false)
         {
             this.InitializeComponent();
@@ -131,7 +130,6 @@ namespace Client
             this.cboRollNumber.SelectedIndexChanged += new EventHandler(this.cboRollNumber_SelectedIndexChanged);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ArrayList GetPapersArray()
         {
             var papers = new ArrayList();
@@ -142,7 +140,6 @@ namespace Client
             return papers;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void frmPrintServicePreview_QC_new_Load(object sender, EventArgs e)
         {
             this.frmPrintServicePreview_QC_new_Resize(sender, e);
@@ -157,7 +154,6 @@ namespace Client
         /// <summary>
         /// Shared by both combo boxes, so per-box behaviour must be told apart through sender.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cbo_KeyDown(object sender, KeyEventArgs e)
         {
             // Page Down / Page Up page through the preview.
@@ -176,7 +172,6 @@ namespace Client
         /// boxes keep the default top-left anchor, so this keeps them in a column at the right edge
         /// and the preview beside them.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void frmPrintServicePreview_QC_new_Resize(object sender, EventArgs e)
         {
             int left = this.pnlMain.ClientSize.Width - this.grpStub.Width - 4;
@@ -187,7 +182,6 @@ namespace Client
             this.ppcPreview.Width = left - this.ppcPreview.Left - 4;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private Rectangle DrawSection(MyPrintSettingService_QC setting, Graphics graphics, Point location, int width, int height)
         {
             // Draws the ticket's lines from printLine on, as many as fit in the section.
@@ -234,7 +228,6 @@ namespace Client
             return lines;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void PrintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
             if (this.printLines == null)
@@ -254,13 +247,11 @@ namespace Client
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private char[] GetAmountChars(double amount)
         {
             return amount.ToString("0.00").ToCharArray();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void txtMargin_TextChanged(object sender, EventArgs e)
         {
             // A stub margin box changed.
@@ -275,26 +266,22 @@ namespace Client
             this.RefreshPreview(sender, e);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cboPrintHPOS_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The HPOS choice changed.
             this.setting.HPOS = this.cboPrintHPOS.SelectedIndex == 1;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnSaveAllSettings_Click(object sender, EventArgs e)
         {
             Config.Save(SettingKey, this.setting);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnClosePrintFlow_Click(object sender, EventArgs e)
         {
             this.Close();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnPaginatePrint_Click(object sender, EventArgs e)
         {
             // The preview leaves its own controller on the document.
@@ -309,7 +296,6 @@ namespace Client
         /// control's change event; every call points the preview at whatever printModel currently
         /// holds.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RefreshPreview(object sender, EventArgs e)
         {
             this.printLines = null;
@@ -328,7 +314,6 @@ namespace Client
         /// InitializeComponent; on null fields the first line throws NullReferenceException, and a
         /// second call would double every handler.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AttachEventHandlers()
         {
             this.btnSaveAllSettings.Click += new EventHandler(this.btnSaveAllSettings_Click);
@@ -350,7 +335,6 @@ namespace Client
         /// ends that without an immediate pass; only grpStub gets an explicit PerformLayout. The
         /// form starts maximized, centred and double-buffered.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.pnlMain = new Panel();
@@ -584,19 +568,16 @@ namespace Client
             base.ResumeLayout(false);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cboRollNumber_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The roll changed.
             this.setting.RollNumber = this.cboRollNumber.SelectedIndex + 1;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnSettingChanged4(object sender, EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnSettingChanged5(object sender, EventArgs e)
         {
         }
@@ -605,7 +586,6 @@ namespace Client
         /// components is disposed only on an explicit Dispose (disposing true), never from the
         /// finalizer path; base.Dispose always runs to free the handle and child controls.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))
@@ -615,7 +595,6 @@ namespace Client
             base.Dispose(disposing);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LoadSettings()
         {
             this.loading = true;
@@ -632,13 +611,11 @@ namespace Client
         /// Makes the same assignment as RefreshPreview, so either one can serve as the handler that
         /// points the preview at printModel again.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ReloadPreview(object sender, EventArgs e)
         {
             this.ppcPreview.Document = this.printModel;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnPrintingSettings_Click(object sender, EventArgs e)
         {
             using (var dialog = new PageSetupDialog { Document = this.printModel })
@@ -650,13 +627,11 @@ namespace Client
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnResetDefaultTestMode_Click(object sender, EventArgs e)
         {
             Config.Save(SettingKey + "TestMode", new MyPrintSettingService_QC());
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnPrintDiagnostics_Click(object sender, EventArgs e)
         {
             // Prints one page with the printer and the settings in use.
@@ -673,13 +648,11 @@ namespace Client
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnSaveAllSettingsTestMode_Click(object sender, EventArgs e)
         {
             Config.Save(SettingKey + "TestMode", this.setting);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnResetDefault_Click(object sender, EventArgs e)
         {
             this.setting = new MyPrintSettingService_QC();

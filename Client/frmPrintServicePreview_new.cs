@@ -84,7 +84,6 @@ namespace Client
         private List<string> printLines;
         private int printLine;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public frmPrintServicePreview_new(MyService service, bool autoPrint = false)
         {
             this.InitializeComponent();
@@ -124,7 +123,6 @@ namespace Client
             this.cboRollNumber.SelectedIndexChanged += new EventHandler(this.cboRollNumber_SelectedIndexChanged);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ArrayList GetPapersArray()
         {
             var papers = new ArrayList();
@@ -135,7 +133,6 @@ namespace Client
             return papers;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void frmPrintServicePreview_new_Load(object sender, EventArgs e)
         {
             this.frmPrintServicePreview_new_Resize(sender, e);
@@ -151,7 +148,6 @@ namespace Client
         /// Both combo boxes share this handler (see AttachEventHandlers), so any behaviour that
         /// differs per box has to come from the sender argument.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cbo_KeyDown(object sender, KeyEventArgs e)
         {
             // Page Down / Page Up page through the preview.
@@ -170,7 +166,6 @@ namespace Client
         /// stretch on their own; the group boxes keep the default top-left anchor, so this keeps
         /// them in a column at the right edge and the preview beside them.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void frmPrintServicePreview_new_Resize(object sender, EventArgs e)
         {
             int left = this.pnlMain.ClientSize.Width - this.grpStub.Width - 4;
@@ -181,7 +176,6 @@ namespace Client
             this.ppcPreview.Width = left - this.ppcPreview.Left - 4;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private Rectangle DrawSection(MyPrintSettingService setting, Graphics graphics, Point location, int width, int height)
         {
             // Draws the ticket's lines from printLine on, as many as fit in the section.
@@ -238,7 +232,6 @@ namespace Client
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void PrintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
             if (this.printLines == null)
@@ -258,13 +251,11 @@ namespace Client
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private char[] GetAmountChars(double amount)
         {
             return amount.ToString("0.00").ToCharArray();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnResetDefault_Click(object sender, EventArgs e)
         {
             this.setting = new MyPrintSettingService();
@@ -273,13 +264,11 @@ namespace Client
             this.RefreshPreview(sender, e);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnClosePrintFlow_Click(object sender, EventArgs e)
         {
             this.Close();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnPaginatePrint_Click(object sender, EventArgs e)
         {
             // The preview leaves its own controller on the document.
@@ -289,13 +278,11 @@ namespace Client
             this.HasPrinted = true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnResetDefaultTestMode_Click(object sender, EventArgs e)
         {
             Config.Save(SettingKey + "TestMode", new MyPrintSettingService());
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnPrintingSettings_Click(object sender, EventArgs e)
         {
             using (var dialog = new PageSetupDialog { Document = this.printDocument })
@@ -307,7 +294,6 @@ namespace Client
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RefreshPreview(object sender, EventArgs e)
         {
             this.printLines = null;
@@ -321,7 +307,6 @@ namespace Client
         /// null button and throws NullReferenceException. A second call would make every click run
         /// its handler twice.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AttachEventHandlers()
         {
             this.btnPaginatePrint.Click += new EventHandler(this.btnPaginatePrint_Click);
@@ -345,7 +330,6 @@ namespace Client
         /// PerformLayout. The form opens maximized and double-buffered, which reduces flicker when
         /// the preview repaints.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.pnlMain = new Panel();
@@ -584,7 +568,6 @@ namespace Client
         /// managed objects may already be gone, so components is touched only in the first case.
         /// base.Dispose always runs so the window handle and child controls are released.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))
@@ -594,7 +577,6 @@ namespace Client
             base.Dispose(disposing);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LoadSettings()
         {
             this.loading = true;
@@ -618,7 +600,6 @@ namespace Client
         /// <summary>
         /// A stub margin box changed.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void txtMargin_TextChanged(object sender, EventArgs e)
         {
             if (this.loading)
@@ -635,7 +616,6 @@ namespace Client
         /// <summary>
         /// The HPOS choice changed.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cboPrintHPOS_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.setting.HPOS = this.cboPrintHPOS.SelectedIndex == 1;
@@ -644,7 +624,6 @@ namespace Client
         /// <summary>
         /// The roll changed.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cboRollNumber_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.setting.RollNumber = this.cboRollNumber.SelectedIndex + 1;
@@ -653,23 +632,19 @@ namespace Client
         /// <summary>
         /// The line widths changed (frmPrintServiceLineWidth.OnChanged).
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LineWidth_Changed(object sender, EventArgs e)
         {
             this.RefreshPreview(sender, e);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnSettingChanged5(object sender, EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnSettingChanged6(object sender, EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnSaveAllSettingsTestMode_Click(object sender, EventArgs e)
         {
             Config.Save(SettingKey + "TestMode", this.setting);
@@ -678,7 +653,6 @@ namespace Client
         /// <summary>
         /// Prints one page with the printer and the settings in use.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnPrintDiagnostics_Click(object sender, EventArgs e)
         {
             using (var document = new PrintDocument { DocumentName = "Print Diagnostics " + this.printModel.No, PrintController = new StandardPrintController() })
@@ -694,7 +668,6 @@ namespace Client
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnSaveAllSettings_Click(object sender, EventArgs e)
         {
             Config.Save(SettingKey, this.setting);

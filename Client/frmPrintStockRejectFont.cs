@@ -33,14 +33,12 @@ namespace Client
         private Button btnSize8;
         private Label label4;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public frmPrintStockRejectFont()
         {
             this.InitializeComponent();
             this.AttachEventHandlers();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void frmPrintStockRejectFont_Load(object sender, EventArgs e)
         {
             // With no stored size, reuses the 14 click handler and passes Load's own sender and
@@ -57,7 +55,6 @@ namespace Client
         /// Hooks Load and the six size buttons. The button fields must already exist, and because
         /// each += adds a delegate, a second call would run every handler twice.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AttachEventHandlers()
         {
             base.Load += new EventHandler(this.frmPrintStockRejectFont_Load);
@@ -69,7 +66,6 @@ namespace Client
             this.btnSize14.Click += new EventHandler(this.btnSize14_Click);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void lblFontSize_TextChanged(object sender, EventArgs e)
         {
             this.printSetting.FontSize = this.lblFontSize.Text;
@@ -78,37 +74,31 @@ namespace Client
                 this.OnChanged(this, null);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnSize18_Click(object sender, EventArgs e)
         {
             this.lblFontSize.Text = 18.ToString();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnSize16_Click(object sender, EventArgs e)
         {
             this.lblFontSize.Text = 16.ToString();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnSize14_Click(object sender, EventArgs e)
         {
             this.lblFontSize.Text = 14.ToString();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnSize12_Click(object sender, EventArgs e)
         {
             this.lblFontSize.Text = 12.ToString();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnSize10_Click(object sender, EventArgs e)
         {
             this.lblFontSize.Text = 10.ToString();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnSize8_Click(object sender, EventArgs e)
         {
             this.lblFontSize.Text = 8.ToString();
@@ -118,7 +108,6 @@ namespace Client
         /// components is released only when disposing is true and the container exists;
         /// base.Dispose always runs.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))
@@ -128,7 +117,6 @@ namespace Client
             base.Dispose(disposing);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.components = new Container();

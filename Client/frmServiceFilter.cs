@@ -14,7 +14,6 @@ namespace Client
 	using System;
 	using System.Collections.Generic;
 	using System.ComponentModel;
-	using System.Runtime.CompilerServices;
 	using System.Windows.Forms;
 
 	public partial class frmServiceFilter : FilterForm<MyServiceFilter>
@@ -56,7 +55,6 @@ namespace Client
 		private ucTextboxBrowser txtPrill;
 		private ucTextboxBrowser txtDispatcher;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public frmServiceFilter()
 		{
 			this.InitializeComponent();
@@ -66,7 +64,6 @@ namespace Client
 			this.btnOK.Click += (sender, e) => this.ApplyFilter();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnClear_Click(object sender, EventArgs e)
 		{
 			this.txtPrill.Text = "";
@@ -88,7 +85,6 @@ namespace Client
 			this.dtpEndDate.Value = this.dtpEndDate.MinDate;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnCustomerSelected(ucTextboxBrowser browser)
 		{
 			// Each selection handler copies one key from the selected item, or sets the filter
@@ -103,7 +99,6 @@ namespace Client
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnAttendantSelected(ucTextboxBrowser browser)
 		{
 			if (browser.GetSelectedItem() != null)
@@ -116,7 +111,6 @@ namespace Client
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnRecordorSelected(ucTextboxBrowser browser)
 		{
 			if (browser.GetSelectedItem() != null)
@@ -129,7 +123,6 @@ namespace Client
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnPrillSelected(ucTextboxBrowser browser)
 		{
 			if (browser.GetSelectedItem() != null)
@@ -142,7 +135,6 @@ namespace Client
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnDispatcherSelected(ucTextboxBrowser browser)
 		{
 			if (browser.GetSelectedItem() != null)
@@ -155,7 +147,6 @@ namespace Client
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnTechnicianSelected(ucTextboxBrowser browser)
 		{
 			if (browser.GetSelectedItem() != null)
@@ -168,7 +159,6 @@ namespace Client
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && (this.components != null))
@@ -178,7 +168,6 @@ namespace Client
 			base.Dispose(disposing);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ApplyFilter()
 		{
 			// The customer, recorder, prill and dispatcher come from each text box's Tag, so typed

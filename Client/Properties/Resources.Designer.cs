@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Globalization;
 using System.Resources;
-using System.Runtime.CompilerServices;
 using System.Drawing;
 
 /// <summary>
@@ -35,7 +34,6 @@ public class Resources
     [EditorBrowsable(EditorBrowsableState.Advanced)]
     public static global::System.Resources.ResourceManager ResourceManager
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
             if (ReferenceEquals(resourceMan, null))
@@ -51,9 +49,8 @@ public class Resources
     [EditorBrowsable(EditorBrowsableState.Advanced)]
     public static global::System.Globalization.CultureInfo Culture
     {
-        [MethodImpl(MethodImplOptions.NoInlining)] get => resourceCulture;
+        get => resourceCulture;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set => resourceCulture = value;
     }
 
