@@ -55,7 +55,7 @@ namespace Client
     /// </summary>
     public static class MESGroup
     {
-        public static string get_item(string key)
+        public static string GetText(string key)
         {
             return key;
         }

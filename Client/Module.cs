@@ -2,7 +2,7 @@
  * The program's shared state and the statistics queries of the chart screens: the current store,
  * the server time, the period chosen in the model chart, and the retail, wave and problem tables
  * computed from the records of the shop's database; the logged-in user, the settings (Main.Setting,
- * FlieSetting) and the steps that write a data book.
+ * FileSetting) and the steps that write a data book.
  */
 using System;
 using System.Collections.Generic;
@@ -22,7 +22,7 @@ namespace Client
         /// The file settings: the same table as Main.Setting, where "BusinessData" is the books
         /// folder "业务数据".
         /// </summary>
-        public static ModuleSetting FlieSetting
+        public static ModuleSetting FileSetting
         {
             get { return Main.Setting; }
         }

@@ -29,7 +29,7 @@ namespace Client
     {
         public static readonly ServerService Instance = new ServerService();
 
-        public ServerStatus ss = ServerStatus.TODO;
+        public ServerStatus Status = ServerStatus.TODO;
 
         public int Interval = 2000;
 
@@ -40,12 +40,12 @@ namespace Client
         /// </summary>
         public void ReadStatus()
         {
-            ThreadPool.QueueUserWorkItem(_ => ss = loop == null ? ServerStatus.STOP : ServerStatus.WORK);
+            ThreadPool.QueueUserWorkItem(_ => Status = loop == null ? ServerStatus.STOP : ServerStatus.WORK);
         }
 
         public void StartLoop(string device)
         {
-            ss = ServerStatus.WORK;
+            Status = ServerStatus.WORK;
             var thread = new Thread(() =>
             {
                 while (loop == Thread.CurrentThread)
@@ -65,7 +65,7 @@ namespace Client
         public void StopLoop()
         {
             loop = null;
-            ss = ServerStatus.STOP;
+            Status = ServerStatus.STOP;
         }
     }
 

@@ -84,7 +84,7 @@ namespace Client
 					int stepCount = isCreateServiceProblem ? 27 : 19;
 					// Built from the folder setting and the book name with the system's path
 					// separator.
-					string bookPath = Path.Combine(Module.FlieSetting["BusinessData"], this.BookName);
+					string bookPath = Path.Combine(Module.FileSetting["BusinessData"], this.BookName);
 					// Any existing book of the same name is deleted first, so the export writes
 					// into a new file.
 					if (File.Exists(bookPath))

@@ -67,7 +67,7 @@ namespace Client
 			this.InitializeComponent();
 		}
 
-		private void frmChartCapital_Load(object sender, EventArgs e)
+		private void frmChartPayType_Load(object sender, EventArgs e)
 		{
 			// The start is midnight on the 1st of the current month. On the 1st itself, the range
 			// runs from 00:00:00 to 23:59:59 of that one day.
@@ -221,7 +221,7 @@ namespace Client
 			this.Controls.Add(this.panel1);
 			this.Name = "frmChartPayType";
 			this.Text = "支付方式统计";
-			this.Load += new EventHandler(this.frmChartCapital_Load);
+			this.Load += new EventHandler(this.frmChartPayType_Load);
 			this.panel1.ResumeLayout(false);
 			this.panel1.PerformLayout();
 			((ISupportInitialize)this.dataGridView1).EndInit();

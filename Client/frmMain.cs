@@ -1,7 +1,7 @@
 /*
  * Hosts the station's main window: on load it registers itself as the shared instance, initialises
  * settings and logs in, then swaps the order, device, stock, statistics and settings screens into
- * pnlMain as borderless child forms. A timer reads ServerService.Instance.ss and repaints the
+ * pnlMain as borderless child forms. A timer reads ServerService.Instance.Status and repaints the
  * status label and start button, enabling the goods and settings entries only while the service is
  * stopped. Closing any hosted screen triggers the same repaint at once. The start button starts
  * the service loop or, after confirmation, stops it, and other code pushes job and recycle counts
@@ -201,7 +201,7 @@ namespace Client
                 this.Invoke(new Action(() =>
                 {
                     // 服务端状态
-                    switch (ServerService.Instance.ss)
+                    switch (ServerService.Instance.Status)
                     {
                         // Goods and settings entries are enabled only in STOP; while the state is
                         // unknown or the service runs, both stay disabled.
@@ -253,7 +253,7 @@ namespace Client
         {
             // Acts on the last reported status; the button label is not changed here but follows
             // on the next refresh.
-            switch (ServerService.Instance.ss)
+            switch (ServerService.Instance.Status)
             {
                 case ServerStatus.TODO: // 等待服务端状态中，不可操作
                     break;

@@ -151,8 +151,8 @@ namespace Client
         }
 
         /// <summary>
-        /// Shared by all the text boxes and the height control, so every field is copied back
-        /// whichever one changed. LogoFile and Width are not written here.
+        /// Shared by all the text boxes and the height and width controls, so every field is copied
+        /// back whichever one changed. LogoFile is not written here.
         /// </summary>
         private void Control_Changed(object sender, EventArgs e)
         {

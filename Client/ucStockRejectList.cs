@@ -163,7 +163,7 @@ namespace Client
                 this.Invoke(new MethodInvoker(delegate { LoadRejectList(filter, selectId, pageIndex); }));
                 return;
             }
-            var ucLoading = Common.ucLoading.ShowLoading(MESGroup.get_item("查詢中"), this.dgvReject);
+            var ucLoading = Common.ucLoading.ShowLoading(MESGroup.GetText("查詢中"), this.dgvReject);
             // The overlay sits at x 0, at the height of btnBarcodePrint's bottom edge.
             ucLoading.Location = new Point(0, this.btnBarcodePrint.Bounds.Bottom);
             ucLoading.BringToFront();
@@ -245,7 +245,7 @@ namespace Client
                 return;
             }
 
-            var ucLoading = Common.ucLoading.ShowLoading(MESGroup.get_item("查詢中"), this.dgvDetail);
+            var ucLoading = Common.ucLoading.ShowLoading(MESGroup.GetText("查詢中"), this.dgvDetail);
             ucLoading.Location = new Point(0, this.btnBarcodePrint.Bounds.Bottom);
             ucLoading.BringToFront();
             // Lets the overlay paint before the grid is cleared and the fetch starts.
@@ -1077,7 +1077,7 @@ namespace Client
         /// </summary>
         private void UpdateRecordStatus(RecordStatus? status)
         {
-            if (WinFormHelper.BatchUpdate(global::Client.MESGroup.get_item("選取修改數據"), global::Client.MESGroup.get_item("確定要修改"), this.dgvReject, this.dgvReject.Columns["Id"].Index, status)) btnReject.PerformClick();
+            if (WinFormHelper.BatchUpdate(global::Client.MESGroup.GetText("選取修改數據"), global::Client.MESGroup.GetText("確定要修改"), this.dgvReject, this.dgvReject.Columns["Id"].Index, status)) btnReject.PerformClick();
         }
 
         private void ExportExcel_Click(object sender, EventArgs e)

@@ -1,5 +1,5 @@
 /*
- * Stand-in for the product's string cipher: the first commit hides some of its own texts behind
+ * Stand-in for the product's string cipher: the program hides some of its own texts behind
  * Decrypt, and no decoder is written here. Decrypt hands its argument back unchanged.
  */
 namespace Common

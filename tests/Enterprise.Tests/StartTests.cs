@@ -128,7 +128,7 @@ namespace Enterprise.Tests
             env.Answers.Enqueue(DialogResult.Cancel);
             start.PerformClick();
             Assert.Equal("确定要退出工作模式?", env.Messages.Last());
-            Assert.Equal(ServerStatus.WORK, ServerService.Instance.ss);
+            Assert.Equal(ServerStatus.WORK, ServerService.Instance.Status);
             start.PerformClick();
             WaitFor(() => status.Value == "未启动");
             main.Dispose();
