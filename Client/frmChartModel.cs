@@ -105,7 +105,7 @@ namespace Client
 				}
 				else
 				{
-					childFlag = new bool?((bool) row[1]);
+					childFlag = (bool) row[1];
 				}
 				MyGoodsFilter myGoodsFilter = new MyGoodsFilter();
 				myGoodsFilter.IsChild = childFlag;

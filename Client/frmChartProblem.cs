@@ -74,7 +74,7 @@ namespace Client
 			// and any other text gives Stock. Null text leaves the filter type at its default.
 			if (typeText != null)
 			{
-				if (!(typeText == "商品"))
+				if (typeText != "商品")
 				{
 					if (typeText != "厂商")
 					{
@@ -108,7 +108,7 @@ namespace Client
 				}
 				// A problem is listed only if at least one of its Lines lies wholly inside the
 				// period, starting no earlier than start and ending no later than end.
-				if (Enumerable.Where<MyProblem>(problem.Lines, predicate).ToArray<MyProblem>().Length != 0)
+				if (problem.Lines.Where(predicate).ToArray().Length != 0)
 				{
 					DataGridViewRow row = new DataGridViewRow();
 					DataGridViewTextBoxCell nameCell = new DataGridViewTextBoxCell();

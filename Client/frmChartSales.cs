@@ -200,7 +200,7 @@ namespace Client
 				{
 					// The model code and name come from CacheManager, keyed on the row's child
 					// flag and model code.
-					MyModel model = this.CacheManager<MyModel>(new MyGoodsFilter { IsChild = new bool?(Convert.ToBoolean(row["IsChild"])), Code = row["ModelCode"].ToString() });
+					MyModel model = this.CacheManager<MyModel>(new MyGoodsFilter { IsChild = Convert.ToBoolean(row["IsChild"]), Code = row["ModelCode"].ToString() });
 					DataGridViewRow gridRow = new DataGridViewRow();
 					DataGridViewTextBoxCell cell = new DataGridViewTextBoxCell();
 					cell.Value = model.ModelCode;
